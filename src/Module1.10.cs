@@ -1,0 +1,628 @@
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    internal static unsafe void ClearChannelDataExtended(norrira.lte.decoder.ChannelDataExtended* l)
+    {
+        ClearContainer((byte*)l, 2496, 2500);
+    }
+
+    internal static unsafe void AddSignalDataExtended(norrira.lte.decoder.ChannelDataExtended* l, norrira.lte.decoder.SignalDataExtended* data)
+    {
+        bbx((NORRIRA.Empsl.Runtime.ha*)l, data, -1);
+    }
+
+    /// <summary>
+    /// Each field is followed by a flag byte set to 4. The signal array starts at offset 20.
+    /// </summary>
+    internal static unsafe norrira.lte.decoder.ChannelData* InitChannelData(norrira.lte.decoder.ChannelData* l)
+    {
+        byte* p = (byte*)l;
+        *(short*)p = 0;
+        p[2] = 4;
+        *(short*)(p + 4) = 0;
+        p[6] = 4;
+        *(float*)(p + 8) = 0f;
+        p[12] = 4;
+        p[16] = 0;
+        p[17] = 4;
+        InitSignalDataArray((NORRIRA.Empsl.Runtime.ei*)(p + 20));
+        return l;
+    }
+
+    /// <summary>
+    /// Layout: 12 channels of 1452 bytes end at 17424, followed by 4 extended blocks of 2504 bytes,
+    /// which end at 27440.
+    /// </summary>
+    internal static unsafe void ClearPilotScan(norrira.lte.decoder.PilotScan* l)
+    {
+        byte* scan = (byte*)l;
+        acn((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
+        byte* channel = scan;
+        for (uint i = 0; i < 12u; i++)
+        {
+            bbf((norrira.lte.decoder.ChannelData*)channel);
+            channel += 1452;
+        }
+        for (int i = 0; i < 4; i++)
+        {
+            ClearChannelDataExtended((norrira.lte.decoder.ChannelDataExtended*)(scan + 17424 + i * 2504));
+        }
+    }
+
+    internal static unsafe void ResetPilotScan(norrira.lte.decoder.PilotScan* l)
+    {
+        byte* scan = (byte*)l;
+        acm((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
+        byte* channel = scan;
+        for (uint i = 0; i < 12u; i++)
+        {
+            bbg((norrira.lte.decoder.ChannelData*)channel);
+            channel += 1452;
+        }
+        byte* extended = scan + 17424;
+        for (uint i = 0; i < 4u; i++)
+        {
+            ResetSignalDataExtendedArray((NORRIRA.Empsl.Runtime.ha*)extended);
+            extended += 2504;
+        }
+        byte* flagged = scan + 27636;
+        // The flagged items must be reset before ResetFlaggedByteArray, because that call can zero
+        // the count at +24 that bounds this loop.
+        for (uint i = 0; i < *(uint*)(flagged + 24); i++)
+        {
+            acm((NORRIRA.Empsl.Runtime.ak*)(flagged + i * 2));
+        }
+        ResetFlaggedByteArray((NORRIRA.Empsl.Runtime.ej*)flagged);
+    }
+
+    internal static unsafe uint FindSignalIndex(norrira.lte.decoder.PilotScan* l, uint ieSc, byte freqArgument)
+    {
+        // Channels are 1452 bytes apart. freqArgument is not range-checked and must be below the
+        // 12 channels that ClearPilotScan walks.
+        byte* channel = (byte*)l + freqArgument * 1452;
+        uint count = *(uint*)(channel + 1428);
+        byte* signals = channel + 20;
+        for (byte index = 0; index < count; index++)
+        {
+            norrira.lte.decoder.SignalData* signal;
+            // When the array's flag byte has bit 4 set, every iteration reads slot 15 (1320 / 88)
+            // instead of slot index.
+            if (index < count && (signals[1412] & 4) == 0)
+            {
+                signal = (norrira.lte.decoder.SignalData*)(signals + index * 88);
+            }
+            else
+            {
+                signal = (norrira.lte.decoder.SignalData*)(signals + 1320);
+            }
+            if (*(ushort*)signal == ieSc)
+            {
+                return index;
+            }
+        }
+        // 15 is the not-found result. It is also the slot index read in the flagged case above.
+        return 15u;
+    }
+
+    /// <summary>
+    /// Sixteen 88-byte slots fill 1408 bytes, so the count sits at 1408 and the flag byte at 1412.
+    /// </summary>
+    internal static unsafe NORRIRA.Empsl.Runtime.ei* InitSignalDataArray(NORRIRA.Empsl.Runtime.ei* l)
+    {
+        byte* signal = (byte*)l;
+        for (int i = 0; i < 16; i++)
+        {
+            InitSignalData((norrira.lte.decoder.SignalData*)signal);
+            signal += 88;
+        }
+        *(int*)((byte*)l + 1408) = 0;
+        ((byte*)l)[1412] = 4;
+        return l;
+    }
+
+    internal static unsafe void ResetSignalDataArray(NORRIRA.Empsl.Runtime.ei* l)
+    {
+        ResetContainer((byte*)l, 1408, 1412);
+    }
+
+    internal static unsafe void ResetSignalDataExtendedArray(NORRIRA.Empsl.Runtime.ha* l)
+    {
+        ResetContainer((byte*)l, 2496, 2500);
+    }
+
+    /// <summary>
+    /// Twelve 2-byte items fill 24 bytes, so the count is at 24 and the flags at 28.
+    /// </summary>
+    internal static unsafe NORRIRA.Empsl.Runtime.ej* InitFlaggedByteArray(NORRIRA.Empsl.Runtime.ej* l)
+    {
+        byte* item = (byte*)l;
+        for (int i = 0; i < 12; i++)
+        {
+            item[0] = 0;
+            item[1] = 4;
+            item += 2;
+        }
+        *(int*)((byte*)l + 24) = 0;
+        ((byte*)l)[28] = 4;
+        return l;
+    }
+
+    internal static unsafe void ResetFlaggedByteArray(NORRIRA.Empsl.Runtime.ej* l)
+    {
+        ResetContainer((byte*)l, 24, 28);
+    }
+
+    internal static unsafe norrira.lte.decoder.SignalData* InitSignalData(norrira.lte.decoder.SignalData* l)
+    {
+        byte* p = (byte*)l;
+        *(short*)p = 0;
+        p[2] = 4;
+        *(short*)(p + 4) = 0;
+        p[6] = 4;
+        *(int*)(p + 8) = 0;
+        p[12] = 4;
+        // Six float fields at 16, 24, ..., 56, each with its flag byte 4 bytes after the value.
+        for (int offset = 16; offset <= 56; offset += 8)
+        {
+            *(float*)(p + offset) = 0f;
+            p[offset + 4] = 4;
+        }
+        *(int*)(p + 64) = 0;
+        p[68] = 4;
+        p[72] = 0;
+        p[73] = 4;
+        *(float*)(p + 76) = 0f;
+        p[80] = 4;
+        p[84] = 0;
+        p[85] = 4;
+        p[86] = 0;
+        p[87] = 4;
+        return l;
+    }
+
+    internal static unsafe norrira.lte.decoder.SignalDataExtended* InitSignalDataExtended(norrira.lte.decoder.SignalDataExtended* l)
+    {
+        byte* p = (byte*)l;
+        // Nineteen float fields at 0 to 144, 8 bytes apart, then a short at 152.
+        for (int offset = 0; offset <= 144; offset += 8)
+        {
+            *(float*)(p + offset) = 0f;
+            p[offset + 4] = 4;
+        }
+        *(short*)(p + 152) = 0;
+        p[154] = 4;
+        return l;
+    }
+
+    internal static unsafe void MedianScanCi(byte* _First, byte* _Mid, byte* _Last, norrira.lte.decoder.CompareScanCi _Pred)
+    {
+        int count = (int)(_Last - _First);
+        // Ranges over 40 take a median of three medians, each drawn from three points step apart.
+        // For example, count 80 gives step 81/8 = 10.
+        if (40 < count)
+        {
+            int step = (int)(uint)((count + 1) / 8);
+            bcs(_First, _First + step, _First + step * 2, _Pred);
+            bcs(_Mid - step, _Mid, _Mid + step, _Pred);
+            byte* lastMinusStep = _Last - step;
+            bcs(_Last - step * 2, lastMinusStep, _Last, _Pred);
+            bcs(_First + step, _Mid, lastMinusStep, _Pred);
+        }
+        else
+        {
+            bcs(_First, _Mid, _Last, _Pred);
+        }
+    }
+
+    internal static unsafe void MedianScanBasedOnSortParameter(norrira.lte.decoder.FreqArgIxPair* _First, norrira.lte.decoder.FreqArgIxPair* _Mid, norrira.lte.decoder.FreqArgIxPair* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
+    {
+        byte* first = (byte*)_First;
+        byte* mid = (byte*)_Mid;
+        byte* last = (byte*)_Last;
+        int count = (int)(last - first);
+        // Same threshold and sampling as MedianScanCi, with the distance taken between the byte
+        // addresses.
+        if (40 < count)
+        {
+            int step = (int)(uint)((count + 1) / 8);
+            bcv(_First, (norrira.lte.decoder.FreqArgIxPair*)(first + step), (norrira.lte.decoder.FreqArgIxPair*)(first + step * 2), _Pred);
+            bcv((norrira.lte.decoder.FreqArgIxPair*)(mid - step), _Mid, (norrira.lte.decoder.FreqArgIxPair*)(mid + step), _Pred);
+            norrira.lte.decoder.FreqArgIxPair* lastMinusStep = (norrira.lte.decoder.FreqArgIxPair*)(last - step);
+            bcv((norrira.lte.decoder.FreqArgIxPair*)(last - step * 2), lastMinusStep, _Last, _Pred);
+            bcv((norrira.lte.decoder.FreqArgIxPair*)(first + step), _Mid, lastMinusStep, _Pred);
+        }
+        else
+        {
+            bcv(_First, _Mid, _Last, _Pred);
+        }
+    }
+
+    internal static unsafe void DestroyEventGeneratorMisc(LteEventGeneratorImpl* l)
+    {
+        bpu((LteEventGeneratorImpl_Misc*)l);
+    }
+
+    internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater* ConstructMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
+    {
+        // If bdk throws, the finally block frees the raw 100 bytes. If @new returns null, a null
+        // impl is stored, and DestroyImplHolder accepts that.
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* memory = (norrira.lte.decoder.MobileIdStatusUpdater.Impl*)@new(100u);
+        bool constructed = false;
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl;
+        try
+        {
+            impl = memory != null ? bdk(memory) : null;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)memory);
+            }
+        }
+        *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l = impl;
+        return l;
+    }
+
+    internal static unsafe void DestroyMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
+    {
+        DestroyImplHolder((std.hg*)l);
+    }
+
+    internal static unsafe void PrepareMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
+    {
+    }
+
+    internal static unsafe void SetPrimaryIdentity(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* text)
+    {
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
+        ahu((std.ap*)impl, text, CStringLength(text));
+    }
+
+    internal static unsafe void SetSecondaryName(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* name)
+    {
+        bdl(*(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l, name);
+    }
+
+    internal static unsafe void SetImsi(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* imsi)
+    {
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
+        // The string at offset 76 is the source for the 16-char status array at 336.
+        ahu((std.ap*)((byte*)impl + 76), imsi, CStringLength(imsi));
+    }
+
+    internal static unsafe void SetDisplayName(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* name)
+    {
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
+        // The string at offset 52 is the source for the 255-char status array at 72.
+        ahu((std.ap*)((byte*)impl + 52), name, CStringLength(name));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool UpdateMobileIdStatus(norrira.lte.decoder.MobileIdStatusUpdater* l, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Decoder.Framework.MessageIdentification.DecodedMessage decodedMessage)
+    {
+        return ApplyIdentities(*(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l, (norrira.decoder.MobileIdStatus*)status);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ApplyIdentities(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l, norrira.decoder.MobileIdStatus* status)
+    {
+        byte* impl = (byte*)l;
+        byte* target = (byte*)status;
+        bool updated = false;
+        // Each of the four fields is tried on its own, and the result is true if any was copied. A
+        // field is filled only when the status array's count is zero, so existing values are never
+        // overwritten. The counts are read at each array's own count offset: 44+20=64, 72+256=328,
+        // 336+16=352.
+        if (*(int*)(target + 36) == 0 && *(int*)(impl + 16) != 0
+            && bdq((std.ap*)impl, (NORRIRA.Empsl.Runtime.en*)target))
+        {
+            updated = true;
+        }
+        if (*(int*)(target + 64) == 0 && *(int*)(impl + 40) != 0
+            && bdr((std.ap*)(impl + 24), (NORRIRA.Empsl.Runtime.eo*)(target + 44)))
+        {
+            // This byte is copied only together with the second identity, never on its own.
+            target[360] = impl[48];
+            updated = true;
+        }
+        if (*(int*)(target + 328) == 0 && *(int*)(impl + 68) != 0
+            && bds((std.ap*)(impl + 52), (NORRIRA.Empsl.Runtime.ep*)(target + 72)))
+        {
+            updated = true;
+        }
+        if (*(int*)(target + 352) == 0 && *(int*)(impl + 92) != 0
+            && bdt((std.ap*)(impl + 76), (NORRIRA.Empsl.Runtime.eq*)(target + 336)))
+        {
+            updated = true;
+        }
+        return updated;
+    }
+
+    internal static unsafe std.ap* AssignString(std.ap* l, std.ap* _Right)
+    {
+        // Assignment to itself is skipped, since ahz runs on l before ahv reads _Right.
+        if (l != _Right)
+        {
+            ahz(l, true, 0u);
+            ahv(l, _Right);
+        }
+        return l;
+    }
+
+    internal static unsafe std.ap* AssignCString(std.ap* l, sbyte* _Ptr)
+    {
+        return ahy(l, _Ptr, CStringLength(_Ptr));
+    }
+
+    /// <summary>
+    /// A null impl is allowed and skipped. Otherwise bdp runs before the memory is freed.
+    /// </summary>
+    internal static unsafe void DestroyImplHolder(std.hg* l)
+    {
+        norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
+        if (impl != null)
+        {
+            bdp(impl);
+            delete((void*)impl);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool Chars33Equal(NORRIRA.Empsl.Runtime.en* l, NORRIRA.Empsl.Runtime.en* r)
+    {
+        return FixedCharsEqual((byte*)l, (byte*)r, 36, 40);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool Chars19Equal(NORRIRA.Empsl.Runtime.eo* l, NORRIRA.Empsl.Runtime.eo* r)
+    {
+        return FixedCharsEqual((byte*)l, (byte*)r, 20, 24);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool Chars255Equal(NORRIRA.Empsl.Runtime.ep* l, NORRIRA.Empsl.Runtime.ep* r)
+    {
+        return FixedCharsEqual((byte*)l, (byte*)r, 256, 260);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool Chars16Equal(NORRIRA.Empsl.Runtime.eq* l, NORRIRA.Empsl.Runtime.eq* r)
+    {
+        return FixedCharsEqual((byte*)l, (byte*)r, 16, 20);
+    }
+
+    /// <summary>
+    /// An index of -1 appends at the current count and fails once count reaches 33. An explicit
+    /// index fails only at 33 or above, so inserting into a full array succeeds and OpenGap drops
+    /// the last char.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool InsertChar33(NORRIRA.Empsl.Runtime.en* l, sbyte* elem, int index)
+    {
+        byte* chars = (byte*)l;
+        if (index == -1)
+        {
+            uint count = *(uint*)(chars + 36);
+            if (count >= 33u)
+            {
+                return false;
+            }
+            beg(l, elem, count);
+            return true;
+        }
+        if (index >= 33)
+        {
+            return false;
+        }
+        if ((uint)index > *(uint*)(chars + 36))
+        {
+            bdu(l, (uint)index);
+        }
+        OpenGap(chars, 36, 33u, index);
+        beg(l, elem, (uint)index);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool InsertChar19(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, int index)
+    {
+        byte* chars = (byte*)l;
+        if (index == -1)
+        {
+            uint count = *(uint*)(chars + 20);
+            if (count >= 19u)
+            {
+                return false;
+            }
+            beh(l, elem, count);
+            return true;
+        }
+        if (index >= 19)
+        {
+            return false;
+        }
+        if ((uint)index > *(uint*)(chars + 20))
+        {
+            bdv(l, (uint)index);
+        }
+        OpenGap(chars, 20, 19u, index);
+        beh(l, elem, (uint)index);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool InsertChar255(NORRIRA.Empsl.Runtime.ep* l, sbyte* elem, int index)
+    {
+        byte* chars = (byte*)l;
+        if (index == -1)
+        {
+            uint count = *(uint*)(chars + 256);
+            if (count >= 255u)
+            {
+                return false;
+            }
+            bei(l, elem, count);
+            return true;
+        }
+        if (index >= 255)
+        {
+            return false;
+        }
+        if ((uint)index > *(uint*)(chars + 256))
+        {
+            bdw(l, (uint)index);
+        }
+        OpenGap(chars, 256, 255u, index);
+        bei(l, elem, (uint)index);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool InsertChar16(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, int index)
+    {
+        byte* chars = (byte*)l;
+        if (index == -1)
+        {
+            uint count = *(uint*)(chars + 16);
+            if (count >= 16u)
+            {
+                return false;
+            }
+            bej(l, elem, count);
+            return true;
+        }
+        if (index >= 16)
+        {
+            return false;
+        }
+        if ((uint)index > *(uint*)(chars + 16))
+        {
+            bdx(l, (uint)index);
+        }
+        OpenGap(chars, 16, 16u, index);
+        bej(l, elem, (uint)index);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool TryMarkDense6Bit(NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit* l)
+    {
+        byte value = *(byte*)l;
+        if ((value & 128) != 0)
+        {
+            return false;
+        }
+        *(byte*)l = (byte)(value | 192);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool TryMarkDense14Bit(NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit* l)
+    {
+        ushort value = *(ushort*)l;
+        if ((value & 32768) != 0)
+        {
+            return false;
+        }
+        *(ushort*)l = (ushort)(value | 49152);
+        return true;
+    }
+
+    /// <summary>
+    /// Bits 2 and 4 are set only when bit 4 was clear, so a container that already has bit 4 keeps
+    /// its other bits. The count is zeroed in both cases.
+    /// </summary>
+    private static unsafe void ClearContainer(byte* container, int countOffset, int flagsOffset)
+    {
+        byte flags = container[flagsOffset];
+        if ((flags & 4) == 0)
+        {
+            container[flagsOffset] = (byte)(flags | 6);
+        }
+        *(int*)(container + countOffset) = 0;
+    }
+
+    /// <summary>
+    /// With bit 8 set, this clears fully and then drops bit 8. Otherwise it only drops bit 2 and
+    /// leaves the count untouched.
+    /// </summary>
+    private static unsafe void ResetContainer(byte* container, int countOffset, int flagsOffset)
+    {
+        byte flags = container[flagsOffset];
+        if ((flags & 8) != 0)
+        {
+            ClearContainer(container, countOffset, flagsOffset);
+            container[flagsOffset] = (byte)(container[flagsOffset] & 247);
+        }
+        else
+        {
+            container[flagsOffset] = (byte)(flags & 253);
+        }
+    }
+
+    /// <summary>
+    /// Count and flag byte must match first. If flag bit 4 is set on both sides, the contents are
+    /// not compared. Otherwise only the first count bytes are compared.
+    /// </summary>
+    private static unsafe bool FixedCharsEqual(byte* left, byte* right, int countOffset, int flagsOffset)
+    {
+        uint count = *(uint*)(left + countOffset);
+        if (count != *(uint*)(right + countOffset))
+        {
+            return false;
+        }
+        byte flags = left[flagsOffset];
+        if (flags != right[flagsOffset])
+        {
+            return false;
+        }
+        if ((flags & 4) != 0)
+        {
+            return true;
+        }
+        for (uint i = 0; i < count; i++)
+        {
+            if ((sbyte)left[i] != (sbyte)right[i])
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Count grows only while below capacity, so inserting into a full array still shifts bytes up
+    /// to slot capacity-1 and the final byte is dropped. For example, with capacity 16 and count
+    /// 16, count stays 16 and chars[14] overwrites chars[15].
+    /// </summary>
+    private static unsafe void OpenGap(byte* chars, int countOffset, uint capacity, int index)
+    {
+        uint count = *(uint*)(chars + countOffset);
+        if (count < capacity)
+        {
+            *(uint*)(chars + countOffset) = count + 1;
+        }
+        count = *(uint*)(chars + countOffset);
+        uint last = count >= capacity - 1 ? capacity - 1 : count;
+        for (uint i = last; i > (uint)index; i--)
+        {
+            chars[i] = chars[i - 1];
+        }
+    }
+
+    /// <summary>
+    /// text must be non-null and zero-terminated. The terminator is not counted.
+    /// </summary>
+    private static unsafe uint CStringLength(sbyte* text)
+    {
+        uint length = 0;
+        while (text[length] != 0)
+        {
+            length++;
+        }
+        return length;
+    }
+}

@@ -1,0 +1,606 @@
+using System;
+using Runtime = NORRIRA.Empsl.Runtime;
+using DataModel = NORRIRA.DataModel;
+
+using InformationElement = NORRIRA.InformationElement;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Each updater writes one field into MainStatus at a fixed byte offset, then sets the two
+	/// bytes of l to 0 and 1. Nothing checks the offsets, so they must match the native layout
+	/// exactly.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMacHarqMaximumNumberOfTransmissions(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 11972));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPmchDecodingSuccessRate(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 17400));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschP0Nominal(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhw(ie, (Runtime.ax*) ((byte*) status + 17432));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschAlpha(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 17436));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPssPeakPosition(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhx(ie, (Runtime.bt*) ((byte*) status + 17444), 0, 1, DataModel.Unit.TimeSlotIndex);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPssPeakPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhy(ie, (Runtime.cn*) ((byte*) status + 17484), 0.0, 1, DataModel.Unit.Decibel);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhx(ie, (Runtime.bt*) ((byte*) status + 17804), 0, 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhx(ie, (Runtime.bt*) ((byte*) status + 17844), 0, 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhy(ie, (Runtime.cn*) ((byte*) status + 17884), 0.0, 1, DataModel.Unit.Decibel);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorCodeword0Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		// The CQI fields are 12 bytes apart, from 144 to 204. A new field in this run has to keep
+		// that spacing.
+		bhz(ie, (Runtime.bi*) ((byte*) status + 144), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorCodeword1Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhz(ie, (Runtime.bi*) ((byte*) status + 156), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank1CodeWord0(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhz(ie, (Runtime.bi*) ((byte*) status + 168), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank2CodeWord0(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhz(ie, (Runtime.bi*) ((byte*) status + 180), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank1CodeWord0Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhz(ie, (Runtime.bi*) ((byte*) status + 192), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank2CodeWord0Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhz(ie, (Runtime.bi*) ((byte*) status + 204), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSignalToNoiseRatioRank1(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 552));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSignalToNoiseRatioRank2(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		// Unlike rank 1, which goes through bhp, rank 2 goes through bhg with 0 and Decibel.
+		bhg(ie, (Runtime.bh*) ((byte*) status + 560), 0, DataModel.Unit.Decibel);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUeAverageTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 4));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUePucchTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 12));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUePuschTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 20));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellTotalRsPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 28));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellSinrDrs(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhp(ie, (Runtime.al*) ((byte*) status + 16716));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrIntrafrequencyLteActivated(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bid(ie, (Runtime.ck*) ((byte*) status + 17148));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrLteConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bie(ie, (Runtime.cl*) ((byte*) status + 17172));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCell(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bic(ie, (Runtime.ci*) ((byte*) status + 17188));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCgi(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bif(ie, (Runtime.cm*) ((byte*) status + 17228));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellCount(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhi(ie, (Runtime.ak*) ((byte*) status + 15840));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 19060));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 19064));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredIndicator(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		big(ie, (Runtime.cp*) ((byte*) status + 19068));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPdschSignalToNoiseRatio(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		// PDSCH SNR is the only field here written through bih and cq, at 19088.
+		bih(ie, (Runtime.cq*) ((byte*) status + 19088), 1, DataModel.Unit.Decibel);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	/// <summary>
+	/// Maps a paired band to the decoder's Band by comparing descriptor identities one by one. Any
+	/// identity not listed here returns Band.Invalid. The first match wins.
+	/// </summary>
+	internal static Band updateFrequencyBand(NORRIRA.Business.PairedBand band)
+	{
+		Band band2 = Band.Invalid;
+		if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand1)
+		{
+			band2 = Band.Band1;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand2)
+		{
+			band2 = Band.Band2;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand3)
+		{
+			band2 = Band.Band3;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand4)
+		{
+			band2 = Band.Band4;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand5)
+		{
+			band2 = Band.Band5;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand6)
+		{
+			band2 = Band.Band6;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand7)
+		{
+			band2 = Band.Band7;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand8)
+		{
+			band2 = Band.Band8;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand9)
+		{
+			band2 = Band.Band9;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand10)
+		{
+			band2 = Band.Band10;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand11)
+		{
+			band2 = Band.Band11;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand13)
+		{
+			band2 = Band.Band13;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand14)
+		{
+			band2 = Band.Band14;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand33)
+		{
+			band2 = Band.Band33;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand34)
+		{
+			band2 = Band.Band34;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand35)
+		{
+			band2 = Band.Band35;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand36)
+		{
+			band2 = Band.Band36;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand37)
+		{
+			band2 = Band.Band37;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand38)
+		{
+			band2 = Band.Band38;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand39)
+		{
+			band2 = Band.Band39;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand40)
+		{
+			band2 = Band.Band40;
+		}
+		else if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand41)
+		{
+			band2 = Band.Band41;
+		}
+		return band2;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateServingMobileCountryCode(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		// These identity fields sit at 10412, 10418, 10422 and 10426. Their offset order does not
+		// follow the order of the methods: MNC comes before MCC.
+		bhr(ie, (Runtime.aw*) ((byte*) status + 10422));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateServingMobileNetworkCode(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 10418));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellTrackingAreaCode(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 10426));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellUplinkEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhr(ie, (Runtime.aw*) ((byte*) status + 10412));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	/// <summary>
+	/// A valid element stores the mapped band as a 64-bit value at 10440 and sets the byte at 10448
+	/// to 2. An invalid element hands the field to axu instead.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateFrequencyBand(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.MainStatus* status)
+	{
+		InformationElement.FrequencyBand frequencyBand = (InformationElement.FrequencyBand) _ie;
+		if (((NORRIRA.Domain.Refinement.InformationElement) frequencyBand).IsValid())
+		{
+			Band band = updateFrequencyBand(frequencyBand.Value);
+			// A band that is valid but has no mapping writes nothing and does not call axu. The
+			// field at 10440 keeps its earlier contents.
+			if (band != Band.Invalid)
+			{
+				*(long*) ((byte*) status + 10440) = (int) band;
+				*((sbyte*) status + 10448) = 2;
+			}
+		}
+		else
+		{
+			axu((Runtime.gv*) ((byte*) status + 10440));
+		}
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellDownlinkFrequency(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhg(ie, (Runtime.bh*) ((byte*) status + 10464), 1, DataModel.Unit.MegaHertz);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellType(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bio(ie, (Runtime.gq*) ((byte*) status + 1052), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMcchConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		// The ak fields here take two bytes each: a value byte and a marker byte, as the RRC state
+		// updater shows. That is why MCCH configured and area type sit at 17388 and 17390.
+		bhi(ie, (Runtime.ak*) ((byte*) status + 17388));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsEmbmsAreaType(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
+	{
+		bhi(ie, (Runtime.ak*) ((byte*) status + 17390));
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	/// <summary>
+	/// The state is written as one signed byte at 10560, with 2 in the marker byte at 10561. An
+	/// invalid element passes the same two-byte field to acn.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsRrcState(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.MainStatus* status)
+	{
+		InformationElement.EpsRrcState epsRrcState = (InformationElement.EpsRrcState) _ie;
+		// The enum value is narrowed to sbyte. Only values from -128 to 127 are stored unchanged.
+		if (((NORRIRA.Domain.Refinement.InformationElement) epsRrcState).IsValid())
+		{
+			*((sbyte*) status + 10560) = (sbyte) epsRrcState.Value;
+			*((sbyte*) status + 10561) = 2;
+		}
+		else
+		{
+			acn((Runtime.ak*) ((byte*) status + 10560));
+		}
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	/// <summary>
+	/// This follows the same pattern as the RRC state, with the value at 14040 and the marker at
+	/// 14041.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMmState(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.MainStatus* status)
+	{
+		InformationElement.EpsMmState epsMmState = (InformationElement.EpsMmState) _ie;
+		if (((NORRIRA.Domain.Refinement.InformationElement) epsMmState).IsValid())
+		{
+			*((sbyte*) status + 14040) = (sbyte) epsMmState.Value;
+			*((sbyte*) status + 14041) = 2;
+		}
+		else
+		{
+			acn((Runtime.ak*) ((byte*) status + 14040));
+		}
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	/// <summary>
+	/// Unlike the other updaters, this one leaves the first byte of l at 1 and the second at 0. It
+	/// is also the only one here that takes a ScanStatus. Its enhanced power scan block starts at
+	/// byte 69740.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsEnhancedPowerScan(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.ScanStatus* status)
+	{
+		InformationElement.EpsEnhancedPowerScan epsEnhancedPowerScan = (InformationElement.EpsEnhancedPowerScan) _ie;
+		norrira.lte.decoder.ScanStatus* ptr;
+		// This branch is chosen by InContext, not IsValid. An element that is in context but
+		// invalid still goes down this path.
+		if (((NORRIRA.Domain.Refinement.InformationElement) epsEnhancedPowerScan).InContext)
+		{
+			ptr = (norrira.lte.decoder.ScanStatus*) ((byte*) status + 69740);
+			// baz runs on the block before any field is written, in both branches. Any later write
+			// therefore lands on top of whatever baz leaves.
+			baz((norrira.lte.decoder.EnhancedPowerScan*) ptr);
+			// Hertz arrives as a long but is stored as a float, which holds only 24 significant
+			// bits. For example, 2,110,000,001 Hz is stored as a multiple of 128 Hz, within 64 Hz
+			// of the input.
+			long value = epsEnhancedPowerScan.Value.MinimumFrequency.Hertz.Value;
+			*(float*) ptr = (float) value;
+			*((sbyte*) ptr + 4) = 2;
+			// The frequency step is stored the same way: a float at 69748, with the byte after it
+			// set to 2.
+			long value2 = epsEnhancedPowerScan.Value.FrequencyStep.Hertz.Value;
+			*(float*) ((byte*) status + 69748) = (float) value2;
+			*((sbyte*) status + 69752) = 2;
+			// The point array at 69756 gets its size from Count before the loop. Each later bhd
+			// index i is below that Count.
+			bhc((Runtime.em*) ((byte*) status + 69756), (uint) epsEnhancedPowerScan.Value.DataPoints.Count);
+			for (int i = 0; i < epsEnhancedPowerScan.Value.DataPoints.Count; i++)
+			{
+				// An invalid point is written as -15000, which reads as -150.00 dBm on the same
+				// hundredths scale. It keeps its index, so the array stays aligned with
+				// DataPoints.
+				if (epsEnhancedPowerScan.Value.DataPoints[i].IsValid)
+				{
+					double? num = epsEnhancedPowerScan.Value.DataPoints[i].ToDouble(DataModel.Unit.DeciBelmW);
+					// Points are stored as hundredths of a dBm, rounded half away from zero, in a
+					// short. For example, -87.456 dBm gives -8745.6, then -8746.1, truncated to
+					// -8746. A value of 12.345 gives 1234.5, then 1235.0, stored as 1235. Results
+					// outside -32768..32767 are narrowed from int to short without a range check.
+					double num2 = num.Value * 100.0;
+					*bhd((Runtime.em*) ((byte*) status + 69756), (uint) i) = (short) (int) ((num2 <= 0.0) ? (num2 - 0.5) : (num2 + 0.5));
+				}
+				else
+				{
+					*bhd((Runtime.em*) ((byte*) status + 69756), (uint) i) = -15000;
+				}
+			}
+		}
+		else
+		{
+			// When the element is out of context, only baz is run on the block. The frequencies,
+			// the step and the points are not written.
+			ptr = (norrira.lte.decoder.ScanStatus*) ((byte*) status + 69740);
+			baz((norrira.lte.decoder.EnhancedPowerScan*) ptr);
+		}
+		*(sbyte*) l = 1;
+		*((sbyte*) l + 1) = 0;
+		return l;
+	}
+
+	/// <summary>
+	/// This updater works on an InterSystemGsmNeighborStatus rather than MainStatus. The ARFCN sits
+	/// at offset 0 and is passed -1.
+	/// </summary>
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborArfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
+	{
+		bhj(ie, (Runtime.bs*) status, -1, 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborBsic(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
+	{
+		bir(ie, (Runtime.br*) ((byte*) status + 72), 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborSignalStrength(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
+	{
+		// The signal strength is written at 144 with -127.0 dBm passed alongside it.
+		bis(ie, (Runtime.av*) ((byte*) status + 144), -127.0, 1, DataModel.Unit.DeciBelmW);
+		// wb runs after the signal strength has been written. Moving the call above bis would make
+		// it run before the new value is in place.
+		wb(status);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+
+	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemTdscdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemTdscdmaNeighborStatus* status)
+	{
+		// The UARFCN sits at offset 0 of the TD-SCDMA neighbour record and is passed -1.
+		bhx(ie, (Runtime.bt*) status, -1, 1, DataModel.Unit.Integer);
+		*(sbyte*) l = 0;
+		*((sbyte*) l + 1) = 1;
+		return l;
+	}
+}
