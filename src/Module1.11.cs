@@ -2,18 +2,11 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Globalization;
 using NORRIRA.Business;
-using NORRIRA.Core;
 using NORRIRA.Domain;
 using NORRIRA.DataModel;
 using NORRIRA.Empsl.Runtime;
-using NORRIRA.Empsl.Interaction;
-using NORRIRA.Empsl.System;
-using NORRIRA.Equipment.Frames.PCTEL;
 using NORRIRA.Refinement;
 using NORRIRA.Refinement.InformationElement;
-using NORRIRA.Refinement.Runtime;
-using NORRIRA.Refinement.Utility;
-using NORRIRA.Refinement.Framework;
 
 internal partial class Module1
 {

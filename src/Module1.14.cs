@@ -2,21 +2,6 @@ using NORRIRA.DataModel;
 using NORRIRA.Decoder.Framework;
 using NORRIRA.Domain.Refinement;
 using NORRIRA.InformationElement;
-using NORRIRA.InformationElement.Data;
-using NORRIRA.InformationElement.DeviceIdentities;
-using NORRIRA.InformationElement.General;
-using NORRIRA.InformationElement.Internal;
-using NORRIRA.InformationElement.IntersystemNeighbor;
-using NORRIRA.InformationElement.L3SignalingDetails;
-using NORRIRA.InformationElement.LowLevelData;
-using NORRIRA.InformationElement.Neighbor;
-using NORRIRA.InformationElement.NetworkParameters;
-using NORRIRA.InformationElement.RadioMeasurement;
-using NORRIRA.InformationElement.RandomAccess;
-using NORRIRA.InformationElement.Scanning;
-using NORRIRA.InformationElement.ServingCell;
-using NORRIRA.InformationElement.ServingChannel;
-using NORRIRA.InformationElement.UeState;
 
 internal unsafe partial class Module1
 {

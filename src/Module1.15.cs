@@ -12,7 +12,6 @@ using NORRIRA.Empsl.Runtime;
 using NORRIRA.IdentityRepository;
 using NORRIRA.InformationElement;
 using NORRIRA.Refinement.InformationElement;
-using NORRIRA.Refinement.Utility;
 using InformationElement = NORRIRA.Domain.Refinement.InformationElement;
 
 internal partial class Module1{

@@ -9,10 +9,6 @@ using norrira.lte.decoder;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe extern static void delete(void* p0);
     /// <summary>
     /// Runs acp over the 8-byte entries that start at self itself, as many as the count stored at
     /// offset 0x20.

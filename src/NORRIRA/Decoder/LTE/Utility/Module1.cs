@@ -4,8 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 #endregion
 
-namespace NORRIRA.Decoder.LTE.Utility
-{
     internal partial class Module1
     {
         /// <summary>
@@ -1160,4 +1158,3 @@ namespace NORRIRA.Decoder.LTE.Utility
             }
         }
     }
-}

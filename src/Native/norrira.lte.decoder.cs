@@ -1,0 +1,193 @@
+using System.Runtime.InteropServices;
+
+namespace norrira.lte.decoder
+{
+	[StructLayout(LayoutKind.Sequential, Size = 9876)]
+	internal struct CellStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct CellTicket
+	{
+		internal enum SortOrder
+		{
+			ByDataIx,
+			ByHybridIx,
+			ByNonMonitoredSetIx,
+			SortByBest_Best_Serving_First,
+			SortByServing_Best_First,
+			SortByWeighted_Best_Serving_First,
+		}
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 1432)]
+	internal struct ChannelData
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 2500)]
+	internal struct ChannelDataExtended
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 476)]
+	internal struct CommonDecoderStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareByValuesFromStatusArray
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareChannelRssi
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareInterSystemGsmNeighborByRssi
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareInterSystemTdscdmaNeighborByRscp
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareInterSystemWcdmaNeighborByRscp
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareRssiScanData
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareScanBasedOnSortParameter
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareScanCi
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct DataRefinementUpdater
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct DataRefinementUpdaterImpl
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 10248)]
+	internal struct EnhancedPowerScan
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct FreqArgIxPair
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	internal struct LiveReportingChecker
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24516)]
+	internal struct LteEmpslStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct LteEventGenerator
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct LteStatusUpdater
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 28)]
+		internal struct Impl
+		{
+		}
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 44)]
+	internal struct MacStatus
+	{
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 19092)]
+	internal partial struct MainStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct MobileIdStatusUpdater
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 80)]
+		internal struct Impl
+		{
+		}
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 1844)]
+	internal struct NasStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 936)]
+	internal struct NetworkParameters
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct PdcpRadioBearer
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
+	internal struct PdcpStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 19924)]
+	internal struct PilotScan
+	{
+	}
+	[StructLayout(LayoutKind.Explicit, Size = 24)]
+	internal partial struct RadioBearer
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	internal struct RandomAccess
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 396)]
+	internal struct RlcStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
+	internal struct RrcStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct RssiScan
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
+	internal struct RssiScanData
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 74888)]
+	internal struct ScanStatus
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	internal struct ScanTicket
+	{
+		internal enum SortOrder
+		{
+		}
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 92)]
+	internal struct SignalData
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 148)]
+	internal struct SignalDataExtended
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 160)]
+	internal struct SignalDataFull
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 12012)]
+	internal struct SpectrumScan
+	{
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct _Scalar_ptr_iterator_tag
+	{
+	}
+}
