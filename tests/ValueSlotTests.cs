@@ -1,0 +1,7 @@
+using Xunit;
+
+public class ValueSlotTests
+{
+    [Fact]
+    public void Placeholder() { }
+}
