@@ -13,6 +13,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Inserts a copy of the 156-byte SignalDataExtended into the channel's list of sixteen slots,
+    /// with the count at 2496 and the flag at 2500, by the rules of InsertRecord.
+    /// </summary>
+    internal static unsafe void bbx(NORRIRA.Empsl.Runtime.ha* l, norrira.lte.decoder.SignalDataExtended* data, int index)
+    {
+        InsertRecord((byte*)l, (byte*)data, index, 156, 16u, 2496, 2500);
+    }
+
+    /// <summary>
     /// Each field is followed by a flag byte set to 4. The signal array starts at offset 20.
     /// </summary>
     internal static unsafe norrira.lte.decoder.ChannelData* InitChannelData(norrira.lte.decoder.ChannelData* l)
@@ -215,6 +224,27 @@ internal unsafe partial class Module1
         }
     }
 
+    /// <summary>
+    /// Moves the median of the three byte indexes to _Mid: _Mid and _First swap when _Mid orders
+    /// first by bbd, then _Last and _Mid when _Last orders first, and after that _Mid and _First
+    /// once more.
+    /// </summary>
+    internal static unsafe void bcs(byte* _First, byte* _Mid, byte* _Last, norrira.lte.decoder.CompareScanCi _Pred)
+    {
+        if (bbd(&_Pred, *_Mid, *_First))
+        {
+            SwapBytes(_Mid, _First, 1);
+        }
+        if (bbd(&_Pred, *_Last, *_Mid))
+        {
+            SwapBytes(_Last, _Mid, 1);
+            if (bbd(&_Pred, *_Mid, *_First))
+            {
+                SwapBytes(_Mid, _First, 1);
+            }
+        }
+    }
+
     internal static unsafe void MedianScanBasedOnSortParameter(norrira.lte.decoder.FreqArgIxPair* _First, norrira.lte.decoder.FreqArgIxPair* _Mid, norrira.lte.decoder.FreqArgIxPair* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
     {
         byte* first = (byte*)_First;
@@ -236,6 +266,68 @@ internal unsafe partial class Module1
         {
             bcv(_First, _Mid, _Last, _Pred);
         }
+    }
+
+    /// <summary>
+    /// Same median of three as bcs, over 4-byte FreqArgIxPair entries ordered by
+    /// OrderFreqArgIxPairs.
+    /// </summary>
+    internal static unsafe void bcv(norrira.lte.decoder.FreqArgIxPair* _First, norrira.lte.decoder.FreqArgIxPair* _Mid, norrira.lte.decoder.FreqArgIxPair* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
+    {
+        if (OrderFreqArgIxPairs(&_Pred, _Mid, _First))
+        {
+            SwapBytes((byte*)_Mid, (byte*)_First, 4);
+        }
+        if (OrderFreqArgIxPairs(&_Pred, _Last, _Mid))
+        {
+            SwapBytes((byte*)_Last, (byte*)_Mid, 4);
+            if (OrderFreqArgIxPairs(&_Pred, _Mid, _First))
+            {
+                SwapBytes((byte*)_Mid, (byte*)_First, 4);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A FreqArgIxPair names a cell of the pilot scan: the ushort at 0 is the channel index, the
+    /// ushort at 2 the cell's slot in that channel. The functor holds the PilotScan address at 0
+    /// and the sort parameter at 4: the offset, within a SignalData, of the float value to order
+    /// by, whose flag byte follows 4 bytes later. A slot past the count, or any slot while the list
+    /// flag has bit 4, reads the spare slot at 1320, as bbd does.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool OrderFreqArgIxPairs(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.FreqArgIxPair* left, norrira.lte.decoder.FreqArgIxPair* right)
+    {
+        byte* scan = (byte*)(*(int*)l);
+        int parameter = *(int*)((byte*)l + 4);
+        return OrderBySortValue(PairSignal(scan, left) + parameter, PairSignal(scan, right) + parameter);
+    }
+
+    private static unsafe byte* PairSignal(byte* scan, norrira.lte.decoder.FreqArgIxPair* pair)
+    {
+        byte* signals = scan + *(ushort*)pair * 1452 + 20;
+        uint slot = *(ushort*)((byte*)pair + 2);
+        if (slot < *(uint*)(signals + 1408) && (signals[1412] & 4) == 0)
+        {
+            return signals + slot * 88;
+        }
+        return signals + 1320;
+    }
+
+    /// <summary>
+    /// The order the sort-parameter predicates share, with bbd's flag rule: a value whose flag
+    /// (4 bytes after it) has bit 4 orders before one without it; otherwise the greater float
+    /// orders first. Equal values return false.
+    /// </summary>
+    internal static unsafe bool OrderBySortValue(byte* left, byte* right)
+    {
+        bool leftAbsent = (left[4] & 4) != 0;
+        bool rightAbsent = (right[4] & 4) != 0;
+        if (leftAbsent != rightAbsent)
+        {
+            return leftAbsent;
+        }
+        return *(float*)left > *(float*)right;
     }
 
     internal static unsafe void DestroyEventGeneratorMisc(LteEventGeneratorImpl* l)
@@ -560,6 +652,67 @@ internal unsafe partial class Module1
         else
         {
             container[flagsOffset] = (byte)(flags & 253);
+        }
+    }
+
+    /// <summary>
+    /// Inserts a copy of one record of size bytes into a list of capacity slots and marks the list
+    /// changed (bits 2 and 4 of the flag give way to 2). Index -1 appends at the count and is
+    /// dropped once the list is full. An explicit index below capacity first takes the count up to
+    /// it with zeroed slots, then raises the count by one while it is below capacity and moves the
+    /// records from the index up one slot; the top slot is capacity - 1, so a full list loses its
+    /// last record. Any other index is dropped and nothing changes.
+    /// </summary>
+    private static unsafe void InsertRecord(byte* list, byte* data, int index, int size, uint capacity, int countOffset, int flagsOffset)
+    {
+        uint count = *(uint*)(list + countOffset);
+        if (index == -1)
+        {
+            if (count >= capacity)
+            {
+                return;
+            }
+            index = (int)count;
+            *(uint*)(list + countOffset) = count + 1;
+        }
+        else
+        {
+            if ((uint)index >= capacity)
+            {
+                return;
+            }
+            for (uint slot = count; slot < (uint)index; slot++)
+            {
+                for (int i = 0; i < size; i++)
+                {
+                    list[slot * size + i] = 0;
+                }
+            }
+            if (count < (uint)index)
+            {
+                count = (uint)index;
+            }
+            if (count < capacity)
+            {
+                count++;
+            }
+            *(uint*)(list + countOffset) = count;
+            for (uint slot = count >= capacity - 1 ? capacity - 1 : count; slot > (uint)index; slot--)
+            {
+                System.Buffer.MemoryCopy(list + (slot - 1) * size, list + slot * size, size, size);
+            }
+        }
+        System.Buffer.MemoryCopy(data, list + index * size, size, size);
+        list[flagsOffset] = (byte)((list[flagsOffset] & 249) | 2);
+    }
+
+    private static unsafe void SwapBytes(byte* left, byte* right, int size)
+    {
+        for (int i = 0; i < size; i++)
+        {
+            byte value = left[i];
+            left[i] = right[i];
+            right[i] = value;
         }
     }
 

@@ -248,7 +248,7 @@ internal partial class Module1{
 					int key = keys[position];
 					// A key with no matching entry yields null and is skipped, leaving that entry
 					// cleared.
-					SignalData* signal = bjd((PilotScan*)((long)status + 24044L), key, EpsMimoScannedNoOfTransmitAntennasDescriptor.Instance);
+					SignalData* signal = GetSignalData((PilotScan*)((long)status + 24044L), key, EpsMimoScannedNoOfTransmitAntennasDescriptor.Instance);
 					if (signal != null)
 					{
 						*(byte*)((long)signal + 72L) = dictionary[key];
@@ -861,7 +861,7 @@ internal partial class Module1{
 
 	internal static unsafe SignalDataExtended* FindScannedRsrpDiversitySignal(PilotScan* pilotScanStatus, int key, EpsScannedRsrpDiversityDescriptor descriptor)
 	{
-		int channelIndex = blm(pilotScanStatus, key, descriptor);
+		int channelIndex = FindChannelIndex(pilotScanStatus, key, descriptor);
 		// The unsigned compare also rejects negative results. For example, -1 becomes 4294967295,
 		// so only channels 0..3 pass.
 		if ((uint)channelIndex <= 3u)
@@ -869,7 +869,7 @@ internal partial class Module1{
 			ChannelDataExtended* channel = (ChannelDataExtended*)((long)pilotScanStatus + channelIndex * 2504L + 17424L);
 			// The entry index is read as an unsigned 16-bit value, so the >= 0 test always holds
 			// and only the upper bound matters.
-			int entryIndex = *(ushort*)((long)bln(pilotScanStatus, key, descriptor) + 4L);
+			int entryIndex = *(ushort*)((long)GetSignalData(pilotScanStatus, key, descriptor) + 4L);
 			if (entryIndex >= 0 && entryIndex < *(int*)((long)channel + 2496L))
 			{
 				return GetSignalDataExtendedAt((ha*)channel, (uint)entryIndex);

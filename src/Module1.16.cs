@@ -23,7 +23,7 @@ internal partial class Module1
 			// against the plain channel's count.
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 2496))
 			{
-				return bgx((global::NORRIRA.Empsl.Runtime.ha*)channel, (uint)signalIndex);
+				return GetSignalDataExtendedAt((global::NORRIRA.Empsl.Runtime.ha*)channel, (uint)signalIndex);
 			}
 		}
 		return null;
@@ -46,7 +46,7 @@ internal partial class Module1
 			// are rejected before the list is touched.
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 1428))
 			{
-				return bgw((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
+				return GetSignalDataAt((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
 			}
 		}
 		return null;
@@ -508,10 +508,10 @@ internal partial class Module1
 		if ((uint)channelIndex <= 11u)
 		{
 			ChannelData* channel = (ChannelData*)((byte*)pilotScanStatus + channelIndex * 1452);
-			int signalIndex = bod(channel, key, descriptor);
+			int signalIndex = FindDiversityIndex(channel, key, descriptor);
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 1428))
 			{
-				return bgw((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
+				return GetSignalDataAt((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
 			}
 		}
 		return null;
@@ -544,10 +544,10 @@ internal partial class Module1
 		if ((uint)channelIndex <= 11u)
 		{
 			ChannelData* channel = (ChannelData*)((byte*)pilotScanStatus + channelIndex * 1452);
-			int signalIndex = boe(channel, key, descriptor);
+			int signalIndex = FindDiversityIndex(channel, key, descriptor);
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 1428))
 			{
-				return bgw((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
+				return GetSignalDataAt((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
 			}
 		}
 		return null;
@@ -673,6 +673,27 @@ internal partial class Module1
 			return true;
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// Writes elem at index of the 100-byte list and marks the list changed, growing the count to
+	/// index + 1 through bjo first when the index is at or past it, as box does for its array.
+	/// </summary>
+	internal static unsafe void boh(global::NORRIRA.Empsl.Runtime.cu* l, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((byte*)l + 100)))
+		{
+			bjo(l, index + 1);
+		}
+		SetByteElement((byte*)l, elem, index, 104);
+	}
+
+	/// <summary>
+	/// Sets the count to size, zeroing new slots, as bmu does; sizes above 100 are ignored.
+	/// </summary>
+	internal static unsafe void bjo(global::NORRIRA.Empsl.Runtime.cu* l, uint size)
+	{
+		ResizeBytes((byte*)l, size, 100u, 100, 104);
 	}
 
 	/// <summary>

@@ -167,6 +167,46 @@ internal partial class Module1
 		return true;
 	}
 
+	/// <summary>
+	/// Writes elem at index of the 10-byte array (count at 12, flag at 16) and marks the array
+	/// changed. An index at or past the count first grows the count to index + 1 through bmu, which
+	/// is how InsertAt appends. The other element setters below follow the same rule with their own
+	/// capacity and offsets.
+	/// </summary>
+	internal static unsafe void box(NORRIRA.Empsl.Runtime.cg* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 12)))
+			bmu(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 16);
+	}
+
+	/// <summary>
+	/// Grows or shrinks the count to size, as Resize does for its float list: sizes above the
+	/// capacity of 10 and the current size are ignored, growing zeroes the new slots, and a change
+	/// marks the array changed. The other growers below differ only in capacity and offsets.
+	/// </summary>
+	internal static unsafe void bmu(NORRIRA.Empsl.Runtime.cg* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 10u, 12, 16);
+	}
+
+	private static unsafe void SetByteElement(byte* array, sbyte* elem, uint index, int flagsOffset)
+	{
+		*(sbyte*)(array + index) = *elem;
+		array[flagsOffset] = (byte)((array[flagsOffset] & 249) | 2);
+	}
+
+	private static unsafe void ResizeBytes(byte* array, uint size, uint capacity, int countOffset, int flagsOffset)
+	{
+		uint count = *(uint*)(array + countOffset);
+		if (count == size || size > capacity)
+			return;
+		for (uint i = count; i < size; i++)
+			array[i] = 0;
+		array[flagsOffset] = (byte)((array[flagsOffset] & 249) | 2);
+		*(uint*)(array + countOffset) = size;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertAt(NORRIRA.Empsl.Runtime.ci* array, sbyte* elem, int index)
 	{
@@ -192,6 +232,18 @@ internal partial class Module1
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
 		bpa(array, elem, (uint)index);
 		return true;
+	}
+
+	internal static unsafe void bpa(NORRIRA.Empsl.Runtime.ci* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 32)))
+			bnb(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 36);
+	}
+
+	internal static unsafe void bnb(NORRIRA.Empsl.Runtime.ci* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 30u, 32, 36);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -221,6 +273,18 @@ internal partial class Module1
 		return true;
 	}
 
+	internal static unsafe void bpc(NORRIRA.Empsl.Runtime.ck* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 16)))
+			bnd(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 20);
+	}
+
+	internal static unsafe void bnd(NORRIRA.Empsl.Runtime.ck* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 15u, 16, 20);
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertAt(NORRIRA.Empsl.Runtime.cl* array, sbyte* elem, int index)
 	{
@@ -246,6 +310,18 @@ internal partial class Module1
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
 		bpe(array, elem, (uint)index);
 		return true;
+	}
+
+	internal static unsafe void bpe(NORRIRA.Empsl.Runtime.cl* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 8)))
+			bnf(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 12);
+	}
+
+	internal static unsafe void bnf(NORRIRA.Empsl.Runtime.cl* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 5u, 8, 12);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -275,6 +351,18 @@ internal partial class Module1
 		return true;
 	}
 
+	internal static unsafe void bpg(NORRIRA.Empsl.Runtime.cm* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 80)))
+			bnh(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 84);
+	}
+
+	internal static unsafe void bnh(NORRIRA.Empsl.Runtime.cm* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 80u, 80, 84);
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertAt(NORRIRA.Empsl.Runtime.cp* array, sbyte* elem, int index)
 	{
@@ -300,6 +388,18 @@ internal partial class Module1
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
 		bpi(array, elem, (uint)index);
 		return true;
+	}
+
+	internal static unsafe void bpi(NORRIRA.Empsl.Runtime.cp* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 8)))
+			bnj(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 12);
+	}
+
+	internal static unsafe void bnj(NORRIRA.Empsl.Runtime.cp* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 8u, 8, 12);
 	}
 
 	internal static unsafe void GuessMedian(norrira.lte.decoder.SignalDataFull* _First, norrira.lte.decoder.SignalDataFull* _Mid, norrira.lte.decoder.SignalDataFull* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
@@ -328,6 +428,34 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// Moves the median of the three 244-byte SignalDataFull entries to _Mid: _Mid and _First swap
+	/// when _Mid orders first, then _Last and _Mid when _Last orders first, and after that _Mid and
+	/// _First once more. Entries are swapped whole.
+	/// </summary>
+	internal static unsafe void bpk(norrira.lte.decoder.SignalDataFull* _First, norrira.lte.decoder.SignalDataFull* _Mid, norrira.lte.decoder.SignalDataFull* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
+	{
+		if (OrderSignalDataFull(&_Pred, _Mid, _First))
+			SwapBytes((byte*)_Mid, (byte*)_First, 244);
+		if (OrderSignalDataFull(&_Pred, _Last, _Mid))
+		{
+			SwapBytes((byte*)_Last, (byte*)_Mid, 244);
+			if (OrderSignalDataFull(&_Pred, _Mid, _First))
+				SwapBytes((byte*)_Mid, (byte*)_First, 244);
+		}
+	}
+
+	/// <summary>
+	/// Orders two SignalDataFull entries by the float at the sort parameter (the offset held at 4
+	/// of the functor, its flag byte 4 bytes later), with the rule of OrderBySortValue.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool OrderSignalDataFull(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.SignalDataFull* left, norrira.lte.decoder.SignalDataFull* right)
+	{
+		int parameter = *(int*)((nint)l + 4);
+		return OrderBySortValue((byte*)left + parameter, (byte*)right + parameter);
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertAt(NORRIRA.Empsl.Runtime.cj* array, sbyte* elem, int index)
 	{
@@ -353,6 +481,18 @@ internal partial class Module1
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
 		bpn(array, elem, (uint)index);
 		return true;
+	}
+
+	internal static unsafe void bpn(NORRIRA.Empsl.Runtime.cj* array, sbyte* elem, uint index)
+	{
+		if (index >= (uint)(*(int*)((nint)array + 112)))
+			bob(array, index + 1);
+		SetByteElement((byte*)array, elem, index, 116);
+	}
+
+	internal static unsafe void bob(NORRIRA.Empsl.Runtime.cj* array, uint size)
+	{
+		ResizeBytes((byte*)array, size, 110u, 112, 116);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* CreateStatusUpdaterReturnValue(empslutil.StatusUpdaterReturnValue* result, empslutil.SURVValue updateOption)
@@ -561,6 +701,16 @@ internal partial class Module1
 	{
 		// The PLMN is read from the cp array at offset 100, which InsertAt limits to 8 elements.
 		bky(plmn, (NORRIRA.Empsl.Runtime.cp*)((nint)status + 100));
+	}
+
+	/// <summary>
+	/// Assigns the array's count chars to the string through ahu. An array with bit 4 of its flag
+	/// at 12 is absent and gives an empty string.
+	/// </summary>
+	internal static unsafe void bky(std.ap* plmn, NORRIRA.Empsl.Runtime.cp* array)
+	{
+		uint count = (*(byte*)((nint)array + 12) & 4) != 0 ? 0u : (uint)(*(int*)((nint)array + 8));
+		ahu(plmn, (sbyte*)array, count);
 	}
 
 	internal static unsafe void ClearOptionalArray(NORRIRA.Empsl.Runtime.er* array)

@@ -628,6 +628,43 @@ internal partial class Module1
 		return result;
 	}
 
+	/// <summary>
+	/// Finds the RSSI entry a ticket names and returns its index, or 65535 when none matches. A
+	/// channel ticket (7) matches the first entry whose channel, the ushort at 0 with its flag byte
+	/// at 2, is present and equal to channelNo. A frequency ticket (5) holds the 1-based position in
+	/// the list, like the 1-based ieArgument of the other scan getters. Other tickets name pilot
+	/// scan cells, not RSSI entries, and match nothing here.
+	/// </summary>
+	internal unsafe static uint azv(RssiScan* status, ScanTicket ticket)
+	{
+		byte* data = (byte*)((IntPtr)status + 4);
+		uint count = (uint)*(int*)(data + 24000);
+		uint argument = (uint)((int*)&ticket)[1];
+		if ((*(data + 24004) & 4) == 0)
+		{
+			switch (*(int*)&ticket)
+			{
+				case 5:
+					if (argument - 1 < count)
+					{
+						return argument - 1;
+					}
+					break;
+				case 7:
+					for (uint index = 0; index < count; index++)
+					{
+						byte* entry = data + (int)(index * 24u);
+						if ((*(entry + 2) & 4) == 0 && *(ushort*)entry == argument)
+						{
+							return index;
+						}
+					}
+					break;
+			}
+		}
+		return 65535u;
+	}
+
 	internal unsafe static aw* aoj(ScanStatus* status, aw* result)
 	{
 		*(short*)result = 0;
@@ -816,5 +853,23 @@ internal partial class Module1
 		*(int*)((IntPtr)items + 24000) = 0;
 		*(sbyte*)((IntPtr)items + 24004) = 4;
 		return items;
+	}
+
+	/// <summary>
+	/// Sets each field of one entry to 0 with flag 4: the ushort channel at 0 (flag at 2), the
+	/// floats at 4 and 12 (flags at 8 and 16) and the byte at 20 (flag at 21), the fields that azq
+	/// clears.
+	/// </summary>
+	internal unsafe static RssiScanData* aqj(RssiScanData* entry)
+	{
+		*(short*)entry = 0;
+		*(sbyte*)((IntPtr)entry + 2) = 4;
+		*(float*)((IntPtr)entry + 4) = 0f;
+		*(sbyte*)((IntPtr)entry + 8) = 4;
+		*(float*)((IntPtr)entry + 12) = 0f;
+		*(sbyte*)((IntPtr)entry + 16) = 4;
+		*(sbyte*)((IntPtr)entry + 20) = 0;
+		*(sbyte*)((IntPtr)entry + 21) = 4;
+		return entry;
 	}
 }

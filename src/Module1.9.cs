@@ -629,6 +629,61 @@ internal partial class Module1 {
     }
 
     /// <summary>
+    /// Sorts the three positions so the median of the three entries ends at _Mid: _First and _Mid
+    /// swap when _Mid orders first, then _Mid and _Last when _Last orders first, and after that
+    /// _First and _Mid once more. Entries are swapped with ban; the predicate is
+    /// OrderChannelsByRssi.
+    /// </summary>
+    internal static unsafe void bam(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
+
+        if (OrderChannelsByRssi(&_Pred, *_Mid, *_First)) {
+            ban(_Mid, _First);
+        }
+
+        if (OrderChannelsByRssi(&_Pred, *_Last, *_Mid)) {
+            ban(_Last, _Mid);
+
+            if (OrderChannelsByRssi(&_Pred, *_Mid, *_First)) {
+                ban(_Mid, _First);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Ordering predicate over two 2-byte indexes into the 1000-entry RssiScanData list whose
+    /// address the functor holds in its 4 bytes (count at 24000, flag at 24004). An index that is
+    /// out of range, or any index while bit 4 of the list flag is set, reads the slot at 23976, the
+    /// last of 1000, as azw does. An entry whose RSSI (the float at 4, flag byte at 8) has bit 4
+    /// set orders before one without it, as in bbd; otherwise the stronger RSSI orders first.
+    /// Equal entries return false.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool OrderChannelsByRssi(norrira.lte.decoder.CompareChannelRssi* l, ushort index1, ushort index2) {
+        NORRIRA.Empsl.Runtime.eh* list = (NORRIRA.Empsl.Runtime.eh*)(nint)(*(int*)l);
+        bool inRange = (*(byte*)((nint)list + 24004) & 4) == 0;
+        byte* ptr = index1 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index1 * 24 : (byte*)list + 23976;
+        byte* ptr2 = index2 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index2 * 24 : (byte*)list + 23976;
+        return OrderRssiEntries(ptr, ptr2);
+    }
+
+    /// <summary>
+    /// The rule OrderChannelsByRssi and OrderRssiScanData share for two RssiScanData entries: an
+    /// absent RSSI (bit 4 of the flag byte at 8) orders first, then the greater RSSI float at 4.
+    /// </summary>
+    internal static unsafe bool OrderRssiEntries(byte* entry1, byte* entry2) {
+        byte b = (byte)(*(entry1 + 8) & 4);
+
+        if (b != 0 && (*(entry2 + 8) & 4) == 0) {
+            return true;
+        }
+
+        if (b == 0 && (*(entry2 + 8) & 4) != 0) {
+            return false;
+        }
+        return *(float*)(entry1 + 4) > *(float*)(entry2 + 4);
+    }
+
+    /// <summary>
     /// Packs two pointer values into an 8-byte pair by keeping only their low 32 bits. This is
     /// correct only in a 32-bit process.
     /// </summary>
@@ -662,6 +717,46 @@ internal partial class Module1 {
         }
         else {
             baq(_First, _Mid, _Last, _Pred);
+        }
+    }
+
+    /// <summary>
+    /// Same median-of-three as bam, over 24-byte RssiScanData entries that are swapped whole. The
+    /// predicate is OrderRssiScanData.
+    /// </summary>
+    internal static unsafe void baq(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
+
+        if (OrderRssiScanData(&_Pred, _Mid, _First)) {
+            SwapRssiScanData(_Mid, _First);
+        }
+
+        if (OrderRssiScanData(&_Pred, _Last, _Mid)) {
+            SwapRssiScanData(_Last, _Mid);
+
+            if (OrderRssiScanData(&_Pred, _Mid, _First)) {
+                SwapRssiScanData(_Mid, _First);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Orders two RssiScanData entries by the rule of OrderRssiEntries; the functor's own 4 bytes
+    /// are not read.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool OrderRssiScanData(norrira.lte.decoder.CompareRssiScanData* l, norrira.lte.decoder.RssiScanData* left, norrira.lte.decoder.RssiScanData* right) {
+        return OrderRssiEntries((byte*)left, (byte*)right);
+    }
+
+    /// <summary>
+    /// Swaps two 24-byte RssiScanData entries, six 32-bit words at a time.
+    /// </summary>
+    internal static unsafe void SwapRssiScanData(norrira.lte.decoder.RssiScanData* _Left, norrira.lte.decoder.RssiScanData* _Right) {
+
+        for (int i = 0; i < 24; i += 4) {
+            int num = *(int*)((nint)_Left + i);
+            *(int*)((nint)_Left + i) = *(int*)((nint)_Right + i);
+            *(int*)((nint)_Right + i) = num;
         }
     }
 
@@ -839,10 +934,19 @@ internal partial class Module1 {
         acj((NORRIRA.Empsl.Runtime.aw*)((nint)l + 4));
         acp((NORRIRA.Empsl.Runtime.al*)((nint)l + 8));
         acm((NORRIRA.Empsl.Runtime.ak*)((nint)l + 16));
-        bbw((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20));
+        ResetSignalDataArray((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20));
     }
 
     internal static unsafe void bbh(norrira.lte.decoder.ChannelData* l, norrira.lte.decoder.SignalData* data) {
         bbv((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20), data, -1);
+    }
+
+    /// <summary>
+    /// Inserts a copy of the 88-byte SignalData into the list of sixteen slots, with the count at
+    /// 1408 and the flag at 1412, by the rules of InsertRecord. bbh appends (index -1), and an
+    /// append to a full list is dropped.
+    /// </summary>
+    internal static unsafe void bbv(NORRIRA.Empsl.Runtime.ei* l, norrira.lte.decoder.SignalData* data, int index) {
+        InsertRecord((byte*)l, (byte*)data, index, 88, 16u, 1408, 1412);
     }
 }

@@ -19,11 +19,11 @@ namespace norrira.lte.decoder
 			SortByWeighted_Best_Serving_First,
 		}
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1432)]
+	[StructLayout(LayoutKind.Sequential, Size = 1452)]
 	internal struct ChannelData
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 2500)]
+	[StructLayout(LayoutKind.Sequential, Size = 2504)]
 	internal struct ChannelDataExtended
 	{
 	}
@@ -55,7 +55,7 @@ namespace norrira.lte.decoder
 	internal struct CompareRssiScanData
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct CompareScanBasedOnSortParameter
 	{
 	}
@@ -71,7 +71,7 @@ namespace norrira.lte.decoder
 	internal struct DataRefinementUpdaterImpl
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 10248)]
+	[StructLayout(LayoutKind.Sequential, Size = 5144)]
 	internal struct EnhancedPowerScan
 	{
 	}
@@ -131,7 +131,7 @@ namespace norrira.lte.decoder
 	internal struct PdcpStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 19924)]
+	[StructLayout(LayoutKind.Sequential, Size = 27668)]
 	internal struct PilotScan
 	{
 	}
@@ -151,7 +151,7 @@ namespace norrira.lte.decoder
 	internal struct RrcStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[StructLayout(LayoutKind.Sequential, Size = 24012)]
 	internal struct RssiScan
 	{
 	}
@@ -170,19 +170,19 @@ namespace norrira.lte.decoder
 		{
 		}
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 92)]
+	[StructLayout(LayoutKind.Sequential, Size = 88)]
 	internal struct SignalData
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 148)]
+	[StructLayout(LayoutKind.Sequential, Size = 156)]
 	internal struct SignalDataExtended
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 160)]
+	[StructLayout(LayoutKind.Sequential, Size = 244)]
 	internal struct SignalDataFull
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 12012)]
+	[StructLayout(LayoutKind.Sequential, Size = 18024)]
 	internal struct SpectrumScan
 	{
 	}
