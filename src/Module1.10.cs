@@ -243,6 +243,21 @@ internal unsafe partial class Module1
         bpu((LteEventGeneratorImpl_Misc*)l);
     }
 
+    /// <summary>
+    /// Destroys the three sets of the Misc part in the reverse order of aru: all nodes below each
+    /// root are freed, then the head node. The root is the head's link at offset 4.
+    /// </summary>
+    internal static unsafe void bpu(LteEventGeneratorImpl_Misc* l)
+    {
+        byte* misc = (byte*)l;
+        EraseFwTree((std.fl*)(misc + 16), *(std.fw**)(*(byte**)(misc + 16) + 4));
+        DeleteFo((std.fo*)(misc + 16));
+        EraseFvTree((std.fk*)(misc + 8), *(std.fv**)(*(byte**)(misc + 8) + 4));
+        DeleteFn((std.fn*)(misc + 8));
+        EraseFuTree((std.fj*)misc, *(std.fu**)(*(byte**)misc + 4));
+        DeleteFm((std.fm*)misc);
+    }
+
     internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater* ConstructMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
     {
         // If bdk throws, the finally block frees the raw 100 bytes. If @new returns null, a null

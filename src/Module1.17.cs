@@ -408,6 +408,43 @@ internal partial class Module1
 		aso((std.fl*)((nint)misc + 16));
 	}
 
+	/// <summary>
+	/// Empties the set of no-neighbour infos: every node is freed and the head is linked to itself
+	/// again as in aru.
+	/// </summary>
+	internal static unsafe void asm(std.fj* tree)
+	{
+		nint head = *(int*)tree;
+		EraseFuTree(tree, (std.fu*)(*(int*)(head + 4)));
+		ClearTreeHead((byte*)tree);
+	}
+
+	internal static unsafe void asn(std.fk* tree)
+	{
+		nint head = *(int*)tree;
+		EraseFvTree(tree, (std.fv*)(*(int*)(head + 4)));
+		ClearTreeHead((byte*)tree);
+	}
+
+	internal static unsafe void aso(std.fl* tree)
+	{
+		nint head = *(int*)tree;
+		EraseFwTree(tree, (std.fw*)(*(int*)(head + 4)));
+		ClearTreeHead((byte*)tree);
+	}
+
+	/// <summary>
+	/// After the nodes are freed: root, leftmost and rightmost are the head again and the count is 0.
+	/// </summary>
+	internal static unsafe void ClearTreeHead(byte* tree)
+	{
+		nint head = *(int*)tree;
+		*(int*)(head + 0) = (int)head;
+		*(int*)(head + 4) = (int)head;
+		*(int*)(head + 8) = (int)head;
+		*(int*)((nint)tree + 4) = 0;
+	}
+
 	internal static unsafe void GenerateScanEvents(LteEventGeneratorImpl_Misc* misc, norrira.lte.decoder.MainStatus* mainStatus, norrira.lte.decoder.ScanStatus* scanStatus, norrira.decoder.TimePosStatus* timePosStatus, LteCellFileHandler* cellFileHandler, NORRIRA.Empsl.Runtime.EventSink* rEventSink)
 	{
 		// Twelve entries lie 1452 bytes apart. entry points at each one's flag byte, with the
@@ -427,6 +464,294 @@ internal partial class Module1
 			}
 			entry += 1452;
 		}
+	}
+
+	/// <summary>
+	/// The slot (0 to 11) of the pilot scan whose channel, the ushort at 0 of its 1452-byte record
+	/// with its flag byte at 2, is the given one, or -1. The first matching slot wins.
+	/// </summary>
+	internal static unsafe int bps(LteEventGeneratorImpl_Misc* misc, ushort channel, norrira.lte.decoder.ScanStatus* scanStatus)
+	{
+		nint entry = (nint)scanStatus + 24044;
+		for (int slot = 0; slot < 12; slot++)
+		{
+			if ((*(byte*)(entry + 2) & 4) == 0 && *(ushort*)entry == channel)
+				return slot;
+			entry += 1452;
+		}
+		return -1;
+	}
+
+	/// <summary>
+	/// Missing-neighbour check of one scanned channel. The channel's first cell (the signal list at
+	/// 20 of the record, 88 bytes per cell, PCI at 0 with its flag at 2, count at 1428) is the
+	/// serving cell of the scan; each other cell detected on the channel must be one of its
+	/// neighbours in the cell file. A cell that is not gives one event per unique info, which is
+	/// kept in the Misc sets so it is not raised again until ResetMisc:
+	/// - the serving cell is not in the cell file or has no neighbours there: "No Neighbor", kept
+	///   at 0 as {EARFCN, serving PCI, detected PCI, serving cell index or -1};
+	/// - the detected cell is in the cell file but not a neighbour: "Detected Defined", kept at 8
+	///   as {EARFCN, serving PCI, detected PCI, detected cell index};
+	/// - the detected cell is not in the cell file: "Detected Undefined", kept at 16 under
+	///   {EARFCN, serving PCI, detected PCI, serving cell index} with the time it was raised.
+	/// Every event carries EARFCN, serving PCI and detected PCI, and the time of TimePosStatus (the
+	/// int at 88, flag at 92), 0 when absent.
+	/// </summary>
+	internal static unsafe void bpv(LteEventGeneratorImpl_Misc* misc, norrira.decoder.TimePosStatus* timePosStatus, norrira.lte.decoder.ScanStatus* scanStatus, norrira.lte.decoder.MainStatus* mainStatus, LteCellFileHandler* cellFileHandler, NORRIRA.Empsl.Runtime.EventSink* rEventSink, byte channelIndex)
+	{
+		nint channel = (nint)scanStatus + 24044 + channelIndex * 1452;
+		ushort earfcn = *(ushort*)channel;
+		uint count = *(uint*)(channel + 1428);
+		nint signals = channel + 20;
+		if (count == 0 || (*(byte*)(signals + 2) & 4) != 0)
+			return;
+		uint time = ((*(byte*)((nint)timePosStatus + 92) & 4) == 0) ? (*(uint*)((nint)timePosStatus + 88)) : 0u;
+		ushort servingPci = *(ushort*)signals;
+		int servingCell = LteCellFileHandler.FindCell(cellFileHandler, earfcn, servingPci);
+		bool noNeighbors = servingCell == -1 || LteCellFileHandler.GetNeighborCount(cellFileHandler, servingCell) == 0;
+		// The list holds at most 16 cells.
+		uint last = count < 16 ? count : 16;
+		int* info = stackalloc int[4];
+		for (uint i = 1; i < last; i++)
+		{
+			nint signal = signals + (int)(i * 88);
+			ushort pci = *(ushort*)signal;
+			if ((*(byte*)(signal + 2) & 4) != 0 || pci == servingPci)
+				continue;
+			info[0] = earfcn;
+			info[1] = servingPci;
+			info[2] = pci;
+			if (noNeighbors)
+			{
+				info[3] = servingCell;
+				if (InsertNoNeighborInfo((std.fj*)misc, (EventMissingNeighborNoNeighborUniqueInfo*)info))
+					NORRIRA.Empsl.Runtime.EventSink.RaiseEvent(rEventSink, "LTE Missing Neighbor: No Neighbor", time, earfcn, servingPci, pci);
+				continue;
+			}
+			int detectedCell = LteCellFileHandler.FindCell(cellFileHandler, earfcn, pci);
+			if (detectedCell == -1)
+			{
+				info[3] = servingCell;
+				if (InsertDetectedUndefinedInfo((std.fl*)((nint)misc + 16), (EventMissingNeighborDetectedDefinedUniqueInfo*)info, time))
+					NORRIRA.Empsl.Runtime.EventSink.RaiseEvent(rEventSink, "LTE Missing Neighbor: Detected Undefined", time, earfcn, servingPci, pci);
+			}
+			else if (!LteCellFileHandler.IsNeighbor(cellFileHandler, servingCell, detectedCell))
+			{
+				info[3] = detectedCell;
+				if (InsertDetectedDefinedInfo((std.fk*)((nint)misc + 8), (EventMissingNeighborDetectedDefinedUniqueInfo*)info))
+					NORRIRA.Empsl.Runtime.EventSink.RaiseEvent(rEventSink, "LTE Missing Neighbor: Detected Defined", time, earfcn, servingPci, pci);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Adds the info to the set at tree unless an equal one is there; true when it was added. The
+	/// descent orders by IsLess; the last node where it turned right is the greatest one not above
+	/// the info, so the info is new unless that node is not below it either.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool InsertNoNeighborInfo(std.fj* tree, EventMissingNeighborNoNeighborUniqueInfo* info)
+	{
+		nint head = *(int*)tree;
+		nint parent = head;
+		nint node = *(int*)(head + 4);
+		nint notAbove = 0;
+		bool addLeft = true;
+		while (*(sbyte*)(node + 13) == 0)
+		{
+			parent = node;
+			addLeft = IsLess(info, (EventMissingNeighborNoNeighborUniqueInfo*)(node + 16));
+			if (!addLeft)
+				notAbove = node;
+			node = *(int*)(node + (addLeft ? 0 : 8));
+		}
+		if (notAbove != 0 && !IsLess((EventMissingNeighborNoNeighborUniqueInfo*)(notAbove + 16), info))
+			return false;
+		nint added = (nint)AllocateFu(1u, null);
+		*(EventMissingNeighborNoNeighborUniqueInfo*)(added + 16) = *info;
+		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool InsertDetectedDefinedInfo(std.fk* tree, EventMissingNeighborDetectedDefinedUniqueInfo* info)
+	{
+		nint head = *(int*)tree;
+		nint parent = head;
+		nint node = *(int*)(head + 4);
+		nint notAbove = 0;
+		bool addLeft = true;
+		while (*(sbyte*)(node + 13) == 0)
+		{
+			parent = node;
+			addLeft = IsLess(info, (EventMissingNeighborDetectedDefinedUniqueInfo*)(node + 16));
+			if (!addLeft)
+				notAbove = node;
+			node = *(int*)(node + (addLeft ? 0 : 8));
+		}
+		if (notAbove != 0 && !IsLess((EventMissingNeighborDetectedDefinedUniqueInfo*)(notAbove + 16), info))
+			return false;
+		nint added = (nint)AllocateFv(1u, null);
+		*(EventMissingNeighborDetectedDefinedUniqueInfo*)(added + 16) = *info;
+		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
+		return true;
+	}
+
+	/// <summary>
+	/// Same as InsertDetectedDefinedInfo for the map at 16, whose 36-byte nodes keep the time of
+	/// the event at 32, after the info.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool InsertDetectedUndefinedInfo(std.fl* tree, EventMissingNeighborDetectedDefinedUniqueInfo* info, uint time)
+	{
+		nint head = *(int*)tree;
+		nint parent = head;
+		nint node = *(int*)(head + 4);
+		nint notAbove = 0;
+		bool addLeft = true;
+		while (*(sbyte*)(node + 13) == 0)
+		{
+			parent = node;
+			addLeft = IsLess(info, (EventMissingNeighborDetectedDefinedUniqueInfo*)(node + 16));
+			if (!addLeft)
+				notAbove = node;
+			node = *(int*)(node + (addLeft ? 0 : 8));
+		}
+		if (notAbove != 0 && !IsLess((EventMissingNeighborDetectedDefinedUniqueInfo*)(notAbove + 16), info))
+			return false;
+		nint added = (nint)AllocateFw(1u, null);
+		*(EventMissingNeighborDetectedDefinedUniqueInfo*)(added + 16) = *info;
+		*(uint*)(added + 32) = time;
+		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
+		return true;
+	}
+
+	/// <summary>
+	/// Links a new node below parent (as its left child when addLeft) and restores the red-black
+	/// order. Node links: left 0, parent 4, right 8; color at 12 (0 red, 1 black); sentinel byte at
+	/// 13. The head's links are root (4), leftmost (0) and rightmost (8); the count is at 4 of the
+	/// tree.
+	/// </summary>
+	internal static unsafe void LinkTreeNode(byte* tree, byte* parent, bool addLeft, byte* node)
+	{
+		byte* head = *(byte**)tree;
+		*(byte**)(node + 0) = head;
+		*(byte**)(node + 4) = parent;
+		*(byte**)(node + 8) = head;
+		node[12] = 0;
+		node[13] = 0;
+		*(int*)(tree + 4) += 1;
+		if (parent == head)
+		{
+			*(byte**)(head + 4) = node;
+			*(byte**)(head + 0) = node;
+			*(byte**)(head + 8) = node;
+		}
+		else if (addLeft)
+		{
+			*(byte**)(parent + 0) = node;
+			if (parent == *(byte**)(head + 0))
+				*(byte**)(head + 0) = node;
+		}
+		else
+		{
+			*(byte**)(parent + 8) = node;
+			if (parent == *(byte**)(head + 8))
+				*(byte**)(head + 8) = node;
+		}
+		byte* current = node;
+		while ((*(byte**)(current + 4))[12] == 0)
+		{
+			byte* up = *(byte**)(current + 4);
+			byte* grand = *(byte**)(up + 4);
+			if (up == *(byte**)(grand + 0))
+			{
+				byte* uncle = *(byte**)(grand + 8);
+				if (uncle[12] == 0)
+				{
+					up[12] = 1;
+					uncle[12] = 1;
+					grand[12] = 0;
+					current = grand;
+				}
+				else
+				{
+					if (current == *(byte**)(up + 8))
+					{
+						current = up;
+						RotateTreeLeft(head, current);
+					}
+					up = *(byte**)(current + 4);
+					up[12] = 1;
+					grand = *(byte**)(up + 4);
+					grand[12] = 0;
+					RotateTreeRight(head, grand);
+				}
+			}
+			else
+			{
+				byte* uncle = *(byte**)(grand + 0);
+				if (uncle[12] == 0)
+				{
+					up[12] = 1;
+					uncle[12] = 1;
+					grand[12] = 0;
+					current = grand;
+				}
+				else
+				{
+					if (current == *(byte**)(up + 0))
+					{
+						current = up;
+						RotateTreeRight(head, current);
+					}
+					up = *(byte**)(current + 4);
+					up[12] = 1;
+					grand = *(byte**)(up + 4);
+					grand[12] = 0;
+					RotateTreeLeft(head, grand);
+				}
+			}
+		}
+		(*(byte**)(head + 4))[12] = 1;
+	}
+
+	internal static unsafe void RotateTreeLeft(byte* head, byte* where)
+	{
+		byte* pivot = *(byte**)(where + 8);
+		byte* inner = *(byte**)(pivot + 0);
+		*(byte**)(where + 8) = inner;
+		if (inner[13] == 0)
+			*(byte**)(inner + 4) = where;
+		byte* above = *(byte**)(where + 4);
+		*(byte**)(pivot + 4) = above;
+		if (where == *(byte**)(head + 4))
+			*(byte**)(head + 4) = pivot;
+		else if (where == *(byte**)(above + 0))
+			*(byte**)(above + 0) = pivot;
+		else
+			*(byte**)(above + 8) = pivot;
+		*(byte**)(pivot + 0) = where;
+		*(byte**)(where + 4) = pivot;
+	}
+
+	internal static unsafe void RotateTreeRight(byte* head, byte* where)
+	{
+		byte* pivot = *(byte**)(where + 0);
+		byte* inner = *(byte**)(pivot + 8);
+		*(byte**)(where + 0) = inner;
+		if (inner[13] == 0)
+			*(byte**)(inner + 4) = where;
+		byte* above = *(byte**)(where + 4);
+		*(byte**)(pivot + 4) = above;
+		if (where == *(byte**)(head + 4))
+			*(byte**)(head + 4) = pivot;
+		else if (where == *(byte**)(above + 8))
+			*(byte**)(above + 8) = pivot;
+		else
+			*(byte**)(above + 0) = pivot;
+		*(byte**)(pivot + 8) = where;
+		*(byte**)(where + 4) = pivot;
 	}
 
 	internal static unsafe std.ios_base* SetFixedFormat(std.ios_base* _Iosbase)

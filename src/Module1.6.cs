@@ -655,6 +655,42 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Builds the Misc part: three empty ordered sets at 0, 8 and 16 (the missing-neighbour infos
+	/// already raised, see bpv). Each set is a head node pointer and a count; the head node is the
+	/// sentinel that EraseFuTree and the other walks stop at.
+	/// </summary>
+	internal static unsafe void aru(LteEventGeneratorImpl_Misc* l)
+	{
+		InitTreeHead((byte*)l, (byte*)AllocateFu(1u, null));
+		InitTreeHead((byte*)((IntPtr)l + 8), (byte*)AllocateFv(1u, null));
+		InitTreeHead((byte*)((IntPtr)l + 16), (byte*)AllocateFw(1u, null));
+	}
+
+	/// <summary>
+	/// An empty tree: the head links to itself as root (4), leftmost (0) and rightmost (8), is
+	/// black (byte 12 = 1) and marks the sentinel (byte 13 = 1). The count at 4 of the tree is 0.
+	/// </summary>
+	internal static unsafe void InitTreeHead(byte* tree, byte* head)
+	{
+		*(int*)((IntPtr)head + 0) = (int)head;
+		*(int*)((IntPtr)head + 4) = (int)head;
+		*(int*)((IntPtr)head + 8) = (int)head;
+		*((sbyte*)((IntPtr)head + 12)) = 1;
+		*((sbyte*)((IntPtr)head + 13)) = 1;
+		*(int*)tree = (int)head;
+		*(int*)((IntPtr)tree + 4) = 0;
+	}
+
+	/// <summary>
+	/// A new log file starts: the missing-neighbour infos already raised are forgotten, so they
+	/// can be raised again.
+	/// </summary>
+	internal static unsafe void bcz(LteEventGeneratorImpl* l)
+	{
+		ResetMisc((LteEventGeneratorImpl_Misc*)l);
+	}
+
+	/// <summary>
 	/// The handle is zeroed so a second destroy does nothing.
 	/// </summary>
 	internal static unsafe void DestroyLteEventGenerator(LteEventGenerator* l)
@@ -668,9 +704,58 @@ internal partial class Module1
 		*(int*)l = 0;
 	}
 
+	/// <summary>
+	/// Tears down the implementation in place; the caller frees the block.
+	/// </summary>
+	internal static unsafe void arv(LteEventGeneratorImpl_Misc* l)
+	{
+		DestroyEventGeneratorMisc((LteEventGeneratorImpl*)l);
+	}
+
 	internal static unsafe void InitializeLteEventGenerator(LteEventGenerator* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
 	{
 		bcy((LteEventGeneratorImpl*)(*(int*)l), mainStatus, scanStatus, timePosStatus, log, cellFileHandler, rEventSink);
+	}
+
+	/// <summary>
+	/// The per-message step, after the status updater has run. When a channel of the pilot scan
+	/// changed with this message (bit 2 of its signal list's flag byte, which the scan setters set
+	/// and the commit after a report clears), GenerateScanEvents looks for missing neighbours. Each
+	/// EMM element of the message (cause, service type, CS fallback response) raises one event with
+	/// its value. Events carry the time of TimePosStatus (the int at 88, flag at 92), 0 when absent.
+	/// </summary>
+	internal static unsafe void bcy(LteEventGeneratorImpl* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
+	{
+		// The twelve signal-list flag bytes of the pilot scan, 1452 bytes apart, as in
+		// GenerateScanEvents.
+		IntPtr entry = (IntPtr)scanStatus + 25476;
+		for (int i = 0; i < 12; i++)
+		{
+			if ((*(byte*)entry & 2) != 0)
+			{
+				GenerateScanEvents((LteEventGeneratorImpl_Misc*)l, mainStatus, scanStatus, timePosStatus, cellFileHandler, rEventSink);
+				break;
+			}
+			entry += 1452;
+		}
+		uint time = ((*(byte*)((IntPtr)timePosStatus + 92) & 4) == 0) ? (*(uint*)((IntPtr)timePosStatus + 88)) : 0u;
+		BaseObjectContainer* container = bva(log);
+		ak value;
+		GetEmmCause(&value, container);
+		if ((*((byte*)&value + 1) & 4) == 0)
+		{
+			EventSink.RaiseEvent(rEventSink, "LTE EMM Cause", time, *(byte*)&value);
+		}
+		GetEmmServiceType(&value, container);
+		if ((*((byte*)&value + 1) & 4) == 0)
+		{
+			EventSink.RaiseEvent(rEventSink, "LTE EMM Service Type", time, *(byte*)&value);
+		}
+		GetEmmCsFallbackResponse(&value, container);
+		if ((*((byte*)&value + 1) & 4) == 0)
+		{
+			EventSink.RaiseEvent(rEventSink, "LTE EMM CS Fallback Response", time, *(byte*)&value);
+		}
 	}
 
 	internal static unsafe void ResetLteEventGenerator(LteEventGenerator* l)

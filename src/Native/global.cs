@@ -46,11 +46,11 @@ internal partial struct InterSystemTdscdmaNeighborStatus
 internal partial struct InterSystemWcdmaNeighborStatus
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 28)]
 internal struct LteEventGeneratorImpl
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 20)]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
 internal struct LteEventGeneratorImpl_Misc
 {
 }

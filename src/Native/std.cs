@@ -42,15 +42,15 @@ namespace std
 	internal struct cr
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct fj
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct fk
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct fl
 	{
 	}
@@ -66,15 +66,15 @@ namespace std
 	internal struct fo
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct fu
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct fv
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	[StructLayout(LayoutKind.Sequential, Size = 36)]
 	internal struct fw
 	{
 	}
