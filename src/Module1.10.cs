@@ -48,6 +48,8 @@ internal unsafe partial class Module1
         {
             ClearChannelDataExtended((norrira.lte.decoder.ChannelDataExtended*)(scan + 17424 + i * 2504));
         }
+        // The flagged list at 27636, which ResetPilotScan commits, is emptied as well.
+        ClearContainer(scan + 27636, 24, 28);
     }
 
     internal static unsafe void ResetPilotScan(norrira.lte.decoder.PilotScan* l)

@@ -434,7 +434,7 @@ internal partial class Module1
 		// The mask spans both float-format bits of the stream flags, 8192 and 4096.
 		const int FixedFlag = 8192;
 		const int FloatFieldMask = 12288;
-		but(_Iosbase, FixedFlag, FloatFieldMask);
+		SetFlags(_Iosbase, FixedFlag, FloatFieldMask);
 		return _Iosbase;
 	}
 
@@ -459,6 +459,38 @@ internal partial class Module1
 		acm((NORRIRA.Empsl.Runtime.ak*)((nint)context + 44));
 	}
 
+	/// <summary>
+	/// Commit of the four address bytes, whose flag follows them at 4: with bit 8 set the value is
+	/// marked absent (bits 4 and 2, unless bit 4 is already set) and bit 8 is dropped. Bit 2 is
+	/// dropped on both paths, as in ClearOptionalValue.
+	/// </summary>
+	internal static unsafe void brg(NORRIRA.Empsl.Runtime.eu* value)
+	{
+		byte* flags = (byte*)((nint)value + 4);
+		if ((*flags & 8) != 0)
+		{
+			if ((*flags & 4) == 0)
+				*flags = (byte)(*flags | 6);
+			*flags = (byte)(*flags & 247);
+		}
+		*flags = (byte)(*flags & 253);
+	}
+
+	/// <summary>
+	/// Same commit as brg for the 16-byte IPv6 address, with its flag at 16.
+	/// </summary>
+	internal static unsafe void bri(NORRIRA.Empsl.Runtime.ev* value)
+	{
+		byte* flags = (byte*)((nint)value + 16);
+		if ((*flags & 8) != 0)
+		{
+			if ((*flags & 4) == 0)
+				*flags = (byte)(*flags | 6);
+			*flags = (byte)(*flags & 247);
+		}
+		*flags = (byte)(*flags & 253);
+	}
+
 	internal static unsafe void ResetUmtsSharedStatus(norrira.decoder.UmtsSharedStatus* status)
 	{
 		acn((NORRIRA.Empsl.Runtime.ak*)status);
@@ -475,7 +507,7 @@ internal partial class Module1
 		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 22));
 		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 24));
 		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 26));
-		bfp((NORRIRA.Empsl.Runtime.ak*)((nint)status + 72), 0);
+		SetByteValue((NORRIRA.Empsl.Runtime.ak*)((nint)status + 72), 0);
 		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 74));
 		acw((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
 		acw((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
@@ -520,7 +552,7 @@ internal partial class Module1
 			*(byte*)((nint)status + 3180 + 1632) = (byte)(flags | 6);
 		*(int*)((nint)status + 3180 + 1628) = 0;
 
-		aqp((norrira.decoder.SpeechStatus*)((nint)status + 4816));
+		ResetSpeechStatus((norrira.decoder.SpeechStatus*)((nint)status + 4816));
 	}
 
 	internal static unsafe void ClearUmtsSharedStatus(norrira.decoder.UmtsSharedStatus* status)
@@ -544,17 +576,178 @@ internal partial class Module1
 		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
 		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
 		adl((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
-		brk((NORRIRA.Empsl.Runtime.ew*)((nint)status + 132));
-		brl((NORRIRA.Empsl.Runtime.ex*)((nint)status + 164));
-		brm((NORRIRA.Empsl.Runtime.ey*)((nint)status + 252));
-		brn((NORRIRA.Empsl.Runtime.ez*)((nint)status + 500));
+		ResetIntArrayState((NORRIRA.Empsl.Runtime.ew*)((nint)status + 132));
+		ResetPlmnListState((NORRIRA.Empsl.Runtime.ex*)((nint)status + 164));
+		ResetPlmnList60State((NORRIRA.Empsl.Runtime.ey*)((nint)status + 252));
+		ResetPlmnList6State((NORRIRA.Empsl.Runtime.ez*)((nint)status + 500));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.es*)((nint)status + 532));
-		bro((NORRIRA.Empsl.Runtime.fa*)((nint)status + 612));
+		ResetTestCodeListState((NORRIRA.Empsl.Runtime.fa*)((nint)status + 612));
 		// The same array goes through brp and then brq, in that order.
 		NORRIRA.Empsl.Runtime.fb* lastArray = (NORRIRA.Empsl.Runtime.fb*)((nint)status + 3180);
 		brp(lastArray);
 		brq(lastArray);
 		ClearSpeechStatus((norrira.decoder.SpeechStatus*)((nint)status + 4816));
+	}
+
+	/// <summary>
+	/// With bit 8 set, the contents are emptied through ClearIntArray and bit 8 is dropped. Bit 2
+	/// stays as ClearIntArray left it. Otherwise only bit 2 is cleared and the count is kept.
+	/// </summary>
+	internal static unsafe void ResetIntArrayState(NORRIRA.Empsl.Runtime.ew* d)
+	{
+		byte* flags = (byte*)d + 28;
+		if ((*flags & 8) != 0)
+		{
+			ClearIntArray(d);
+			*flags &= 247;
+		}
+		else
+		{
+			*flags &= 253;
+		}
+	}
+
+	/// <summary>
+	/// Sets bits 4 and 2 only when bit 4 was clear. The count is reset to 0 in either case, but the
+	/// stored items are not erased.
+	/// </summary>
+	internal static unsafe void ClearIntArray(NORRIRA.Empsl.Runtime.ew* d)
+	{
+		byte* flags = (byte*)d + 28;
+		if ((*flags & 4) == 0) *flags |= 6;
+		*(int*)((byte*)d + 24) = 0;
+	}
+
+	/// <summary>
+	/// Same rule for the list of 20 four-byte items, with the count at 80 and the flags at 84.
+	/// </summary>
+	internal static unsafe void ResetPlmnListState(NORRIRA.Empsl.Runtime.ex* d)
+	{
+		byte* flags = (byte*)d + 84;
+		if ((*flags & 8) != 0)
+		{
+			ClearPlmnList(d);
+			*flags &= 247;
+		}
+		else
+		{
+			*flags &= 253;
+		}
+	}
+
+	internal static unsafe void ClearPlmnList(NORRIRA.Empsl.Runtime.ex* d)
+	{
+		byte* flags = (byte*)d + 84;
+		if ((*flags & 4) == 0) *flags |= 6;
+		*(int*)((byte*)d + 80) = 0;
+	}
+
+	/// <summary>
+	/// Same rule for the list of 60 four-byte items, with the count at 240 and the flags at 244.
+	/// </summary>
+	internal static unsafe void ResetPlmnList60State(NORRIRA.Empsl.Runtime.ey* d)
+	{
+		byte* flags = (byte*)d + 244;
+		if ((*flags & 8) != 0)
+		{
+			ClearPlmnList60(d);
+			*flags &= 247;
+		}
+		else
+		{
+			*flags &= 253;
+		}
+	}
+
+	internal static unsafe void ClearPlmnList60(NORRIRA.Empsl.Runtime.ey* d)
+	{
+		byte* flags = (byte*)d + 244;
+		if ((*flags & 4) == 0) *flags |= 6;
+		*(int*)((byte*)d + 240) = 0;
+	}
+
+	/// <summary>
+	/// Same rule for the list of 6 four-byte items, with the count at 24 and the flags at 28.
+	/// </summary>
+	internal static unsafe void ResetPlmnList6State(NORRIRA.Empsl.Runtime.ez* d)
+	{
+		byte* flags = (byte*)d + 28;
+		if ((*flags & 8) != 0)
+		{
+			ClearPlmnList6(d);
+			*flags &= 247;
+		}
+		else
+		{
+			*flags &= 253;
+		}
+	}
+
+	internal static unsafe void ClearPlmnList6(NORRIRA.Empsl.Runtime.ez* d)
+	{
+		byte* flags = (byte*)d + 28;
+		if ((*flags & 4) == 0) *flags |= 6;
+		*(int*)((byte*)d + 24) = 0;
+	}
+
+	/// <summary>
+	/// Same rule for the 32 entries of 80 bytes, with the count at 2560 and the flags at 2564.
+	/// </summary>
+	internal static unsafe void ResetTestCodeListState(NORRIRA.Empsl.Runtime.fa* d)
+	{
+		byte* flags = (byte*)d + 2564;
+		if ((*flags & 8) != 0)
+		{
+			ClearTestCodeList(d);
+			*flags &= 247;
+		}
+		else
+		{
+			*flags &= 253;
+		}
+	}
+
+	internal static unsafe void ClearTestCodeList(NORRIRA.Empsl.Runtime.fa* d)
+	{
+		byte* flags = (byte*)d + 2564;
+		if ((*flags & 4) == 0) *flags |= 6;
+		*(int*)((byte*)d + 2560) = 0;
+	}
+
+	/// <summary>
+	/// Commits each of the first count PDP contexts (148 bytes apart) through ClearPdpContext. The
+	/// count at 1628 is reread on every pass; the list flags are left to brq.
+	/// </summary>
+	internal static unsafe void brp(NORRIRA.Empsl.Runtime.fb* array)
+	{
+		uint index = 0;
+		byte* context = (byte*)array;
+		while (index < (uint)(*(int*)((nint)array + 1628)))
+		{
+			ClearPdpContext((norrira.decoder.UmtsStatus_PdpContext*)context);
+			index++;
+			context += 148;
+		}
+	}
+
+	/// <summary>
+	/// Commit of the PDP context list itself, the rule of ClearOptionalArray with the count at 1628
+	/// and the flags at 1632.
+	/// </summary>
+	internal static unsafe void brq(NORRIRA.Empsl.Runtime.fb* array)
+	{
+		byte* flags = (byte*)((nint)array + 1632);
+		if ((*flags & 8) != 0)
+		{
+			if ((*flags & 4) == 0)
+				*flags = (byte)(*flags | 6);
+			*(int*)((nint)array + 1628) = 0;
+			*flags = (byte)(*flags & 247);
+		}
+		else
+		{
+			*flags = (byte)(*flags & 253);
+		}
 	}
 
 	internal static unsafe void GetPlmn(norrira.decoder.UmtsSharedStatus* status, std.ap* plmn)

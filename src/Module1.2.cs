@@ -458,8 +458,8 @@ internal partial class Module1
         aus((RlcStatus*)((byte*)status + 10568));
         aux((PdcpStatus*)((byte*)status + 11328));
         avp((CellStatus*)((byte*)status + 616));
-        aym((MacStatus*)((byte*)status + 11952));
-        ayo((NasStatus*)((byte*)status + 12000));
+        Invalidate((MacStatus*)((byte*)status + 11952));
+        Invalidate((NasStatus*)((byte*)status + 12000));
         aze((NetworkParameters*)((byte*)status + 14048));
         azm((RandomAccess*)((byte*)status + 14984));
         acn((ak*)((byte*)status + 15786));

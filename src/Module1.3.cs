@@ -254,8 +254,8 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 			aut((norrira.lte.decoder.RlcStatus *)((nint)status + 10568));
 			auy((norrira.lte.decoder.PdcpStatus *)((nint)status + 11328));
 			avq((norrira.lte.decoder.CellStatus *)((nint)status + 616));
-			ayn((norrira.lte.decoder.MacStatus *)((nint)status + 11952));
-			ayp((norrira.lte.decoder.NasStatus *)((nint)status + 12000));
+			Commit((norrira.lte.decoder.MacStatus *)((nint)status + 11952));
+			Commit((norrira.lte.decoder.NasStatus *)((nint)status + 12000));
 			azf((norrira.lte.decoder.NetworkParameters *)((nint)status + 14048));
 			azn((norrira.lte.decoder.RandomAccess *)((nint)status + 14984));
 			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15786));

@@ -728,11 +728,26 @@ internal partial class Module1
         return self;
     }
     /// <summary>
+    /// Assigns at most _Count characters of _Right, from _Roff on, so 0xFFFFFFFF takes the rest.
+    /// The characters sit in the object itself while the field at 20 is below 16, else behind
+    /// the pointer at 0 (as in ahv), and go through the sbyte* overload of ahu.
+    /// </summary>
+    internal unsafe static void ahu([Out] [In()] ap* self, [In] [Out()] ap* _Right, uint _Roff, uint _Count)
+    {
+        uint length = *(uint*)((nint)_Right + 16) - _Roff;
+        if (_Count < length)
+        {
+            length = _Count;
+        }
+        sbyte* text = *(uint*)((nint)_Right + 20) < 16 ? (sbyte*)_Right : *(sbyte**)_Right;
+        ahu(self, (sbyte*)((nint)text + (nint)_Roff), length);
+    }
+    /// <summary>
     /// Returns the same stream so calls can be chained.
     /// </summary>
     internal unsafe static ios_base* ahs([In, Out()] ios_base* _Iosbase)
     {
-        but(_Iosbase, 2048, 3584);
+        SetFlags(_Iosbase, 2048, 3584);
         return _Iosbase;
     }
     /// <summary>
@@ -890,7 +905,7 @@ internal partial class Module1
     }
     internal unsafe static ios_base* akg([In, Out()] ios_base* _Iosbase)
     {
-        but(_Iosbase, 4);
+        SetFlags(_Iosbase, 4);
         return _Iosbase;
     }
     /// <summary>

@@ -542,6 +542,38 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Builds the parts that ClearPilotScan and ResetPilotScan walk: 12 channels of 1452 bytes, then
+	/// from 17424 four extended blocks of 2504 bytes (16 entries of 156 bytes, the count at 2496 and
+	/// the flag at 2500), the byte value at 27632 and the flagged list at 27636. Each value starts
+	/// at 0 with flag 4 and each count at 0 with flag 4.
+	/// </summary>
+	internal unsafe static void bbl(PilotScan* scan)
+	{
+		byte* channel = (byte*)scan;
+		for (int i = 0; i < 12; i++)
+		{
+			InitChannelData((ChannelData*)channel);
+			channel += 1452;
+		}
+		byte* extended = (byte*)scan + 17424;
+		for (int i = 0; i < 4; i++)
+		{
+			byte* entry = extended;
+			for (int j = 0; j < 16; j++)
+			{
+				InitSignalDataExtended((SignalDataExtended*)entry);
+				entry += 156;
+			}
+			*(int*)(extended + 2496) = 0;
+			*(sbyte*)(extended + 2500) = 4;
+			extended += 2504;
+		}
+		*(sbyte*)((IntPtr)scan + 27632) = 0;
+		*(sbyte*)((IntPtr)scan + 27632 + 1) = 4;
+		InitFlaggedByteArray((ej*)((IntPtr)scan + 27636));
+	}
+
+	/// <summary>
 	/// aqd combines the start at +0 and the step at +8. The count at +5136 is the field that aqb
 	/// and aqc read at status+74876.
 	/// </summary>
@@ -565,7 +597,7 @@ internal partial class Module1
 		azt((RssiScan*)status);
 		bav((SpectrumScan*)((IntPtr)status + 51716));
 		baz((EnhancedPowerScan*)((IntPtr)status + 69740));
-		bbn((PilotScan*)((IntPtr)status + 24044));
+		ClearPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
 	internal unsafe static void aod(ScanStatus* status)
@@ -573,7 +605,7 @@ internal partial class Module1
 		azu((RssiScan*)status);
 		baw((SpectrumScan*)((IntPtr)status + 51716));
 		bba((EnhancedPowerScan*)((IntPtr)status + 69740));
-		bbo((PilotScan*)((IntPtr)status + 24044));
+		ResetPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
 	internal unsafe static al* aof(ScanStatus* status, al* result, ScanTicket ticket)

@@ -195,6 +195,32 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Marks each field of the context absent, at the offsets ClearPdpContext commits: bits 4 and 2
+	/// are set where bit 4 is clear. On a context just constructed every flag is already 4, so
+	/// nothing changes, as with ResetSpeechStatus in ConstructSpeechStatus.
+	/// </summary>
+	internal static unsafe void bqr(UmtsStatus_PdpContext* l)
+	{
+		SetNull((et*)l);
+		// The four address bytes at 18 have their flag at 22, the IPv6 address at 24 its flag at 40.
+		sbyte flags = *((sbyte*)((IntPtr)l + 18 + 4));
+		byte validBit = (byte)(flags & 4);
+		if (validBit == 0)
+		{
+			*((sbyte*)((IntPtr)l + 18 + 4)) = (sbyte)(flags | 6);
+		}
+		sbyte secondFlags = *((sbyte*)((IntPtr)l + 24 + 16));
+		byte secondValidBit = (byte)(secondFlags & 4);
+		if (secondValidBit == 0)
+		{
+			*((sbyte*)((IntPtr)l + 24 + 16)) = (sbyte)(secondFlags | 6);
+		}
+		acn((ak*)((IntPtr)l + 42));
+		acn((ak*)((IntPtr)l + 44));
+		acn((ak*)((IntPtr)l + 46));
+	}
+
+	/// <summary>
 	/// MobileIdStatus is at 0, GpsData at 368 with two more fields at 368+88 and 368+96 (the
 	/// TimePosStatus layout), and UmtsSharedStatus at 472. ClearCommonDecoderStatusChanges must
 	/// keep the same offsets.
@@ -206,7 +232,7 @@ internal partial class Module1
 		ResetGpsData((GpsData*)ptr);
 		acz((az*)((IntPtr)ptr + 88));
 		acz((az*)((IntPtr)ptr + 96));
-		bqt((UmtsSharedStatus*)((IntPtr)l + 472));
+		ResetUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
 	}
 
 	internal static unsafe void ClearCommonDecoderStatusChanges(CommonDecoderStatus* l)
@@ -216,7 +242,7 @@ internal partial class Module1
 		ClearGpsDataChanges((GpsData*)ptr);
 		acy((az*)((IntPtr)ptr + 88));
 		acy((az*)((IntPtr)ptr + 96));
-		bqu((UmtsSharedStatus*)((IntPtr)l + 472));
+		ClearUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
 	}
 
 	/// <summary>

@@ -223,6 +223,15 @@ internal partial class Module1
      }
    }
 
+   /// <summary>
+   /// The 32-bit value has its flag at +4, so this is the commit of adl: bit 8 invalidates the
+   /// value and is dropped, and bit 2 is cleared.
+   /// </summary>
+   internal static unsafe void Commit(StatusData32Bit* data)
+   {
+     adl((am*) data);
+   }
+
    internal static unsafe void Commit(DenseArray6Bit4* array)
    {
      byte flags = *((byte*) array + 8);
@@ -298,6 +307,14 @@ internal partial class Module1
        }
        while (index < *(uint*) ((byte*) array + 256));
      }
+   }
+
+   /// <summary>
+   /// The 16-bit value has its flag at +2: the commit of acj.
+   /// </summary>
+   internal static unsafe void Commit(StatusData16Bit* data)
+   {
+     acj((aw*) data);
    }
 
    /// <summary>
@@ -485,6 +502,14 @@ internal partial class Module1
    }
 
    /// <summary>
+   /// The float has its flag at +4: the commit of acp.
+   /// </summary>
+   internal static unsafe void Commit(StatusDataFloat* data)
+   {
+     acp((al*) data);
+   }
+
+   /// <summary>
    /// Each of the 64 one-byte elements becomes 0x80: value 0 with bit 7 set. The count at +64 is
    /// set to 0 and the flags at +68 to 4.
    /// </summary>
@@ -657,6 +682,30 @@ internal partial class Module1
      Invalidate((StatusData16Bit*) ((byte*) lhsMacStatus + 40));
    }
 
+   /// <summary>
+   /// The 8-bit value has its flag at +1: bits 4 and 2 are set unless bit 4 already is (acn).
+   /// </summary>
+   internal static unsafe void Invalidate(StatusData8Bit* data)
+   {
+     acn((ak*) data);
+   }
+
+   /// <summary>
+   /// Same rule for the flag at +2 (ack).
+   /// </summary>
+   internal static unsafe void Invalidate(StatusData16Bit* data)
+   {
+     ack((aw*) data);
+   }
+
+   /// <summary>
+   /// Same rule for the flag at +4 (acq).
+   /// </summary>
+   internal static unsafe void Invalidate(StatusDataFloat* data)
+   {
+     acq((al*) data);
+   }
+
    internal static unsafe void Commit(MacStatus* lhsMacStatus)
    {
      Commit((StatusData8Bit*) lhsMacStatus);
@@ -667,6 +716,14 @@ internal partial class Module1
      Commit((StatusData8Bit*) ((byte*) lhsMacStatus + 28));
      Commit((StatusDataFloat*) ((byte*) lhsMacStatus + 32));
      Commit((StatusData16Bit*) ((byte*) lhsMacStatus + 40));
+   }
+
+   /// <summary>
+   /// The 8-bit value has its flag at +1: the commit of acm.
+   /// </summary>
+   internal static unsafe void Commit(StatusData8Bit* data)
+   {
+     acm((ak*) data);
    }
 
    /// <summary>
@@ -796,6 +853,71 @@ internal partial class Module1
      CommitElements(lhsMiscellaneous2);
      Commit((StatusData8Bit*) (status + 2042));
      Commit((StatusData8Bit*) (status + 2040));
+   }
+
+   /// <summary>
+   /// The list commits below use the routines of Module1.9.cs for the same layouts. Here the
+   /// count is at +48 and the flags at +52.
+   /// </summary>
+   internal static unsafe void Commit(StatusList56* list)
+   {
+     ayu((bm*) list);
+   }
+
+   /// <summary>
+   /// Count at +972, flags at +976.
+   /// </summary>
+   internal static unsafe void Commit(StatusList980* list)
+   {
+     ayw((bn*) list);
+   }
+
+   /// <summary>
+   /// Count at +72, flags at +76.
+   /// </summary>
+   internal static unsafe void Commit(StatusList80* list)
+   {
+     ado((bo*) list);
+   }
+
+   /// <summary>
+   /// Count at +20, flags at +24.
+   /// </summary>
+   internal static unsafe void Commit(StatusList28* list)
+   {
+     ayx((bp*) list);
+   }
+
+   /// <summary>
+   /// Commits each of the first count 16-byte elements; the count is at +144.
+   /// </summary>
+   internal static unsafe void CommitElements(StatusList152* list)
+   {
+     ayt((bl*) list);
+   }
+
+   /// <summary>
+   /// Commits each of the first count 5-byte elements; the count is at +48.
+   /// </summary>
+   internal static unsafe void CommitElements(StatusList56* list)
+   {
+     ayv((bm*) list);
+   }
+
+   /// <summary>
+   /// Commits each of the first count float elements, 8 bytes apart; the count is at +72.
+   /// </summary>
+   internal static unsafe void CommitElements(StatusList80* list)
+   {
+     adp((bo*) list);
+   }
+
+   /// <summary>
+   /// Commits each of the first count 2-byte elements; the count is at +20.
+   /// </summary>
+   internal static unsafe void CommitElements(StatusList28* list)
+   {
+     ayy((bp*) list);
    }
 
    /// <summary>

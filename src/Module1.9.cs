@@ -533,6 +533,20 @@ internal partial class Module1 {
         azr(l);
     }
 
+    /// <summary>
+    /// Marks every one of the 1000 RssiScanData entries at +4 absent through azq, the same walk
+    /// that aqi makes with aqj when the array is built. The count is already zero, so the walk
+    /// covers the whole capacity, not the count.
+    /// </summary>
+    internal static unsafe void azr(norrira.lte.decoder.RssiScan* l) {
+        byte* entry = (byte*)l + 4;
+
+        for (int i = 0; i < 1000; i++) {
+            azq((norrira.lte.decoder.RssiScanData*)entry);
+            entry += 24;
+        }
+    }
+
     internal static unsafe void azu(norrira.lte.decoder.RssiScan* l) {
         acm((NORRIRA.Empsl.Runtime.ak*)l);
         acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 2));

@@ -367,12 +367,78 @@ internal partial class Module1
         return;
     }
 
+    /// <summary>
+    /// The stream's own teardown, run on its base sub-object l. The string stream keeps its
+    /// 68-byte string buffer 24 bytes into the object, after its two stream parts, so the buffer
+    /// starts 80 bytes before l (104 - 24). ace frees the buffer's storage and ReleaseString
+    /// ends the buffer's base part.
+    /// </summary>
+    internal unsafe static void
+    abx(std.aq* l)
+    {
+        std.bc* buffer = (std.bc*)((int)l - 80/*0x50*/);
+        ace(buffer);
+        ReleaseString((std.bd*)buffer);
+        return;
+    }
+
     internal unsafe static void
     ReleaseContainer(NORRIRA.Empsl.Runtime.ar* l)
     {
         // l is handed to ahz as a std.ap with arguments true and 0, so l must begin with that
         // layout.
         ahz((std.ap*)l, true, 0u);
+        return;
+    }
+
+    /// <summary>
+    /// The 28-byte string keeps a 4-byte word in front of the std.ap layout (text or pointer at
+    /// 0, length at 16, capacity at 20), so ahz ends the string 4 bytes in, as it does for
+    /// ReleaseContainer.
+    /// </summary>
+    internal unsafe static void
+    ReleaseString(StandardLib.StdString* l)
+    {
+        ahz((std.ap*)((int)l + 4), true, 0u);
+        return;
+    }
+
+    /// <summary>
+    /// Appends the text of _Right to l, both in the layout of ReleaseString. The text sits in the
+    /// string itself while the capacity is below 16, else behind the pointer. When it no longer
+    /// fits, a buffer of capacity (new length | 15) is taken, the old text and the appended text
+    /// are copied into it, and only then is the old buffer freed, so l may be _Right.
+    /// </summary>
+    internal unsafe static void
+    AppendString(StandardLib.StdString* l, StandardLib.StdString* _Right)
+    {
+        std.ap* o = (std.ap*)((int)l + 4);
+        std.ap* r = (std.ap*)((int)_Right + 4);
+        uint count = *(uint*)((int)r + 16);
+        uint size = *(uint*)((int)o + 16);
+        uint capacity = *(uint*)((int)o + 20);
+        sbyte* from = capacity < 16u ? (sbyte*)o : *(sbyte**)o;
+        sbyte* source = *(uint*)((int)r + 20) < 16u ? (sbyte*)r : *(sbyte**)r;
+        sbyte* text = from;
+        if (capacity < size + count)
+        {
+            uint newCapacity = (size + count) | 15u;
+            text = (sbyte*)@new(newCapacity + 1u);
+            memmove(text, from, size);
+            memmove((sbyte*)((int)text + (int)size), source, count);
+            if (16u <= capacity)
+            {
+                delete(from);
+            }
+            *(int*)o = (int)text;
+            *(uint*)((int)o + 20) = newCapacity;
+        }
+        else
+        {
+            memmove((sbyte*)((int)text + (int)size), source, count);
+        }
+        *(uint*)((int)o + 16) = size + count;
+        *(sbyte*)((int)text + (int)(size + count)) = 0;
         return;
     }
 

@@ -280,29 +280,32 @@ using System.Runtime.InteropServices;
         internal static unsafe void ace(
             std.bc* l)
         {
-            // Bit 0 of the word at 60 gates the teardown, and the pointer returned by btu is
-            // deleted only under it. Clearing that bit at the end means a second call skips the
-            // delete.
+            // Bit 0 of the word at 60 gates the teardown, and the pointer returned by
+            // GetStringData (the start of the buffer) is deleted only under it. Clearing that bit
+            // at the end means a second call skips the delete. The stream buffer imports of
+            // Module1.cs give the write position (GetStringBuffer), the write end (GetStringText)
+            // and the read end (GetStringPointer); AssignRange and AssignText set the read and
+            // write ranges.
             if ((*(int*)((nint)l + 60) & 1) != 0)
             {
                 if (
-                    bug(
+                    GetStringBuffer(
                         (std.bd*)l) != null)
                 {
-                    bty((std.bd*)l);
+                    GetStringText((std.bd*)l);
                 }
                 else
                 {
-                    btw((std.bd*)l);
+                    GetStringPointer((std.bd*)l);
                 }
-                btu((std.bd*)l);
+                GetStringData((std.bd*)l);
                 delete(
                     (void*)
-                    btu((std.bd*)l));
+                    GetStringData((std.bd*)l));
             }
             // These resets run whether or not anything was freed.
-            btx((std.bd*)l, 0, 0, 0);
-            btz((std.bd*)l, 0, 0);
+            AssignRange((std.bd*)l, null, null, null);
+            AssignText((std.bd*)l, null, null);
             *(int*)((nint)l + 56) = 0;
             *(int*)((nint)l + 60) &= -2;
         }
