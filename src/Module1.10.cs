@@ -266,6 +266,22 @@ internal unsafe partial class Module1
         return l;
     }
 
+    /// <summary>
+    /// Four empty strings of 24 bytes: the primary identity at 0, the secondary name at 24, the
+    /// display name at 52 and the IMSI at 76. The byte at 48, between the second and third string,
+    /// starts at 0 until a secondary name is given.
+    /// </summary>
+    internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater.Impl* bdk(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
+    {
+        byte* impl = (byte*)l;
+        abv((std.ap*)impl);
+        abv((std.ap*)(impl + 24));
+        impl[48] = 0;
+        abv((std.ap*)(impl + 52));
+        abv((std.ap*)(impl + 76));
+        return l;
+    }
+
     internal static unsafe void DestroyMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
     {
         DestroyImplHolder((std.hg*)l);
@@ -284,6 +300,18 @@ internal unsafe partial class Module1
     internal static unsafe void SetSecondaryName(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* name)
     {
         bdl(*(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l, name);
+    }
+
+    /// <summary>
+    /// The string at offset 24 is the source for the 19-char status array at 44. The byte at 48
+    /// records that a secondary name was given; ApplyIdentities copies it to status byte 360
+    /// together with the name.
+    /// </summary>
+    internal static unsafe void bdl(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l, sbyte* name)
+    {
+        byte* impl = (byte*)l;
+        ahu((std.ap*)(impl + 24), name, CStringLength(name));
+        impl[48] = 1;
     }
 
     internal static unsafe void SetImsi(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* imsi)
@@ -341,6 +369,92 @@ internal unsafe partial class Module1
         return updated;
     }
 
+    /// <summary>
+    /// Copies the string into the 33-char status array. The chars are appended one by one to a
+    /// fresh array (count 0, flag 4), so a longer string is cut at 33, and the fresh array, now
+    /// with flag 2, replaces the status array unless the two are equal. Returns true if it did.
+    /// bdr, bds and bdt do the same for the 19-, 255- and 16-char arrays.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bdq(std.ap* text, NORRIRA.Empsl.Runtime.en* target)
+    {
+        byte* chars = stackalloc byte[44];
+        *(uint*)(chars + 36) = 0;
+        chars[40] = 4;
+        sbyte* source = StringData(text);
+        uint length = *(uint*)((byte*)text + 16);
+        for (uint i = 0; i < length; i++)
+        {
+            InsertChar33((NORRIRA.Empsl.Runtime.en*)chars, source + i, -1);
+        }
+        if (Chars33Equal((NORRIRA.Empsl.Runtime.en*)chars, target))
+        {
+            return false;
+        }
+        memmove(target, chars, 44u);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bdr(std.ap* text, NORRIRA.Empsl.Runtime.eo* target)
+    {
+        byte* chars = stackalloc byte[28];
+        *(uint*)(chars + 20) = 0;
+        chars[24] = 4;
+        sbyte* source = StringData(text);
+        uint length = *(uint*)((byte*)text + 16);
+        for (uint i = 0; i < length; i++)
+        {
+            InsertChar19((NORRIRA.Empsl.Runtime.eo*)chars, source + i, -1);
+        }
+        if (Chars19Equal((NORRIRA.Empsl.Runtime.eo*)chars, target))
+        {
+            return false;
+        }
+        memmove(target, chars, 28u);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bds(std.ap* text, NORRIRA.Empsl.Runtime.ep* target)
+    {
+        byte* chars = stackalloc byte[264];
+        *(uint*)(chars + 256) = 0;
+        chars[260] = 4;
+        sbyte* source = StringData(text);
+        uint length = *(uint*)((byte*)text + 16);
+        for (uint i = 0; i < length; i++)
+        {
+            InsertChar255((NORRIRA.Empsl.Runtime.ep*)chars, source + i, -1);
+        }
+        if (Chars255Equal((NORRIRA.Empsl.Runtime.ep*)chars, target))
+        {
+            return false;
+        }
+        memmove(target, chars, 264u);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bdt(std.ap* text, NORRIRA.Empsl.Runtime.eq* target)
+    {
+        byte* chars = stackalloc byte[24];
+        *(uint*)(chars + 16) = 0;
+        chars[20] = 4;
+        sbyte* source = StringData(text);
+        uint length = *(uint*)((byte*)text + 16);
+        for (uint i = 0; i < length; i++)
+        {
+            InsertChar16((NORRIRA.Empsl.Runtime.eq*)chars, source + i, -1);
+        }
+        if (Chars16Equal((NORRIRA.Empsl.Runtime.eq*)chars, target))
+        {
+            return false;
+        }
+        memmove(target, chars, 24u);
+        return true;
+    }
+
     internal static unsafe std.ap* AssignString(std.ap* l, std.ap* _Right)
     {
         // Assignment to itself is skipped, since ahz runs on l before ahv reads _Right.
@@ -358,6 +472,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// The same assignment as ahu, returning l so calls can chain.
+    /// </summary>
+    internal static unsafe std.ap* ahy(std.ap* l, sbyte* _Ptr, uint _Count)
+    {
+        ahu(l, _Ptr, _Count);
+        return l;
+    }
+
+    /// <summary>
     /// A null impl is allowed and skipped. Otherwise bdp runs before the memory is freed.
     /// </summary>
     internal static unsafe void DestroyImplHolder(std.hg* l)
@@ -368,6 +491,18 @@ internal unsafe partial class Module1
             bdp(impl);
             delete((void*)impl);
         }
+    }
+
+    /// <summary>
+    /// Frees the four strings that bdk built, in reverse order.
+    /// </summary>
+    internal static unsafe void bdp(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
+    {
+        byte* impl = (byte*)l;
+        aia((std.ap*)(impl + 76));
+        aia((std.ap*)(impl + 52));
+        aia((std.ap*)(impl + 24));
+        aia((std.ap*)impl);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -426,6 +561,25 @@ internal unsafe partial class Module1
         return true;
     }
 
+    /// <summary>
+    /// Resizes the array to size chars, zeroing the new ones and marking the array present and
+    /// changed (flag bits 4 and 2 cleared, 2 set). A size above the capacity, or equal to the
+    /// count, changes nothing.
+    /// </summary>
+    internal static unsafe void bdu(NORRIRA.Empsl.Runtime.en* l, uint size)
+    {
+        ResizeChars((byte*)l, 36, 40, 33u, size);
+    }
+
+    /// <summary>
+    /// Stores *elem at index, first growing the count to index + 1 when index is not below it, and
+    /// marks the array present and changed. Callers keep index below the capacity.
+    /// </summary>
+    internal static unsafe void beg(NORRIRA.Empsl.Runtime.en* l, sbyte* elem, uint index)
+    {
+        SetCharAt((byte*)l, 36, 40, 33u, elem, index);
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool InsertChar19(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, int index)
     {
@@ -451,6 +605,16 @@ internal unsafe partial class Module1
         OpenGap(chars, 20, 19u, index);
         beh(l, elem, (uint)index);
         return true;
+    }
+
+    internal static unsafe void bdv(NORRIRA.Empsl.Runtime.eo* l, uint size)
+    {
+        ResizeChars((byte*)l, 20, 24, 19u, size);
+    }
+
+    internal static unsafe void beh(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, uint index)
+    {
+        SetCharAt((byte*)l, 20, 24, 19u, elem, index);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -480,6 +644,16 @@ internal unsafe partial class Module1
         return true;
     }
 
+    internal static unsafe void bdw(NORRIRA.Empsl.Runtime.ep* l, uint size)
+    {
+        ResizeChars((byte*)l, 256, 260, 255u, size);
+    }
+
+    internal static unsafe void bei(NORRIRA.Empsl.Runtime.ep* l, sbyte* elem, uint index)
+    {
+        SetCharAt((byte*)l, 256, 260, 255u, elem, index);
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool InsertChar16(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, int index)
     {
@@ -505,6 +679,16 @@ internal unsafe partial class Module1
         OpenGap(chars, 16, 16u, index);
         bej(l, elem, (uint)index);
         return true;
+    }
+
+    internal static unsafe void bdx(NORRIRA.Empsl.Runtime.eq* l, uint size)
+    {
+        ResizeChars((byte*)l, 16, 20, 16u, size);
+    }
+
+    internal static unsafe void bej(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, uint index)
+    {
+        SetCharAt((byte*)l, 16, 20, 16u, elem, index);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -611,6 +795,39 @@ internal unsafe partial class Module1
         {
             chars[i] = chars[i - 1];
         }
+    }
+
+    private static unsafe void ResizeChars(byte* chars, int countOffset, int flagsOffset, uint capacity, uint size)
+    {
+        uint count = *(uint*)(chars + countOffset);
+        if (count != size && size <= capacity)
+        {
+            for (uint i = count; i < size; i++)
+            {
+                chars[i] = 0;
+            }
+            chars[flagsOffset] = (byte)((chars[flagsOffset] & 0xF9) | 2);
+            *(uint*)(chars + countOffset) = size;
+        }
+    }
+
+    private static unsafe void SetCharAt(byte* chars, int countOffset, int flagsOffset, uint capacity, sbyte* elem, uint index)
+    {
+        if (index >= *(uint*)(chars + countOffset))
+        {
+            ResizeChars(chars, countOffset, flagsOffset, capacity, index + 1);
+        }
+        chars[flagsOffset] = (byte)((chars[flagsOffset] & 0xF9) | 2);
+        chars[index] = (byte)*elem;
+    }
+
+    /// <summary>
+    /// The text of a string object: the buffer at 0 while the capacity at 20 is below 16, else the
+    /// block whose address is at 0.
+    /// </summary>
+    private static unsafe sbyte* StringData(std.ap* text)
+    {
+        return *(uint*)((byte*)text + 20) < 16u ? (sbyte*)text : *(sbyte**)text;
     }
 
     /// <summary>

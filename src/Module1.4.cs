@@ -765,6 +765,61 @@ internal partial class Module1
         return self;
     }
     /// <summary>
+    /// Assigns _Count bytes from _Ptr. The text lives in the 16-byte buffer at 0 while the
+    /// capacity at 20 is below 16, else in the block whose address is at 0; the size is at 16 and
+    /// a zero byte follows the text. A count above the capacity gets a new block of capacity
+    /// _Count | 15, or one and a half times the old capacity when that is more; the old block is
+    /// freed through ahz after the bytes are copied. memmove keeps a source inside the object
+    /// right.
+    /// </summary>
+    internal unsafe static void ahu([In] [Out()] ap* self, [In] sbyte* _Ptr, uint _Count)
+    {
+        uint capacity = *(uint*)((nint)self + 20);
+        if (capacity < _Count)
+        {
+            uint newCapacity = _Count | 15;
+            if (capacity / 2 > newCapacity / 3)
+            {
+                newCapacity = capacity + capacity / 2;
+            }
+            sbyte* buffer = (sbyte*)@new(newCapacity + 1);
+            memmove(buffer, _Ptr, _Count);
+            ahz(self, true, 0u);
+            *(sbyte**)self = buffer;
+            *(int*)((nint)self + 20) = (int)newCapacity;
+        }
+        else
+        {
+            sbyte* text = capacity < 16 ? (sbyte*)self : *(sbyte**)self;
+            memmove(text, _Ptr, _Count);
+        }
+        *(int*)((nint)self + 16) = (int)_Count;
+        sbyte* data = *(uint*)((nint)self + 20) < 16 ? (sbyte*)self : *(sbyte**)self;
+        data[_Count] = 0;
+    }
+    /// <summary>
+    /// Puts the object back in its small-buffer state with _Newsize bytes. With _Built set and a
+    /// capacity at 20 of 16 or more, the first _Newsize bytes of the block are moved into the
+    /// buffer at 0 and the block is freed; with _Built clear the fields are only set, so a
+    /// half-built object (fields at 16 and 20 zeroed) or a moved-from one is never freed. The
+    /// capacity becomes 15, the size _Newsize, and a zero byte ends the text.
+    /// </summary>
+    internal unsafe static void ahz([In] [Out()] ap* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    {
+        if (_Built && *(uint*)((nint)self + 20) >= 16)
+        {
+            sbyte* block = *(sbyte**)self;
+            if (_Newsize > 0)
+            {
+                memmove(self, block, _Newsize);
+            }
+            delete((void*)block);
+        }
+        *(int*)((nint)self + 20) = 15;
+        *(int*)((nint)self + 16) = (int)_Newsize;
+        *((sbyte*)self + _Newsize) = 0;
+    }
+    /// <summary>
     /// Moves _Right into self and then resets _Right through ahz.
     /// </summary>
     internal unsafe static void ahv([In] [Out()] ap* self, [In] [Out()] ap* _Right)

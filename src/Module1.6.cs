@@ -339,6 +339,28 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// Builds the record from the constructors of its parts: MobileIdStatus at 0, TimePosStatus
+	/// (with its GpsData) at 368, UmtsSharedStatus (with its SpeechStatus) at 472, MainStatus at
+	/// 5376 and ScanStatus at 24512. The record is zeroed first, so the scanner byte at 5368 starts
+	/// false. MainStatus has no constructor of its own: its zeroed block is reset (wr) and committed
+	/// (ws), which leaves every slot that wr knows at value 0 with flag 4.
+	/// </summary>
+	internal static unsafe LteEmpslStatus* ConstructLteEmpslStatus(LteEmpslStatus* l)
+	{
+		for (int i = 0; i < sizeof(LteEmpslStatus); i++)
+		{
+			*((byte*)l + i) = 0;
+		}
+		ConstructMobileIdStatus((MobileIdStatus*)l);
+		ConstructTimePosStatus((TimePosStatus*)((IntPtr)l + 368));
+		ConstructUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
+		wr((MainStatus*)((IntPtr)l + 5376));
+		ws((MainStatus*)((IntPtr)l + 5376));
+		aoa((ScanStatus*)((IntPtr)l + 24512));
+		return l;
+	}
+
 	internal static unsafe void ResetLteEmpslStatus(LteEmpslStatus* l)
 	{
 		// LteEmpslStatus begins with the common decoder status, with MainStatus at 5376 and
@@ -579,6 +601,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// The container keeps the message's managed objects as GC handles in 4-byte slots; the
+	/// composer group container is the one at 4. An empty slot (0) gives null, which the callers
+	/// test for.
+	/// </summary>
+	internal static unsafe ComposerGroupContainer extractComposerGroupContainer(BaseObjectContainer* container)
+	{
+		int handle = *(int*)((IntPtr)container + 4);
+		if (handle == 0)
+		{
+			return null;
+		}
+		return (ComposerGroupContainer)((GCHandle)new IntPtr(handle)).Target;
+	}
+
+	/// <summary>
 	/// Same pattern as GetEmmCsFallbackResponse with a different element identity.
 	/// </summary>
 	internal static unsafe ak* GetEmmServiceType(ak* l, BaseObjectContainer* managedMessageContainer)
@@ -795,6 +832,14 @@ internal partial class Module1
 		return (std.fu*)ptr;
 	}
 
+	/// <summary>
+	/// Raises the bad-allocation error of the native runtime.
+	/// </summary>
+	internal static void buw()
+	{
+		RaiseBadAlloc();
+	}
+
 	internal static unsafe std.fv* AllocateFv(uint _Count, std.fv* unusedHint)
 	{
 		void* ptr = null;
@@ -908,18 +953,51 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Tears down the members in place without freeing the block.
+	/// The log's object container comes from the host's log object.
+	/// </summary>
+	internal static unsafe BaseObjectContainer* bva(Log* log)
+	{
+		return GetLogContainer(log);
+	}
+
+	/// <summary>
+	/// The decoded message is the GC handle in the container's first 4-byte slot.
+	/// </summary>
+	internal static unsafe DecodedMessage extractDecodedMessageFromContainer(BaseObjectContainer* container)
+	{
+		return (DecodedMessage)((GCHandle)new IntPtr(*(int*)container)).Target;
+	}
+
+	/// <summary>
+	/// Cleans up the members in place without freeing them or the block: the two updaters' own
+	/// clean-up steps, then the live-reporting checker is set back to its constructed state. aud
+	/// (Module1.7.cs) is the teardown that frees them.
 	/// </summary>
 	internal static unsafe void DestroyLteStatusUpdaterImpl(LteStatusUpdater.Impl* l)
 	{
-		bfd((DataRefinementUpdater*)((IntPtr)l + 4));
-		bde((MobileIdStatusUpdater*)((IntPtr)l + 8));
+		FinalizeDataRefinementUpdater((DataRefinementUpdater*)((IntPtr)l + 4));
+		PrepareMobileIdStatusUpdater((MobileIdStatusUpdater*)((IntPtr)l + 8));
 		// -1 is the same "no time yet" marker that ShouldReport tests for.
 		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
 		*(int*)((IntPtr)ptr + 4) = -1;
 		aub((gf*)((IntPtr)ptr + 8));
 		*(int*)((IntPtr)ptr + 16) = -1;
 		*((sbyte*)((IntPtr)ptr + 20)) = 0;
+	}
+
+	/// <summary>
+	/// Empties the map: every node below the head is freed (aue) and the head's root, leftmost and
+	/// rightmost links point back at the head, with the size at 4 set to 0. The head node itself
+	/// stays until aud frees it.
+	/// </summary>
+	internal static unsafe void aub(gf* l)
+	{
+		gi* head = *(gi**)l;
+		aue(l, *(gi**)((IntPtr)head + 4));
+		*(gi**)((IntPtr)head + 4) = head;
+		*(gi**)head = head;
+		*(gi**)((IntPtr)head + 8) = head;
+		*(int*)((IntPtr)l + 4) = 0;
 	}
 
 	/// <summary>
@@ -954,6 +1032,43 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// Builds the implementation in place. The cell file handler is kept at 0. The data-refinement
+	/// updater at 4 holds its 8-byte implementation (null if new gives null, as in
+	/// ConstructMobileIdStatusUpdater), whose slot at 4 gets a GC handle to the identity-to-handler
+	/// map. The mobile-identity updater sits at 8 and the live-reporting checker at 12: throttling
+	/// off (byte 0), -1 at 4 and 16 (no window yet), an empty map at 8 (a 24-byte head node linked
+	/// to itself, with the color and nil bytes at 12 and 13 set, and size 0) and nothing reported
+	/// in the window (byte 20).
+	/// </summary>
+	internal static unsafe LteStatusUpdater.Impl* atn(LteStatusUpdater.Impl* l, LteCellFileHandler* lteCellFileHandler)
+	{
+		*(int*)l = (int)lteCellFileHandler;
+		DataRefinementUpdaterImpl* refinement = (DataRefinementUpdaterImpl*)@new(8u);
+		if (refinement != null)
+		{
+			*(int*)refinement = 0;
+			AllocateHandle((ht*)((IntPtr)refinement + 4));
+			InitializeDataRefinementUpdaterImpl(refinement);
+		}
+		*(int*)((IntPtr)l + 4) = (int)refinement;
+		ConstructMobileIdStatusUpdater((MobileIdStatusUpdater*)((IntPtr)l + 8));
+		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
+		*((sbyte*)ptr) = 0;
+		*(int*)((IntPtr)ptr + 4) = -1;
+		gi* head = aul(1u, null);
+		*(gi**)head = head;
+		*(gi**)((IntPtr)head + 4) = head;
+		*(gi**)((IntPtr)head + 8) = head;
+		*((sbyte*)((IntPtr)head + 12)) = 1;
+		*((sbyte*)((IntPtr)head + 13)) = 1;
+		*(gi**)((IntPtr)ptr + 8) = head;
+		*(int*)((IntPtr)ptr + 12) = 0;
+		*(int*)((IntPtr)ptr + 16) = -1;
+		*((sbyte*)((IntPtr)ptr + 20)) = 0;
+		return l;
+	}
+
 	internal static unsafe void DestroyLteStatusUpdater(LteStatusUpdater* l)
 	{
 		aua((ge*)l);
@@ -970,21 +1085,21 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SetHardware(LteStatusUpdater* l, sbyte* hw)
 	{
-		bdf((MobileIdStatusUpdater*)(*(int*)l + 8), hw);
+		SetPrimaryIdentity((MobileIdStatusUpdater*)(*(int*)l + 8), hw);
 	}
 
 	internal static unsafe void SetName(LteStatusUpdater* l, sbyte* name)
 	{
-		bdg((MobileIdStatusUpdater*)(*(int*)l + 8), name);
+		SetDisplayName((MobileIdStatusUpdater*)(*(int*)l + 8), name);
 	}
 
 	internal static unsafe void SetImsi(LteStatusUpdater* l, sbyte* imsi)
 	{
-		bdh((MobileIdStatusUpdater*)(*(int*)l + 8), imsi);
+		SetImsi((MobileIdStatusUpdater*)(*(int*)l + 8), imsi);
 	}
 
 	internal static unsafe void SetSecondaryName(LteStatusUpdater* l, sbyte* name)
 	{
-		bdi((MobileIdStatusUpdater*)(*(int*)l + 8), name);
+		SetSecondaryName((MobileIdStatusUpdater*)(*(int*)l + 8), name);
 	}
 }

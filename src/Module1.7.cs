@@ -15,6 +15,28 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// One update from one message. The data-refinement updater at 4 and the mobile-identity
+    /// updater at 8 both run, and their results are merged (aum, sticky): a copied identity sets
+    /// the first byte. The live-reporting checker at 12 then decides, with the message's own time
+    /// of day in milliseconds.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    unsafe internal static bool atq(int self, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Empsl.Runtime.Log* log, NORRIRA.Empsl.Runtime.EventSink* eventSink)
+    {
+        empslutil.StatusUpdaterReturnValue result;
+        *(sbyte*)&result = 0;
+        *((sbyte*)&result + 1) = 0;
+        NORRIRA.Decoder.Framework.MessageIdentification.DecodedMessage decodedMessage = Module1.extractDecodedMessageFromMsg(log);
+        empslutil.StatusUpdaterReturnValue refinement;
+        *(sbyte*)&refinement = 0;
+        *((sbyte*)&refinement + 1) = 0;
+        Module1.aum(&result, Module1.UpdateDataRefinement((norrira.lte.decoder.DataRefinementUpdater*)(self + 4), &refinement, status, log, eventSink));
+        Module1.aum(&result, Module1.UpdateMobileIdStatus((norrira.lte.decoder.MobileIdStatusUpdater*)(self + 8), status, decodedMessage));
+        uint msgTime = (uint)((NORRIRA.DataModel.Message)(object)decodedMessage).ConvertedTime.TimeOfDay.TotalMilliseconds;
+        return Module1.ShouldReport((norrira.lte.decoder.LiveReportingChecker*)(self + 12), msgTime, &result);
+    }
+
+    /// <summary>
     /// A null Impl pointer is skipped. Otherwise aud runs on it first and delete second, so aud
     /// still sees live memory.
     /// </summary>
@@ -26,6 +48,21 @@ internal unsafe partial class Module1
             Module1.aud(impl);
             Module1.delete(impl);
         }
+    }
+
+    /// <summary>
+    /// Tears the implementation down in reverse order of its members: the live-reporting
+    /// checker's map at 12+8 is emptied and its head node freed, then the mobile-identity updater
+    /// at 8 and the data-refinement updater at 4 are destroyed. The block itself is freed by the
+    /// caller.
+    /// </summary>
+    unsafe internal static void aud(norrira.lte.decoder.LteStatusUpdater.Impl* self)
+    {
+        std.gf* map = (std.gf*)((byte*)self + 12 + 8);
+        Module1.aub(map);
+        Module1.delete(*(void**)map);
+        Module1.DestroyMobileIdStatusUpdater((norrira.lte.decoder.MobileIdStatusUpdater*)((byte*)self + 8));
+        Module1.DestroyDataRefinementUpdater((norrira.lte.decoder.DataRefinementUpdater*)((byte*)self + 4));
     }
 
     unsafe internal static void auc(std.gh* self)

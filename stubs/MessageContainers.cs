@@ -1,12 +1,37 @@
-// Stand-in for the host framework's message containers: the decoded message and the
-// composer group container that hold a message's refined information elements.
+// Stand-in for the host framework's message containers: the decoded message (a message with its
+// time) and the composer group container that holds a message's refined information elements by
+// identity.
+using System;
+using System.Collections.Generic;
+
+namespace NORRIRA.DataModel
+{
+	internal class Message
+	{
+		/// <summary>The message's time; the status updater takes its time of day in ms.</summary>
+		public DateTime ConvertedTime;
+	}
+}
 namespace NORRIRA.Decoder.Framework.MessageIdentification
 {
 	internal class ComposerGroupContainer
 	{
-		public NORRIRA.Domain.Refinement.InformationElement GetInformationElement(NORRIRA.IdentityRepository.InformationElementIdentity p0) { throw new System.NotImplementedException(); }
+		private readonly Dictionary<uint, NORRIRA.Domain.Refinement.InformationElement> elements = new Dictionary<uint, NORRIRA.Domain.Refinement.InformationElement>();
+
+		/// <summary>Host side: puts the element of this identity into the container.</summary>
+		public void Add(NORRIRA.IdentityRepository.InformationElementIdentity identity, NORRIRA.Domain.Refinement.InformationElement element)
+		{
+			elements[identity.Id] = element;
+		}
+
+		/// <summary>The element of that identity, or null when the message has none.</summary>
+		public NORRIRA.Domain.Refinement.InformationElement GetInformationElement(NORRIRA.IdentityRepository.InformationElementIdentity p0)
+		{
+			NORRIRA.Domain.Refinement.InformationElement element;
+			return elements.TryGetValue(p0.Id, out element) ? element : null;
+		}
 	}
-	internal class DecodedMessage
+	internal class DecodedMessage : NORRIRA.DataModel.Message
 	{
 		public int Identity;
 		public bool TryDecodeMessage() { throw new System.NotImplementedException(); }
@@ -14,9 +39,14 @@ namespace NORRIRA.Decoder.Framework.MessageIdentification
 }
 namespace NORRIRA.IdentityRepository
 {
+	/// <summary>Identifies an information element by its id; equal ids are the same identity (the
+	/// refinement updater keys a Dictionary by it).</summary>
 	internal class InformationElementIdentity
 	{
-		public InformationElementIdentity(uint id) { }
-		public static NORRIRA.IdentityRepository.InformationElementIdentity EpsL1ProtocolRevision;
+		public readonly uint Id;
+		public InformationElementIdentity(uint id) { Id = id; }
+		public override bool Equals(object obj) { InformationElementIdentity other = obj as InformationElementIdentity; return other != null && other.Id == Id; }
+		public override int GetHashCode() { return (int)Id; }
+		public static NORRIRA.IdentityRepository.InformationElementIdentity EpsL1ProtocolRevision = new InformationElementIdentity(106001u);
 	}
 }

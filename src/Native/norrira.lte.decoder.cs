@@ -79,11 +79,11 @@ namespace norrira.lte.decoder
 	internal struct FreqArgIxPair
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct LiveReportingChecker
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 24516)]
+	[StructLayout(LayoutKind.Sequential, Size = 99400)]
 	internal struct LteEmpslStatus
 	{
 	}
@@ -94,7 +94,7 @@ namespace norrira.lte.decoder
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LteStatusUpdater
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 28)]
+		[StructLayout(LayoutKind.Sequential, Size = 36)]
 		internal struct Impl
 		{
 		}
@@ -110,7 +110,7 @@ namespace norrira.lte.decoder
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MobileIdStatusUpdater
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 80)]
+		[StructLayout(LayoutKind.Sequential, Size = 100)]
 		internal struct Impl
 		{
 		}

@@ -98,7 +98,7 @@ namespace std
 	internal struct ge
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct gf
 	{
 	}
@@ -106,7 +106,7 @@ namespace std
 	internal struct gh
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct gi
 	{
 	}
