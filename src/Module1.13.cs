@@ -19,6 +19,24 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// The element's integer is narrowed to the ushort at the field with 2 in the flag byte at +2.
+	/// An element without a value marks the field absent through ack.
+	/// </summary>
+	internal static unsafe void bhr(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.aw* field)
+	{
+		int? value = ie.ToInt32();
+		if (value.HasValue)
+		{
+			*(ushort*) field = (ushort) value.Value;
+			*((sbyte*) field + 2) = 2;
+		}
+		else
+		{
+			ack(field);
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPmchDecodingSuccessRate(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bhp(ie, (Runtime.al*) ((byte*) status + 17400));
@@ -27,12 +45,48 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// The element's value is narrowed to the float at the field with 2 in the flag byte at +4.
+	/// An element without a value marks the field absent through acq.
+	/// </summary>
+	internal static unsafe void bhp(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.al* field)
+	{
+		double? value = ie.ToDouble();
+		if (value.HasValue)
+		{
+			*(float*) field = (float) value.Value;
+			*((sbyte*) field + 4) = 2;
+		}
+		else
+		{
+			acq(field);
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschP0Nominal(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bhw(ie, (Runtime.ax*) ((byte*) status + 17432));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// The element's integer is narrowed to the signed byte at the field with 2 in the flag byte at
+	/// +1. An element without a value marks the field absent through afi.
+	/// </summary>
+	internal static unsafe void bhw(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ax* field)
+	{
+		int? value = ie.ToInt32();
+		if (value.HasValue)
+		{
+			*(sbyte*) field = (sbyte) value.Value;
+			*((sbyte*) field + 1) = 2;
+		}
+		else
+		{
+			afi(field);
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschAlpha(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -51,12 +105,84 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// Fills a list of up to 15 ushorts (count at 32, flag at 36) from the element's keys, the
+	/// first list entry from key firstKey. The count runs to the last key that has a value, and a
+	/// key without one leaves missing in its entry. An element out of context marks the list
+	/// absent and empties it. The other list fillers below follow the same rules with their own
+	/// capacity and entry type.
+	/// </summary>
+	internal static unsafe void bhx(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bt* list, int missing, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 15u; i++)
+			{
+				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*) ((byte*) list + 32) = (int) count;
+			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				int? value = ie.ToInt32(firstKey + (int) i, unit);
+				*(ushort*) ((byte*) list + i * 2) = (ushort) (value.HasValue ? value.Value : missing);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 36);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 36) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 32) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPssPeakPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bhy(ie, (Runtime.cn*) ((byte*) status + 17484), 0.0, 1, DataModel.Unit.Decibel);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// List filler for up to 15 floats (count at 64, flag at 68), by the rules of bhx.
+	/// </summary>
+	internal static unsafe void bhy(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cn* list, double missing, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 15u; i++)
+			{
+				if (ie.ToDouble(firstKey + (int) i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*) ((byte*) list + 64) = (int) count;
+			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				double? value = ie.ToDouble(firstKey + (int) i, unit);
+				*(float*) ((byte*) list + i * 4) = (float) (value.HasValue ? value.Value : missing);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 68);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 68) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 64) = 0;
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -91,6 +217,34 @@ internal partial class Module1
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// List filler for one byte entry with its own flag byte (count at 4, flag at 8), by the rules
+	/// of bhx. A key without a value marks its entry absent through acn.
+	/// </summary>
+	internal static unsafe void bhz(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bi* list, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = ie.ToInt32(firstKey, unit).HasValue ? 1u : 0u;
+			*(int*) ((byte*) list + 4) = (int) count;
+			*((byte*) list + 8) = (byte) ((*((byte*) list + 8) & 249) | 2);
+			if (count != 0u)
+			{
+				*(byte*) list = (byte) ie.ToInt32(firstKey, unit).Value;
+				*((sbyte*) list + 1) = 2;
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 8);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 8) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 4) = 0;
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorCodeword1Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -150,6 +304,34 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// List filler for one float entry with its own flag byte at +4 (count at 16, flag at 20), by
+	/// the rules of bhz.
+	/// </summary>
+	internal static unsafe void bhg(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bh* list, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			double? value = ie.ToDouble(firstKey, unit);
+			*(int*) ((byte*) list + 16) = value.HasValue ? 1 : 0;
+			*((byte*) list + 20) = (byte) ((*((byte*) list + 20) & 249) | 2);
+			if (value.HasValue)
+			{
+				*(float*) list = (float) value.Value;
+				*((sbyte*) list + 4) = 2;
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 20);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 20) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 16) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUeAverageTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bhp(ie, (Runtime.al*) ((byte*) status + 4));
@@ -198,12 +380,64 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// As bic, for a list of up to 15 characters (count at 16, flag at 20).
+	/// </summary>
+	internal static unsafe void bid(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ck* list)
+	{
+		if (ie.InContext)
+		{
+			*(int*) ((byte*) list + 16) = 0;
+			*((byte*) list + 20) = (byte) ((*((byte*) list + 20) & 249) | 2);
+			foreach (char c in ie.ToString())
+			{
+				sbyte character = (sbyte) c;
+				InsertAt(list, &character, -1);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 20);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 20) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 16) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrLteConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bie(ie, (Runtime.cl*) ((byte*) status + 17172));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// As bic, for a list of up to 5 characters (count at 8, flag at 12).
+	/// </summary>
+	internal static unsafe void bie(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cl* list)
+	{
+		if (ie.InContext)
+		{
+			*(int*) ((byte*) list + 8) = 0;
+			*((byte*) list + 12) = (byte) ((*((byte*) list + 12) & 249) | 2);
+			foreach (char c in ie.ToString())
+			{
+				sbyte character = (sbyte) c;
+				InsertAt(list, &character, -1);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 12);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 12) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 8) = 0;
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCell(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -214,6 +448,35 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// Copies the element's text into a character list of up to 30 (count at 32, flag at 36),
+	/// one character at a time through InsertAt, which drops what does not fit. An element out of
+	/// context marks the list absent and empties it. bid, bie, bif and big do the same for their
+	/// lists.
+	/// </summary>
+	internal static unsafe void bic(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ci* list)
+	{
+		if (ie.InContext)
+		{
+			*(int*) ((byte*) list + 32) = 0;
+			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
+			foreach (char c in ie.ToString())
+			{
+				sbyte character = (sbyte) c;
+				InsertAt(list, &character, -1);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 36);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 36) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 32) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCgi(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bif(ie, (Runtime.cm*) ((byte*) status + 17228));
@@ -222,12 +485,56 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// As bic, for a list of up to 80 characters (count at 80, flag at 84).
+	/// </summary>
+	internal static unsafe void bif(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cm* list)
+	{
+		if (ie.InContext)
+		{
+			*(int*) ((byte*) list + 80) = 0;
+			*((byte*) list + 84) = (byte) ((*((byte*) list + 84) & 249) | 2);
+			foreach (char c in ie.ToString())
+			{
+				sbyte character = (sbyte) c;
+				InsertAt(list, &character, -1);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 84);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 84) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 80) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellCount(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		bhi(ie, (Runtime.ak*) ((byte*) status + 15840));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// The element's integer is narrowed to the byte at the field with 2 in the flag byte at +1.
+	/// An element without a value marks the field absent through acn.
+	/// </summary>
+	internal static unsafe void bhi(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ak* field)
+	{
+		int? value = ie.ToInt32();
+		if (value.HasValue)
+		{
+			*(byte*) field = (byte) value.Value;
+			*((sbyte*) field + 1) = 2;
+		}
+		else
+		{
+			acn(field);
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -254,6 +561,32 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// As bic, for a list of up to 8 characters (count at 8, flag at 12).
+	/// </summary>
+	internal static unsafe void big(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cp* list)
+	{
+		if (ie.InContext)
+		{
+			*(int*) ((byte*) list + 8) = 0;
+			*((byte*) list + 12) = (byte) ((*((byte*) list + 12) & 249) | 2);
+			foreach (char c in ie.ToString())
+			{
+				sbyte character = (sbyte) c;
+				InsertAt(list, &character, -1);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 12);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 12) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 8) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPdschSignalToNoiseRatio(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		// PDSCH SNR is the only field here written through bih and cq, at 19088.
@@ -261,6 +594,34 @@ internal partial class Module1
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// List filler for one double entry with its own flag byte at +8 (count at 32, flag at 36), by
+	/// the rules of bhz.
+	/// </summary>
+	internal static unsafe void bih(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cq* list, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			double? value = ie.ToDouble(firstKey, unit);
+			*(int*) ((byte*) list + 32) = value.HasValue ? 1 : 0;
+			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
+			if (value.HasValue)
+			{
+				*(double*) list = value.Value;
+				*((sbyte*) list + 8) = 2;
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 36);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 36) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 32) = 0;
+		}
 	}
 
 	/// <summary>
@@ -438,6 +799,32 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// List filler for one plain byte entry (count at 4, flag at 8), by the rules of bhz.
+	/// </summary>
+	internal static unsafe void bio(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.gq* list, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			int? value = ie.ToInt32(firstKey, unit);
+			*(int*) ((byte*) list + 4) = value.HasValue ? 1 : 0;
+			*((byte*) list + 8) = (byte) ((*((byte*) list + 8) & 249) | 2);
+			if (value.HasValue)
+			{
+				*(byte*) list = (byte) value.Value;
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 8);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 8) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 4) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMcchConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
 		// The ak fields here take two bytes each: a value byte and a marker byte, as the RRC state
@@ -543,11 +930,11 @@ internal partial class Module1
 					// -8746. A value of 12.345 gives 1234.5, then 1235.0, stored as 1235. Results
 					// outside -32768..32767 are narrowed from int to short without a range check.
 					double num2 = num.Value * 100.0;
-					*bhd((Runtime.em*) ((byte*) status + 69756), (uint) i) = (short) (int) ((num2 <= 0.0) ? (num2 - 0.5) : (num2 + 0.5));
+					*GetElementAt((Runtime.em*) ((byte*) status + 69756), (uint) i) = (short) (int) ((num2 <= 0.0) ? (num2 - 0.5) : (num2 + 0.5));
 				}
 				else
 				{
-					*bhd((Runtime.em*) ((byte*) status + 69756), (uint) i) = -15000;
+					*GetElementAt((Runtime.em*) ((byte*) status + 69756), (uint) i) = -15000;
 				}
 			}
 		}
@@ -564,6 +951,26 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Sets the point count of the list at 69756 (shorts, count at 5120, flag at 5124) the way
+	/// Resize does for the float lists: a size above 2560 (the 2559 points and the spare slot) or
+	/// equal to the current count is ignored, growing zeroes the new points, and the flag loses 4
+	/// and gains 2.
+	/// </summary>
+	internal static unsafe void bhc(Runtime.em* list, uint size)
+	{
+		uint count = (uint) (*(int*) ((byte*) list + 5120));
+		if (count != size && size <= 2560u)
+		{
+			for (uint i = count; i < size; i++)
+			{
+				*(short*) ((byte*) list + i * 2) = 0;
+			}
+			*((byte*) list + 5124) = (byte) ((*((byte*) list + 5124) & 249) | 2);
+			*(int*) ((byte*) list + 5120) = (int) size;
+		}
+	}
+
+	/// <summary>
 	/// This updater works on an InterSystemGsmNeighborStatus rather than MainStatus. The ARFCN sits
 	/// at offset 0 and is passed -1.
 	/// </summary>
@@ -575,12 +982,90 @@ internal partial class Module1
 		return l;
 	}
 
+	/// <summary>
+	/// List filler for up to 31 ushorts (count at 64, flag at 68), by the rules of bhx.
+	/// </summary>
+	internal static unsafe void bhj(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bs* list, int missing, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 31u; i++)
+			{
+				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*) ((byte*) list + 64) = (int) count;
+			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				int? value = ie.ToInt32(firstKey + (int) i, unit);
+				*(ushort*) ((byte*) list + i * 2) = (ushort) (value.HasValue ? value.Value : missing);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 68);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 68) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 64) = 0;
+		}
+	}
+
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborBsic(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
 	{
 		bir(ie, (Runtime.br*) ((byte*) status + 72), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// List filler for up to 31 bytes, each with its own flag byte (count at 64, flag at 68), by
+	/// the rules of bhz.
+	/// </summary>
+	internal static unsafe void bir(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.br* list, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 31u; i++)
+			{
+				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*) ((byte*) list + 64) = (int) count;
+			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				int? value = ie.ToInt32(firstKey + (int) i, unit);
+				Runtime.ak* entry = (Runtime.ak*) ((byte*) list + i * 2);
+				if (value.HasValue)
+				{
+					*(byte*) entry = (byte) value.Value;
+					*((sbyte*) entry + 1) = 2;
+				}
+				else
+				{
+					acn(entry);
+				}
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 68);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 68) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 64) = 0;
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborSignalStrength(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
@@ -593,6 +1078,62 @@ internal partial class Module1
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
+	}
+
+	/// <summary>
+	/// Orders the GSM neighbours by signal strength. The index bytes at 184 (one per neighbour,
+	/// after the signal strength list, which ends at 181) get 0 to count - 1 for the count of the
+	/// signal strength list at 144, and are then stable-sorted by afm with the RSSI comparer, which
+	/// holds the record's address. With at most 31 neighbours afm never reaches the temporary
+	/// buffer, so it stays empty and afp has nothing to free.
+	/// </summary>
+	internal static unsafe void wb(InterSystemGsmNeighborStatus* status)
+	{
+		byte* order = (byte*) status + 184;
+		uint count = (uint) (*(int*) ((byte*) status + 144 + 32));
+		for (uint i = 0u; i < count; i++)
+		{
+			order[i] = (byte) i;
+		}
+		norrira.lte.decoder.CompareInterSystemGsmNeighborByRssi pred;
+		*(InterSystemGsmNeighborStatus**) &pred = status;
+		Runtime.cv tempbuf = default(Runtime.cv);
+		afm(order, order + count, (int) count, &tempbuf, pred);
+		afp(&tempbuf);
+	}
+
+	/// <summary>
+	/// List filler for up to 31 signed bytes (count at 32, flag at 36), by the rules of bhx.
+	/// </summary>
+	internal static unsafe void bis(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.av* list, double missing, int firstKey, DataModel.Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 31u; i++)
+			{
+				if (ie.ToDouble(firstKey + (int) i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*) ((byte*) list + 32) = (int) count;
+			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				double? value = ie.ToDouble(firstKey + (int) i, unit);
+				*((sbyte*) list + i) = (sbyte) (value.HasValue ? value.Value : missing);
+			}
+		}
+		else
+		{
+			byte flags = *((byte*) list + 36);
+			if ((flags & 4) == 0)
+			{
+				*((byte*) list + 36) = (byte) (flags | 6);
+			}
+			*(int*) ((byte*) list + 32) = 0;
+		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemTdscdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemTdscdmaNeighborStatus* status)

@@ -44,6 +44,26 @@ internal unsafe partial class Module1
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
+    /// <summary>
+    /// Orders the TD-SCDMA neighbours by RSCP, as wb does for GSM. The index bytes at 472 (after
+    /// the last list, which ends at 469) get 0 to count - 1 for the count of the RSCP list at 336,
+    /// and are stable-sorted by afo with the RSCP comparer, which holds the record's address. With
+    /// at most 15 neighbours afo never reaches the temporary buffer.
+    /// </summary>
+    internal static void wl(InterSystemTdscdmaNeighborStatus *status)
+    {
+        byte *order = (byte *)status + 472;
+        uint count = (uint)*(int *)((byte *)status + 336 + 128);
+        for (uint i = 0u; i < count; i++)
+        {
+            order[i] = (byte)i;
+        }
+        norrira.lte.decoder.CompareInterSystemTdscdmaNeighborByRscp pred;
+        *(InterSystemTdscdmaNeighborStatus **)&pred = status;
+        NORRIRA.Empsl.Runtime.cv tempbuf = default(NORRIRA.Empsl.Runtime.cv);
+        afo(order, order + count, (int)count, &tempbuf, pred);
+        afp(&tempbuf);
+    }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
         bhx(ie, &status->uarfcn, -1, 1, Unit.None);
@@ -74,6 +94,24 @@ internal unsafe partial class Module1
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
+    }
+    /// <summary>
+    /// Orders the WCDMA neighbours by RSCP, as wl does: index bytes at 352 (after the RSCP list at
+    /// 216, which ends at 349), count from that list, stable-sorted by afn.
+    /// </summary>
+    internal static void wg(InterSystemWcdmaNeighborStatus *status)
+    {
+        byte *order = (byte *)status + 352;
+        uint count = (uint)*(int *)((byte *)status + 216 + 128);
+        for (uint i = 0u; i < count; i++)
+        {
+            order[i] = (byte)i;
+        }
+        norrira.lte.decoder.CompareInterSystemWcdmaNeighborByRscp pred;
+        *(InterSystemWcdmaNeighborStatus **)&pred = status;
+        NORRIRA.Empsl.Runtime.cv tempbuf = default(NORRIRA.Empsl.Runtime.cv);
+        afn(order, order + count, (int)count, &tempbuf, pred);
+        afp(&tempbuf);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsNeighborCellType(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, norrira.lte.decoder.MainStatus *status)
     {

@@ -272,6 +272,52 @@ internal partial class Module1{
 		return result;
 	}
 
+	/// <summary>
+	/// Fills the list of up to 11 bytes, each with its own flag byte (count at 24, flag at 28), from
+	/// the element's keys, the first entry from key firstKey. The count runs to the last key that
+	/// has a value, and a key without one marks its entry absent through acn. An element out of
+	/// context marks the list absent and empties it.
+	/// </summary>
+	internal static unsafe void bje(InformationElement ie, ej* list, int firstKey, Unit unit)
+	{
+		if (ie.InContext)
+		{
+			uint count = 0u;
+			for (uint i = 0u; i < 11u; i++)
+			{
+				if (ie.ToInt32(firstKey + (int)i, unit).HasValue)
+				{
+					count = i + 1u;
+				}
+			}
+			*(int*)((long)list + 24L) = (int)count;
+			*(byte*)((long)list + 28L) = (byte)(*(byte*)((long)list + 28L) & 249 | 2);
+			for (uint i = 0u; i < count; i++)
+			{
+				int? value = ie.ToInt32(firstKey + (int)i, unit);
+				ak* entry = (ak*)((long)list + i * 2L);
+				if (value.HasValue)
+				{
+					*(byte*)entry = (byte)value.Value;
+					*(byte*)((long)entry + 1L) = 2;
+				}
+				else
+				{
+					acn(entry);
+				}
+			}
+		}
+		else
+		{
+			byte flags = *(byte*)((long)list + 28L);
+			if ((flags & 4) == 0)
+			{
+				*(byte*)((long)list + 28L) = (byte)(flags | 6);
+			}
+			*(int*)((long)list + 24L) = 0;
+		}
+	}
+
 	internal static unsafe StatusUpdaterReturnValue* updateEpsSpectrumScanSignalStrength(StatusUpdaterReturnValue* result, InformationElement _ie, ScanStatus* status)
 	{
 		EpsSpectrumScanSignalStrength epsSpectrumScanSignalStrength = (EpsSpectrumScanSignalStrength)_ie;
@@ -336,6 +382,25 @@ internal partial class Module1{
 		return result;
 	}
 
+	/// <summary>
+	/// Sets the level count the way Resize does for the float lists: a size above 3001 (3000 levels
+	/// and the spare slot) or equal to the current count is ignored, growing zeroes the new levels,
+	/// and the flag at 6008 loses 4 and gains 2. bha does the same for the frequency list.
+	/// </summary>
+	internal static unsafe void bgy(ek* list, uint size)
+	{
+		uint count = (uint)(*(int*)((long)list + 6004L));
+		if (count != size && size <= 3001u)
+		{
+			for (uint i = count; i < size; i++)
+			{
+				*(short*)((long)list + i * 2L) = 0;
+			}
+			*(byte*)((long)list + 6008L) = (byte)(*(byte*)((long)list + 6008L) & 249 | 2);
+			*(int*)((long)list + 6004L) = (int)size;
+		}
+	}
+
 	internal static unsafe StatusUpdaterReturnValue* updateEpsSpectrumScanFrequencies(StatusUpdaterReturnValue* result, InformationElement _ie, ScanStatus* status)
 	{
 		EpsSpectrumScanFrequencies epsSpectrumScanFrequencies = (EpsSpectrumScanFrequencies)_ie;
@@ -397,6 +462,20 @@ internal partial class Module1{
 		return result;
 	}
 
+	internal static unsafe void bha(el* list, uint size)
+	{
+		uint count = (uint)(*(int*)((long)list + 12004L));
+		if (count != size && size <= 3001u)
+		{
+			for (uint i = count; i < size; i++)
+			{
+				*(uint*)((long)list + i * 4L) = 0u;
+			}
+			*(byte*)((long)list + 12008L) = (byte)(*(byte*)((long)list + 12008L) & 249 | 2);
+			*(int*)((long)list + 12004L) = (int)size;
+		}
+	}
+
 	internal static unsafe void InitializeDataRefinementUpdaterImpl(DataRefinementUpdaterImpl* impl)
 	{
 		// The slot 4 bytes in must already hold a handle from AllocateHandle, because
@@ -404,6 +483,181 @@ internal partial class Module1{
 		DataRefinementUpdaterImpl* handle = (DataRefinementUpdaterImpl*)((long)impl + 4L);
 		SetHandleTarget((ht*)handle, new Dictionary<InformationElementIdentity, int>());
 		GetHandleTarget((ht*)handle).Add(InformationElementIdentity.EpsL1ProtocolRevision, 12);
+		// The value is the handler number that UpdateRefinedElement switches on. 12 is the
+		// protocol version handler, which stores the UE's protocol revision at 16100 of MainStatus;
+		// its own element registers under 12 too. The other handlers are numbered in the order
+		// they stand in Module1.11.cs to Module1.15.cs, each under the element it reads.
+		Dictionary<InformationElementIdentity, int> handlers = GetHandleTarget((ht*)handle);
+		handlers.Add(InformationElementIdentity.Mode, 0);
+		handlers.Add(InformationElementIdentity.EpsMtmsi, 1);
+		handlers.Add(InformationElementIdentity.EpsFeatureGroupIndicatorBitmask, 2);
+		handlers.Add(InformationElementIdentity.RankIndication, 3);
+		handlers.Add(InformationElementIdentity.EpsRlcTotalThroughputDownlink, 4);
+		handlers.Add(InformationElementIdentity.EpsRlcTotalThroughputUplink, 5);
+		handlers.Add(InformationElementIdentity.EpsPreCodingMatrixIndicator, 6);
+		handlers.Add(InformationElementIdentity.EpsPdschTransportBlockCount, 7);
+		handlers.Add(InformationElementIdentity.EpsPdschModulationCodingScheme, 8);
+		handlers.Add(InformationElementIdentity.EpsPdschModulation, 9);
+		handlers.Add(InformationElementIdentity.EpsPdschModulationCodingSchemeDistribution, 10);
+		handlers.Add(InformationElementIdentity.EpsPdschModulationDistribution, 11);
+		handlers.Add(InformationElementIdentity.EpsProtocolVersion, 12);
+		handlers.Add(InformationElementIdentity.EpsPuschModulationCodingScheme, 13);
+		handlers.Add(InformationElementIdentity.EpsPuschModulation, 14);
+		handlers.Add(InformationElementIdentity.EpsPuschModulationCodingSchemeDistribution, 15);
+		handlers.Add(InformationElementIdentity.EpsPdcpTotalThroughputDownlink, 16);
+		handlers.Add(InformationElementIdentity.EpsPdcpTotalThroughputUplink, 17);
+		handlers.Add(InformationElementIdentity.EpsTransmissionMode, 18);
+		handlers.Add(InformationElementIdentity.EpsTransmissionScheme, 19);
+		handlers.Add(InformationElementIdentity.EpsMacBlockErrorRateDownlink, 20);
+		handlers.Add(InformationElementIdentity.EpsRachInitialTxPower, 21);
+		handlers.Add(InformationElementIdentity.EpsRachCurrentTxPower, 22);
+		handlers.Add(InformationElementIdentity.EpsRachNumberOfTransmits, 23);
+		handlers.Add(InformationElementIdentity.EpsRachMaxPreambles, 24);
+		handlers.Add(InformationElementIdentity.EpsRachLatency, 25);
+		handlers.Add(InformationElementIdentity.EpsPdschResourceBlocks, 26);
+		handlers.Add(InformationElementIdentity.EpsPuschResourceBlocks, 27);
+		handlers.Add(InformationElementIdentity.EpsPuschResourceBlocksPercentage, 28);
+		handlers.Add(InformationElementIdentity.EpsPdcchOfdmSymbolUsage, 29);
+		handlers.Add(InformationElementIdentity.EpsCyclicPrefix, 30);
+		handlers.Add(InformationElementIdentity.EpsPbchBlockErrorRate, 31);
+		handlers.Add(InformationElementIdentity.EpsPbchBlockErrorRateAccumulated, 32);
+		handlers.Add(InformationElementIdentity.EpsPdschResidualBlockErrorRate, 33);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionCw0Current, 34);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionCw1Current, 35);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionCw0Accumulated, 36);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionCw1Accumulated, 37);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionBlockCountCw0Current, 38);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionBlockCountCw1Current, 39);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionBlockCountCw0Accumulated, 40);
+		handlers.Add(InformationElementIdentity.EpsPdschTransmissionDistributionBlockCountCw1Accumulated, 41);
+		handlers.Add(InformationElementIdentity.EpsTddUlDlConfiguration, 42);
+		handlers.Add(InformationElementIdentity.EpsTddUlDlConfigurationType, 43);
+		handlers.Add(InformationElementIdentity.EpsTddSpecialSubframeConfiguration, 44);
+		handlers.Add(InformationElementIdentity.EpsTddAckReportingMode, 45);
+		handlers.Add(InformationElementIdentity.EpsDuplexMode, 46);
+		handlers.Add(InformationElementIdentity.EpsRachType, 47);
+		handlers.Add(InformationElementIdentity.EpsRachReason, 48);
+		handlers.Add(InformationElementIdentity.EpsRachResult, 49);
+		handlers.Add(InformationElementIdentity.EpsRachPreambleStep, 50);
+		handlers.Add(InformationElementIdentity.EpsRachPreambleResponsesWithPuschResource, 51);
+		handlers.Add(InformationElementIdentity.EpsMmeGroupId, 52);
+		handlers.Add(InformationElementIdentity.EpsMmeCode, 53);
+		handlers.Add(InformationElementIdentity.EpsAttachType, 54);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb0, 55);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb1, 56);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb0AckCount, 57);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb0NackCount, 58);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb1AckCount, 59);
+		handlers.Add(InformationElementIdentity.EpsPdschBlerTb1NackCount, 60);
+		handlers.Add(InformationElementIdentity.EpsRankIndication1Count, 61);
+		handlers.Add(InformationElementIdentity.EpsRankIndication2Count, 62);
+		handlers.Add(InformationElementIdentity.EpsAutomaticFrequencyControlAdjustedOffset, 63);
+		handlers.Add(InformationElementIdentity.EpsAutomaticFrequencyControlPeriod, 64);
+		handlers.Add(InformationElementIdentity.EpsPuschTransmissionDistributionAccumulated, 65);
+		handlers.Add(InformationElementIdentity.EpsPuschTransmissionDistributionBlockCountAccumulated, 66);
+		handlers.Add(InformationElementIdentity.EpsPuschTransmissionDistributionCurrent, 67);
+		handlers.Add(InformationElementIdentity.EpsPuschTransmissionDistributionBlockCountCurrent, 68);
+		handlers.Add(InformationElementIdentity.EpsPuschResourceBlockStart, 69);
+		handlers.Add(InformationElementIdentity.EpsPdschResourceBlockStart, 70);
+		handlers.Add(InformationElementIdentity.EpsCqiPeriodicity, 71);
+		handlers.Add(InformationElementIdentity.EpsPuschHarqMaxTransmissions, 72);
+		handlers.Add(InformationElementIdentity.EpsPdcchCceCountAccumulated, 73);
+		handlers.Add(InformationElementIdentity.EpsPdcchCceCountCurrent, 74);
+		handlers.Add(InformationElementIdentity.EpsSrsResourceBlocks, 75);
+		handlers.Add(InformationElementIdentity.EpsPuschFI, 76);
+		handlers.Add(InformationElementIdentity.EpsPucchGI, 77);
+		handlers.Add(InformationElementIdentity.EpsMacHarqMaximumNumberOfTransmissions, 78);
+		handlers.Add(InformationElementIdentity.EpsPmchDecodingSuccessRate, 79);
+		handlers.Add(InformationElementIdentity.EpsPuschP0Nominal, 80);
+		handlers.Add(InformationElementIdentity.EpsPuschAlpha, 81);
+		handlers.Add(InformationElementIdentity.EpsPssPeakPosition, 82);
+		handlers.Add(InformationElementIdentity.EpsPssPeakPower, 83);
+		handlers.Add(InformationElementIdentity.EpsSssDetectedCellEarfcn, 84);
+		handlers.Add(InformationElementIdentity.EpsSssDetectedCellIdentity, 85);
+		handlers.Add(InformationElementIdentity.EpsSssDetectedCellPower, 86);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorCodeword0Average, 87);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorCodeword1Average, 88);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorRank1CodeWord0, 89);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorRank2CodeWord0, 90);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorRank1CodeWord0Average, 91);
+		handlers.Add(InformationElementIdentity.ChannelQualityIndicatorRank2CodeWord0Average, 92);
+		handlers.Add(InformationElementIdentity.EpsSignalToNoiseRatioRank1, 93);
+		handlers.Add(InformationElementIdentity.EpsSignalToNoiseRatioRank2, 94);
+		handlers.Add(InformationElementIdentity.EpsUeAverageTransmitPower, 95);
+		handlers.Add(InformationElementIdentity.EpsUePucchTransmitPower, 96);
+		handlers.Add(InformationElementIdentity.EpsUePuschTransmitPower, 97);
+		handlers.Add(InformationElementIdentity.EpsServingCellTotalRsPower, 98);
+		handlers.Add(InformationElementIdentity.EpsServingCellSinrDrs, 99);
+		handlers.Add(InformationElementIdentity.EpsAnrIntrafrequencyLteActivated, 100);
+		handlers.Add(InformationElementIdentity.EpsAnrLteConfigured, 101);
+		handlers.Add(InformationElementIdentity.EpsAnrReportedCell, 102);
+		handlers.Add(InformationElementIdentity.EpsAnrReportedCgi, 103);
+		handlers.Add(InformationElementIdentity.EpsServingCellCount, 104);
+		handlers.Add(InformationElementIdentity.EpsCellBarredCellIdentity, 105);
+		handlers.Add(InformationElementIdentity.EpsCellBarredEarfcn, 106);
+		handlers.Add(InformationElementIdentity.EpsCellBarredIndicator, 107);
+		handlers.Add(InformationElementIdentity.EpsPdschSignalToNoiseRatio, 108);
+		handlers.Add(InformationElementIdentity.ServingMobileCountryCode, 109);
+		handlers.Add(InformationElementIdentity.ServingMobileNetworkCode, 110);
+		handlers.Add(InformationElementIdentity.EpsServingCellTrackingAreaCode, 111);
+		handlers.Add(InformationElementIdentity.EpsServingCellUplinkEarfcn, 112);
+		handlers.Add(InformationElementIdentity.FrequencyBand, 113);
+		handlers.Add(InformationElementIdentity.EpsServingCellDownlinkFrequency, 114);
+		handlers.Add(InformationElementIdentity.EpsServingCellType, 115);
+		handlers.Add(InformationElementIdentity.EpsMcchConfigured, 116);
+		handlers.Add(InformationElementIdentity.EpsEmbmsAreaType, 117);
+		handlers.Add(InformationElementIdentity.EpsRrcState, 118);
+		handlers.Add(InformationElementIdentity.EpsMmState, 119);
+		handlers.Add(InformationElementIdentity.EpsEnhancedPowerScan, 120);
+		handlers.Add(InformationElementIdentity.IntersystemGsmNeighborArfcn, 121);
+		handlers.Add(InformationElementIdentity.IntersystemGsmNeighborBsic, 122);
+		handlers.Add(InformationElementIdentity.IntersystemGsmNeighborSignalStrength, 123);
+		handlers.Add(InformationElementIdentity.IntersystemTdscdmaNeighborUarfcn, 124);
+		handlers.Add(InformationElementIdentity.IntersystemTdscdmaNeighborCellParameterId, 125);
+		handlers.Add(InformationElementIdentity.IntersystemTdscdmaNeighborRssi, 126);
+		handlers.Add(InformationElementIdentity.IntersystemTdscdmaNeighborEcNo, 127);
+		handlers.Add(InformationElementIdentity.IntersystemTdscdmaNeighborRscp, 128);
+		handlers.Add(InformationElementIdentity.IntersystemWcdmaNeighborUarfcn, 129);
+		handlers.Add(InformationElementIdentity.IntersystemWcdmaNeighborScramblingCode, 130);
+		handlers.Add(InformationElementIdentity.IntersystemWcdmaNeighborEcNo, 131);
+		handlers.Add(InformationElementIdentity.IntersystemWcdmaNeighborRscp, 132);
+		handlers.Add(InformationElementIdentity.EpsNeighborCellType, 133);
+		handlers.Add(InformationElementIdentity.EpsCellQHysteresis, 134);
+		handlers.Add(InformationElementIdentity.EpsCellQRxlevminOffset, 135);
+		handlers.Add(InformationElementIdentity.EpsCellThresholdServingLow, 136);
+		handlers.Add(InformationElementIdentity.EpsCellTReselectionIntraFrequencyEutra, 137);
+		handlers.Add(InformationElementIdentity.EpsCellGeranArfcn, 138);
+		handlers.Add(InformationElementIdentity.EpsCellAllowedMeasurementBandwidthIntraFrequency, 139);
+		handlers.Add(InformationElementIdentity.EpsCellReselectionPriorityIntraFrequency, 140);
+		handlers.Add(InformationElementIdentity.EpsCellTReselectionUtra, 141);
+		handlers.Add(InformationElementIdentity.EpsCellTReselectionGeran, 142);
+		handlers.Add(InformationElementIdentity.EpsCellTReselectionCdma2000, 143);
+		handlers.Add(InformationElementIdentity.EpsRachContentionResolutionTimer, 144);
+		handlers.Add(InformationElementIdentity.EpsDrxOnDurationTimer, 145);
+		handlers.Add(InformationElementIdentity.EpsDrxRetransmissionTimer, 146);
+		handlers.Add(InformationElementIdentity.EpsDrxInactivityTimer, 147);
+		handlers.Add(InformationElementIdentity.EpsDrxLongCycle, 148);
+		handlers.Add(InformationElementIdentity.EpsDrxShortCycle, 149);
+		handlers.Add(InformationElementIdentity.EpsDrxShortCycleTimer, 150);
+		handlers.Add(InformationElementIdentity.EpsDrxStartOffset, 151);
+		handlers.Add(InformationElementIdentity.EpsCellQRxLevMin, 152);
+		handlers.Add(InformationElementIdentity.EpsDrxAnrEnabled, 153);
+		handlers.Add(InformationElementIdentity.EpsDrxCycleType, 154);
+		handlers.Add(InformationElementIdentity.EpsDrxEnabled, 155);
+		handlers.Add(InformationElementIdentity.EpsDrxInactivityTimerEnabled, 156);
+		handlers.Add(InformationElementIdentity.EpsDrxOnDurationTimerEnabled, 157);
+		handlers.Add(InformationElementIdentity.EpsDrxShortCycleEnabled, 158);
+		handlers.Add(InformationElementIdentity.EpsDrxActiveRate, 159);
+		handlers.Add(InformationElementIdentity.EpsENodeBAntennaCount, 160);
+		handlers.Add(InformationElementIdentity.EpsRachMaxPreamblePower, 161);
+		handlers.Add(InformationElementIdentity.EpsRachSignature, 162);
+		handlers.Add(InformationElementIdentity.EpsRandomAccessPeriod, 163);
+		handlers.Add(InformationElementIdentity.EpsRachContentionResolutionTimerStatus, 164);
+		handlers.Add(InformationElementIdentity.EpsUeCategory, 165);
+		handlers.Add(InformationElementIdentity.EpsMimoScannedNoOfTransmitAntennas, 166);
+		handlers.Add(InformationElementIdentity.EpsMimoScannedNoOfReceiveAntennas, 167);
+		handlers.Add(InformationElementIdentity.EpsSpectrumScanSignalStrength, 168);
+		handlers.Add(InformationElementIdentity.EpsSpectrumScanFrequencies, 169);
 	}
 
 	internal static unsafe void DestroyDataRefinementUpdater(DataRefinementUpdater* updater)
@@ -419,6 +673,566 @@ internal partial class Module1{
 	{
 		bfa(*(int*)updater, result, status, log, eventSink);
 		return result;
+	}
+
+	/// <summary>
+	/// Hands every registered element that the message carries to its handler. The elements come
+	/// from the message's composer group container, looked up by each identity of the map whose
+	/// handle sits 4 bytes into the Impl at impl. A message without a container or without any of
+	/// the elements leaves both result bytes 0; otherwise each byte is 1 when some handler set it.
+	/// </summary>
+	internal static unsafe void bfa(int impl, StatusUpdaterReturnValue* result, LteEmpslStatus* status, Log* log, EventSink* eventSink)
+	{
+		*(bool*)result = false;
+		*(byte*)((long)result + 1L) = 0;
+		NORRIRA.Decoder.Framework.MessageIdentification.ComposerGroupContainer container = extractComposerGroupContainer(bva(log));
+		if (container != null)
+		{
+			foreach (KeyValuePair<InformationElementIdentity, int> entry in GetHandleTarget((ht*)((long)impl + 4L)))
+			{
+				InformationElement ie = container.GetInformationElement(entry.Key);
+				if (ie != null)
+				{
+					// Some handlers write only the second byte, so the first starts at 0.
+					StatusUpdaterReturnValue handlerResult = default(StatusUpdaterReturnValue);
+					UpdateRefinedElement(&handlerResult, entry.Value, ie, status);
+					// Merged as MergeReturnValue does: a byte once set stays set.
+					if (*(byte*)&handlerResult != 0)
+					{
+						*(bool*)result = true;
+					}
+					if (*((byte*)&handlerResult + 1) != 0)
+					{
+						*(byte*)((long)result + 1L) = 1;
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// The one place where a handler number from the map becomes a handler call. Each handler gets
+	/// the block it writes: MainStatus at 5376 of the status, ScanStatus at 24512, the GSM,
+	/// TD-SCDMA and WCDMA neighbour records at 17988, 18204 and 18692 of MainStatus, or
+	/// UmtsSharedStatus at 472 of the status. A number without a case does nothing.
+	/// </summary>
+	internal static unsafe void UpdateRefinedElement(StatusUpdaterReturnValue* result, int handler, InformationElement ie, LteEmpslStatus* status)
+	{
+		MainStatus* mainStatus = (MainStatus*)((long)status + 5376L);
+		ScanStatus* scanStatus = (ScanStatus*)((long)status + 24512L);
+		switch (handler)
+		{
+		case 0:
+			updateMode(result, ie, (norrira.decoder.UmtsSharedStatus*)((long)status + 472L));
+			break;
+		case 1:
+			updateEpsMtmsi(result, ie, mainStatus);
+			break;
+		case 2:
+			updateEpsFeatureGroupIndicatorBitmask(result, ie, mainStatus);
+			break;
+		case 3:
+			updateRankIndication(result, ie, mainStatus);
+			break;
+		case 4:
+			updateEpsRlcTotalThroughputDownlink(result, ie, mainStatus);
+			break;
+		case 5:
+			updateEpsRlcTotalThroughputUplink(result, ie, mainStatus);
+			break;
+		case 6:
+			updateEpsPreCodingMatrixIndicator(result, ie, mainStatus);
+			break;
+		case 7:
+			updateEpsPdschTransportBlockCount(result, ie, mainStatus);
+			break;
+		case 8:
+			updateEpsPdschModulationCodingScheme(result, ie, mainStatus);
+			break;
+		case 9:
+			updateEpsPdschModulation(result, ie, mainStatus);
+			break;
+		case 10:
+			updateEpsPdschModulationCodingSchemeDistribution(result, ie, mainStatus);
+			break;
+		case 11:
+			updateEpsPdschModulationDistribution(result, ie, mainStatus);
+			break;
+		case 12:
+			updateEpsProtocolVersion(result, ie, mainStatus);
+			break;
+		case 13:
+			updateEpsPuschModulationCodingScheme(result, ie, mainStatus);
+			break;
+		case 14:
+			updateEpsPuschModulation(result, ie, mainStatus);
+			break;
+		case 15:
+			updateEpsPuschModulationCodingSchemeDistribution(result, ie, mainStatus);
+			break;
+		case 16:
+			updateEpsPdcpTotalThroughputDownlink(result, ie, mainStatus);
+			break;
+		case 17:
+			updateEpsPdcpTotalThroughputUplink(result, ie, mainStatus);
+			break;
+		case 18:
+			updateEpsTransmissionMode(result, ie, mainStatus);
+			break;
+		case 19:
+			updateEpsTransmissionScheme(result, ie, mainStatus);
+			break;
+		case 20:
+			updateEpsMacBlockErrorRateDownLink(result, ie, mainStatus);
+			break;
+		case 21:
+			updateEpsRachInitialTxPower(result, ie, mainStatus);
+			break;
+		case 22:
+			updateEpsRachCurrentTxPower(result, ie, mainStatus);
+			break;
+		case 23:
+			updateEpsRachNumberOfTransmits(result, ie, mainStatus);
+			break;
+		case 24:
+			updateEpsRachMaxPreambles(result, ie, mainStatus);
+			break;
+		case 25:
+			updateEpsRachLatency(result, ie, mainStatus);
+			break;
+		case 26:
+			updateEpsPdschResourceBlocks(result, ie, mainStatus);
+			break;
+		case 27:
+			updateEpsPuschResourceBlocks(result, ie, mainStatus);
+			break;
+		case 28:
+			updateEpsPuschResourceBlocksPercentage(result, ie, mainStatus);
+			break;
+		case 29:
+			updateEpsPdcchOfdmSymbolUsage(result, ie, mainStatus);
+			break;
+		case 30:
+			updateEpsCyclicPrefix(result, ie, mainStatus);
+			break;
+		case 31:
+			updateEpsPbchBlockErrorRate(result, ie, mainStatus);
+			break;
+		case 32:
+			updateEpsPbchBlockErrorRateAccumulated(result, ie, mainStatus);
+			break;
+		case 33:
+			updateEpsPdschResidualBlockErrorRate(result, ie, mainStatus);
+			break;
+		case 34:
+			updateEpsPdschTransmissionDistributionCw0Current(result, ie, mainStatus);
+			break;
+		case 35:
+			updateEpsPdschTransmissionDistributionCw1Current(result, ie, mainStatus);
+			break;
+		case 36:
+			updateEpsPdschTransmissionDistributionCw0Accumulated(result, ie, mainStatus);
+			break;
+		case 37:
+			updateEpsPdschTransmissionDistributionCw1Accumulated(result, ie, mainStatus);
+			break;
+		case 38:
+			updateEpsPdschTransmissionDistributionBlockCountCw0Current(result, ie, mainStatus);
+			break;
+		case 39:
+			updateEpsPdschTransmissionDistributionBlockCountCw1Current(result, ie, mainStatus);
+			break;
+		case 40:
+			updateEpsPdschTransmissionDistributionBlockCountCw0Accumulated(result, ie, mainStatus);
+			break;
+		case 41:
+			updateEpsPdschTransmissionDistributionBlockCountCw1Accumulated(result, ie, mainStatus);
+			break;
+		case 42:
+			updateEpsTddUlDlConfiguration(result, ie, mainStatus);
+			break;
+		case 43:
+			updateEpsTddUlDlConfigurationType(result, ie, mainStatus);
+			break;
+		case 44:
+			updateEpsTddSpecialSubframeConfiguration(result, ie, mainStatus);
+			break;
+		case 45:
+			updateEpsTddAckReportingMode(result, ie, mainStatus);
+			break;
+		case 46:
+			updateEpsDuplexMode(result, ie, mainStatus);
+			break;
+		case 47:
+			updateEpsRachType(result, ie, mainStatus);
+			break;
+		case 48:
+			updateEpsRachReason(result, ie, mainStatus);
+			break;
+		case 49:
+			updateEpsRachResult(result, ie, mainStatus);
+			break;
+		case 50:
+			updateEpsRachPreambleStep(result, ie, mainStatus);
+			break;
+		case 51:
+			updateEpsRachPreambleResponsesWithPuschResource(result, ie, mainStatus);
+			break;
+		case 52:
+			updateEpsMmeGroupId(result, ie, mainStatus);
+			break;
+		case 53:
+			updateEpsMmeCode(result, ie, mainStatus);
+			break;
+		case 54:
+			updateEpsAttachType(result, ie, mainStatus);
+			break;
+		case 55:
+			updateEpsPdschBlerTb0(result, ie, mainStatus);
+			break;
+		case 56:
+			updateEpsPdschBlerTb1(result, ie, mainStatus);
+			break;
+		case 57:
+			updateEpsPdschBlerTb0AckCount(result, ie, mainStatus);
+			break;
+		case 58:
+			updateEpsPdschBlerTb0NackCount(result, ie, mainStatus);
+			break;
+		case 59:
+			updateEpsPdschBlerTb1AckCount(result, ie, mainStatus);
+			break;
+		case 60:
+			updateEpsPdschBlerTb1NackCount(result, ie, mainStatus);
+			break;
+		case 61:
+			updateEpsRankIndication1Count(result, ie, mainStatus);
+			break;
+		case 62:
+			updateEpsRankIndication2Count(result, ie, mainStatus);
+			break;
+		case 63:
+			updateEpsAutomaticFrequencyControlAdjustedOffset(result, ie, mainStatus);
+			break;
+		case 64:
+			updateEpsAutomaticFrequencyControlPeriod(result, ie, mainStatus);
+			break;
+		case 65:
+			updateEpsPuschTransmissionDistributionAccumulated(result, ie, mainStatus);
+			break;
+		case 66:
+			updateEpsPuschTransmissionDistributionBlockCountAccumulated(result, ie, mainStatus);
+			break;
+		case 67:
+			updateEpsPuschTransmissionDistributionCurrent(result, ie, mainStatus);
+			break;
+		case 68:
+			updateEpsPuschTransmissionDistributionBlockCountCurrent(result, ie, mainStatus);
+			break;
+		case 69:
+			updateEpsPuschResourceBlockStart(result, ie, mainStatus);
+			break;
+		case 70:
+			updateEpsPdschResourceBlockStart(result, ie, mainStatus);
+			break;
+		case 71:
+			updateEpsCqiPeriodicity(result, ie, mainStatus);
+			break;
+		case 72:
+			updateEpsPuschHarqMaxTransmissions(result, ie, mainStatus);
+			break;
+		case 73:
+			updateEpsPdcchCceCountAccumulated(result, ie, mainStatus);
+			break;
+		case 74:
+			updateEpsPdcchCceCountCurrent(result, ie, mainStatus);
+			break;
+		case 75:
+			updateEpsSrsResourceBlocks(result, ie, mainStatus);
+			break;
+		case 76:
+			updateEpsPuschFI(result, ie, mainStatus);
+			break;
+		case 77:
+			updateEpsPucchGI(result, ie, mainStatus);
+			break;
+		case 78:
+			updateEpsMacHarqMaximumNumberOfTransmissions(result, ie, mainStatus);
+			break;
+		case 79:
+			updateEpsPmchDecodingSuccessRate(result, ie, mainStatus);
+			break;
+		case 80:
+			updateEpsPuschP0Nominal(result, ie, mainStatus);
+			break;
+		case 81:
+			updateEpsPuschAlpha(result, ie, mainStatus);
+			break;
+		case 82:
+			updateEpsPssPeakPosition(result, ie, mainStatus);
+			break;
+		case 83:
+			updateEpsPssPeakPower(result, ie, mainStatus);
+			break;
+		case 84:
+			updateEpsSssDetectedCellEarfcn(result, ie, mainStatus);
+			break;
+		case 85:
+			updateEpsSssDetectedCellIdentity(result, ie, mainStatus);
+			break;
+		case 86:
+			updateEpsSssDetectedCellPower(result, ie, mainStatus);
+			break;
+		case 87:
+			updateChannelQualityIndicatorCodeword0Average(result, ie, mainStatus);
+			break;
+		case 88:
+			updateChannelQualityIndicatorCodeword1Average(result, ie, mainStatus);
+			break;
+		case 89:
+			updateChannelQualityIndicatorRank1CodeWord0(result, ie, mainStatus);
+			break;
+		case 90:
+			updateChannelQualityIndicatorRank2CodeWord0(result, ie, mainStatus);
+			break;
+		case 91:
+			updateChannelQualityIndicatorRank1CodeWord0Average(result, ie, mainStatus);
+			break;
+		case 92:
+			updateChannelQualityIndicatorRank2CodeWord0Average(result, ie, mainStatus);
+			break;
+		case 93:
+			updateEpsSignalToNoiseRatioRank1(result, ie, mainStatus);
+			break;
+		case 94:
+			updateEpsSignalToNoiseRatioRank2(result, ie, mainStatus);
+			break;
+		case 95:
+			updateEpsUeAverageTransmitPower(result, ie, mainStatus);
+			break;
+		case 96:
+			updateEpsUePucchTransmitPower(result, ie, mainStatus);
+			break;
+		case 97:
+			updateEpsUePuschTransmitPower(result, ie, mainStatus);
+			break;
+		case 98:
+			updateEpsServingCellTotalRsPower(result, ie, mainStatus);
+			break;
+		case 99:
+			updateEpsServingCellSinrDrs(result, ie, mainStatus);
+			break;
+		case 100:
+			updateEpsAnrIntrafrequencyLteActivated(result, ie, mainStatus);
+			break;
+		case 101:
+			updateEpsAnrLteConfigured(result, ie, mainStatus);
+			break;
+		case 102:
+			updateEpsAnrReportedCell(result, ie, mainStatus);
+			break;
+		case 103:
+			updateEpsAnrReportedCgi(result, ie, mainStatus);
+			break;
+		case 104:
+			updateEpsServingCellCount(result, ie, mainStatus);
+			break;
+		case 105:
+			updateEpsCellBarredCellIdentity(result, ie, mainStatus);
+			break;
+		case 106:
+			updateEpsCellBarredEarfcn(result, ie, mainStatus);
+			break;
+		case 107:
+			updateEpsCellBarredIndicator(result, ie, mainStatus);
+			break;
+		case 108:
+			updateEpsPdschSignalToNoiseRatio(result, ie, mainStatus);
+			break;
+		case 109:
+			updateServingMobileCountryCode(result, ie, mainStatus);
+			break;
+		case 110:
+			updateServingMobileNetworkCode(result, ie, mainStatus);
+			break;
+		case 111:
+			updateEpsServingCellTrackingAreaCode(result, ie, mainStatus);
+			break;
+		case 112:
+			updateEpsServingCellUplinkEarfcn(result, ie, mainStatus);
+			break;
+		case 113:
+			updateFrequencyBand(result, ie, mainStatus);
+			break;
+		case 114:
+			updateEpsServingCellDownlinkFrequency(result, ie, mainStatus);
+			break;
+		case 115:
+			updateEpsServingCellType(result, ie, mainStatus);
+			break;
+		case 116:
+			updateEpsMcchConfigured(result, ie, mainStatus);
+			break;
+		case 117:
+			updateEpsEmbmsAreaType(result, ie, mainStatus);
+			break;
+		case 118:
+			updateEpsRrcState(result, ie, mainStatus);
+			break;
+		case 119:
+			updateEpsMmState(result, ie, mainStatus);
+			break;
+		case 120:
+			updateEpsEnhancedPowerScan(result, ie, scanStatus);
+			break;
+		case 121:
+			updateIntersystemGsmNeighborArfcn(result, ie, (InterSystemGsmNeighborStatus*)((long)mainStatus + 17988L));
+			break;
+		case 122:
+			updateIntersystemGsmNeighborBsic(result, ie, (InterSystemGsmNeighborStatus*)((long)mainStatus + 17988L));
+			break;
+		case 123:
+			updateIntersystemGsmNeighborSignalStrength(result, ie, (InterSystemGsmNeighborStatus*)((long)mainStatus + 17988L));
+			break;
+		case 124:
+			updateIntersystemTdscdmaNeighborUarfcn(result, ie, (InterSystemTdscdmaNeighborStatus*)((long)mainStatus + 18204L));
+			break;
+		case 125:
+			updateIntersystemTdscdmaNeighborCellParameterId(result, ie, (InterSystemTdscdmaNeighborStatus*)((long)mainStatus + 18204L));
+			break;
+		case 126:
+			updateIntersystemTdscdmaNeighborRssi(result, ie, (InterSystemTdscdmaNeighborStatus*)((long)mainStatus + 18204L));
+			break;
+		case 127:
+			updateIntersystemTdscdmaNeighborEcNo(result, ie, (InterSystemTdscdmaNeighborStatus*)((long)mainStatus + 18204L));
+			break;
+		case 128:
+			updateIntersystemTdscdmaNeighborRscp(result, ie, (InterSystemTdscdmaNeighborStatus*)((long)mainStatus + 18204L));
+			break;
+		case 129:
+			updateIntersystemWcdmaNeighborUarfcn(result, ie, (InterSystemWcdmaNeighborStatus*)((long)mainStatus + 18692L));
+			break;
+		case 130:
+			updateIntersystemWcdmaNeighborScramblingCode(result, ie, (InterSystemWcdmaNeighborStatus*)((long)mainStatus + 18692L));
+			break;
+		case 131:
+			updateIntersystemWcdmaNeighborEcNo(result, ie, (InterSystemWcdmaNeighborStatus*)((long)mainStatus + 18692L));
+			break;
+		case 132:
+			updateIntersystemWcdmaNeighborRscp(result, ie, (InterSystemWcdmaNeighborStatus*)((long)mainStatus + 18692L));
+			break;
+		case 133:
+			updateEpsNeighborCellType(result, ie, mainStatus);
+			break;
+		case 134:
+			updateEpsCellQHysteresis(result, ie, mainStatus);
+			break;
+		case 135:
+			updateEpsCellQRxlevminOffset(result, ie, mainStatus);
+			break;
+		case 136:
+			updateEpsCellThresholdServingLow(result, ie, mainStatus);
+			break;
+		case 137:
+			updateEpsCellTReselectionIntraFrequencyEutra(result, ie, mainStatus);
+			break;
+		case 138:
+			updateEpsCellGeranArfcn(result, ie, mainStatus);
+			break;
+		case 139:
+			updateEpsCellAllowedMeasurementBandwidthIntraFrequency(result, ie, mainStatus);
+			break;
+		case 140:
+			updateEpsCellReselectionPriorityIntraFrequency(result, ie, mainStatus);
+			break;
+		case 141:
+			updateEpsCellTReselectionUtra(result, ie, mainStatus);
+			break;
+		case 142:
+			updateEpsCellTReselectionGeran(result, ie, mainStatus);
+			break;
+		case 143:
+			updateEpsCellTReselectionCdma2000(result, ie, mainStatus);
+			break;
+		case 144:
+			updateEpsRachContentionResolutionTimer(result, ie, mainStatus);
+			break;
+		case 145:
+			updateEpsDrxOnDurationTimer(result, ie, mainStatus);
+			break;
+		case 146:
+			updateEpsDrxRetransmissionTimer(result, ie, mainStatus);
+			break;
+		case 147:
+			updateEpsDrxInactivityTimer(result, ie, mainStatus);
+			break;
+		case 148:
+			updateEpsDrxLongCycle(result, ie, mainStatus);
+			break;
+		case 149:
+			updateEpsDrxShortCycle(result, ie, mainStatus);
+			break;
+		case 150:
+			updateEpsDrxShortCycleTimer(result, ie, mainStatus);
+			break;
+		case 151:
+			updateEpsDrxStartOffset(result, ie, mainStatus);
+			break;
+		case 152:
+			updateEpsCellQRxLevMin(result, ie, mainStatus);
+			break;
+		case 153:
+			updateEpsDrxAnrEnabled(result, ie, mainStatus);
+			break;
+		case 154:
+			updateEpsDrxCycleType(result, ie, mainStatus);
+			break;
+		case 155:
+			updateEpsDrxEnabled(result, ie, mainStatus);
+			break;
+		case 156:
+			updateEpsDrxInactivityTimerEnabled(result, ie, mainStatus);
+			break;
+		case 157:
+			updateEpsDrxOnDurationTimerEnabled(result, ie, mainStatus);
+			break;
+		case 158:
+			updateEpsDrxShortCycleEnabled(result, ie, mainStatus);
+			break;
+		case 159:
+			updateEpsDrxActiveRate(result, ie, mainStatus);
+			break;
+		case 160:
+			updateEpsENodeBAntennaCount(result, ie, mainStatus);
+			break;
+		case 161:
+			updateEpsRachMaxPreamblePower(result, ie, mainStatus);
+			break;
+		case 162:
+			updateEpsRachSignature(result, ie, mainStatus);
+			break;
+		case 163:
+			updateEpsRandomAccessPeriod(result, ie, mainStatus);
+			break;
+		case 164:
+			updateEpsRachContentionResolutionTimerStatus(result, ie, mainStatus);
+			break;
+		case 165:
+			updateEpsUeCategory(result, ie, mainStatus);
+			break;
+		case 166:
+			updateEpsMimoScannedNoOfTransmitAntennas(result, ie, scanStatus);
+			break;
+		case 167:
+			updateEpsMimoScannedNoOfReceiveAntennas(result, ie, scanStatus);
+			break;
+		case 168:
+			updateEpsSpectrumScanSignalStrength(result, ie, scanStatus);
+			break;
+		case 169:
+			updateEpsSpectrumScanFrequencies(result, ie, scanStatus);
+			break;
+		}
 	}
 
 	/// <summary>
@@ -492,6 +1306,15 @@ internal partial class Module1{
 			*(int*)((long)vector + 4L) = 0;
 			*(int*)((long)vector + 8L) = 0;
 		}
+	}
+
+	/// <summary>
+	/// Orphans the vector's iterators before its storage goes. The container base without iterator
+	/// debugging keeps no list of iterators, so there is none to detach.
+	/// </summary>
+	internal static unsafe void bvb(_Container_base0* container)
+	{
+		return;
 	}
 
 	/// <summary>
@@ -684,6 +1507,38 @@ internal partial class Module1{
 		return false;
 	}
 
+	/// <summary>
+	/// Sets the count of the 10-entry list to size: a size above 10 or equal to the count is
+	/// ignored, growing zeroes the new entries, and the flag at 24 loses 4 and gains 2.
+	/// </summary>
+	internal static unsafe void bmj(bx* list, uint size)
+	{
+		uint count = (uint)(*(int*)((long)list + 20L));
+		if (count != size && size <= 10u)
+		{
+			for (uint i = count; i < size; i++)
+			{
+				*(ushort*)((long)list + i * 2L) = 0;
+			}
+			*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
+			*(int*)((long)list + 20L) = (int)size;
+		}
+	}
+
+	/// <summary>
+	/// Stores the element at index. An index at the count, as an append passes it, first grows the
+	/// list by one through bmj; the flag loses 4 and gains 2 either way.
+	/// </summary>
+	internal static unsafe void bke(bx* list, ushort* element, uint index)
+	{
+		if (index >= (uint)(*(int*)((long)list + 20L)))
+		{
+			bmj(list, index + 1u);
+		}
+		*(ushort*)((long)list + index * 2L) = *element;
+		*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
+	}
+
 	internal static unsafe ushort* GetElementAt(bx* list, uint index)
 	{
 		if (index < (uint)(*(int*)((long)list + 20L)))
@@ -750,6 +1605,36 @@ internal partial class Module1{
 			}
 		}
 		return false;
+	}
+
+	/// <summary>
+	/// As bmj, for the 20-entry byte list.
+	/// </summary>
+	internal static unsafe void bmk(cb* list, uint size)
+	{
+		uint count = (uint)(*(int*)((long)list + 20L));
+		if (count != size && size <= 20u)
+		{
+			for (uint i = count; i < size; i++)
+			{
+				*(sbyte*)((long)list + i) = 0;
+			}
+			*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
+			*(int*)((long)list + 20L) = (int)size;
+		}
+	}
+
+	/// <summary>
+	/// As bke, for the 20-entry byte list.
+	/// </summary>
+	internal static unsafe void bkf(cb* list, sbyte* element, uint index)
+	{
+		if (index >= (uint)(*(int*)((long)list + 20L)))
+		{
+			bmk(list, index + 1u);
+		}
+		*(sbyte*)((long)list + index) = *element;
+		*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
 	}
 
 	internal static unsafe cb* GetElementAt(cc* list, uint index)

@@ -48,6 +48,7 @@ namespace NORRIRA.Domain.Refinement
 	{
 		public bool InContext;
 		public bool IsValid() { throw new System.NotImplementedException(); }
+		public double? ToDouble() { throw new System.NotImplementedException(); }
 		public double? ToDouble(int p0, NORRIRA.DataModel.Unit p1) { throw new System.NotImplementedException(); }
 		public int? ToInt32() { throw new System.NotImplementedException(); }
 		public int? ToInt32(int p0, NORRIRA.DataModel.Unit p1) { throw new System.NotImplementedException(); }

@@ -4,7 +4,8 @@ namespace NORRIRA.Decoder.Framework.MessageIdentification
 {
 	internal class ComposerGroupContainer
 	{
-		public NORRIRA.Domain.Refinement.InformationElement GetInformationElement(NORRIRA.IdentityRepository.InformationElementIdentity p0) { throw new System.NotImplementedException(); }
+		public System.Collections.Generic.Dictionary<NORRIRA.IdentityRepository.InformationElementIdentity, NORRIRA.Domain.Refinement.InformationElement> Elements = new System.Collections.Generic.Dictionary<NORRIRA.IdentityRepository.InformationElementIdentity, NORRIRA.Domain.Refinement.InformationElement>();
+		public NORRIRA.Domain.Refinement.InformationElement GetInformationElement(NORRIRA.IdentityRepository.InformationElementIdentity p0) { NORRIRA.Domain.Refinement.InformationElement ie; return Elements.TryGetValue(p0, out ie) ? ie : null; }
 	}
 	internal class DecodedMessage
 	{
@@ -14,9 +15,8 @@ namespace NORRIRA.Decoder.Framework.MessageIdentification
 }
 namespace NORRIRA.IdentityRepository
 {
-	internal class InformationElementIdentity
+	internal partial class InformationElementIdentity
 	{
 		public InformationElementIdentity(uint id) { }
-		public static NORRIRA.IdentityRepository.InformationElementIdentity EpsL1ProtocolRevision;
 	}
 }
