@@ -914,7 +914,7 @@ internal partial class Module1
 			long value2 = epsEnhancedPowerScan.Value.FrequencyStep.Hertz.Value;
 			*(float*) ((byte*) status + 69748) = (float) value2;
 			*((sbyte*) status + 69752) = 2;
-			// The point array at 69756 gets its size from Count before the loop. Each later bhd
+			// The point array at 69756 gets its size from Count before the loop. Each later GetElementAt
 			// index i is below that Count.
 			bhc((Runtime.em*) ((byte*) status + 69756), (uint) epsEnhancedPowerScan.Value.DataPoints.Count);
 			for (int i = 0; i < epsEnhancedPowerScan.Value.DataPoints.Count; i++)
