@@ -41,12 +41,11 @@ namespace NORRIRA.IdentityRepository
 {
 	/// <summary>Identifies an information element by its id; equal ids are the same identity (the
 	/// refinement updater keys a Dictionary by it).</summary>
-	internal class InformationElementIdentity
+	internal partial class InformationElementIdentity
 	{
 		public readonly uint Id;
 		public InformationElementIdentity(uint id) { Id = id; }
 		public override bool Equals(object obj) { InformationElementIdentity other = obj as InformationElementIdentity; return other != null && other.Id == Id; }
 		public override int GetHashCode() { return (int)Id; }
-		public static NORRIRA.IdentityRepository.InformationElementIdentity EpsL1ProtocolRevision = new InformationElementIdentity(106001u);
 	}
 }
