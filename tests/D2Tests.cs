@@ -26,19 +26,20 @@ namespace LteDecoder.Tests
 			var impl = (norrira.lte.decoder.DataRefinementUpdaterImpl*)Marshal.AllocHGlobal(8);
 			Module1.AllocateHandle((NORRIRA.Empsl.Runtime.ht*)((byte*)impl + 4));
 			Module1.InitializeDataRefinementUpdaterImpl(impl);
-			var container = new ComposerGroupContainer { Elements = elements };
-			GCHandle handle = GCHandle.Alloc(container);
-			int log = (int)GCHandle.ToIntPtr(handle);
+			var container = new ComposerGroupContainer();
+			foreach (var pair in elements)
+				container.Add(pair.Key, pair.Value);
+			NORRIRA.Empsl.Runtime.Log* log = NORRIRA.Empsl.Runtime.HostLog.Create(0, container);
 			int updater = (int)impl;
 			long result = -1;
 			try
 			{
 				Module1.UpdateDataRefinement((norrira.lte.decoder.DataRefinementUpdater*)&updater, (empslutil.StatusUpdaterReturnValue*)&result,
-					(norrira.lte.decoder.LteEmpslStatus*)status, (NORRIRA.Empsl.Runtime.Log*)&log, null);
+					(norrira.lte.decoder.LteEmpslStatus*)status, log, null);
 			}
 			finally
 			{
-				handle.Free();
+				NORRIRA.Empsl.Runtime.HostLog.Free(log);
 				Module1.FreeHandle((NORRIRA.Empsl.Runtime.ht*)((byte*)impl + 4));
 				Marshal.FreeHGlobal((IntPtr)impl);
 			}

@@ -1,5 +1,4 @@
 // Job 6, event generation: through the generator's entry points as the host calls them.
-// ETestLog.Create builds the host's Log for one message from (identity, element) pairs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,7 +23,7 @@ namespace LteDecoder.Tests
 		readonly byte* main = Zeroed(19092);
 		readonly byte* scan = Zeroed(74888);
 		readonly TimePosStatus* timePos = (TimePosStatus*)Zeroed(104);
-		Log* log = ETestLog.Create();
+		Log* log = HostLog.Create(0, null);
 
 		public ETests()
 		{
@@ -43,7 +42,7 @@ namespace LteDecoder.Tests
 		public void Dispose()
 		{
 			Module1.DestroyLteEventGenerator(generator);
-			ETestLog.Free(log);
+			HostLog.Free(log);
 			LteCellFileHandler.Destroy(cells);
 			EventSink.Destroy(sink);
 			foreach (IntPtr p in new[] { (IntPtr)generator, (IntPtr)main, (IntPtr)scan, (IntPtr)timePos })
@@ -105,8 +104,11 @@ namespace LteDecoder.Tests
 		[Fact]
 		public void EmmMessageRaisesAnEvent()
 		{
-			ETestLog.Free(log);
-			log = ETestLog.Create((106510u, new EmmCause { Value = 18, InContext = true }), (106512u, new EmmServiceType { Value = 1, InContext = false }));
+			HostLog.Free(log);
+			var container = new NORRIRA.Decoder.Framework.MessageIdentification.ComposerGroupContainer();
+			container.Add(new NORRIRA.IdentityRepository.InformationElementIdentity(106510u), new EmmCause { Value = 18, InContext = true });
+			container.Add(new NORRIRA.IdentityRepository.InformationElementIdentity(106512u), new EmmServiceType { Value = 1, InContext = false });
+			log = HostLog.Create(0, container);
 			Message();
 			EventSink.Event e = Assert.Single(Events);
 			Assert.Equal("LTE EMM Cause", e.Name);
