@@ -266,6 +266,25 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// Stores the element's integer, narrowed to byte, with flag 2 in the byte after it. An element
+    /// that gives no value marks the slot absent (acn).
+    /// </summary>
+    internal unsafe static void putByteValue(NORRIRA.Domain.Refinement.InformationElement ie, byte* value)
+    {
+        Nullable<Int32> ieValue = ie.ToInt32();
+
+        if (ieValue.HasValue)
+        {
+            *value = (byte)((Int32)ieValue);
+            *(value + 1) = 2;
+        }
+        else
+        {
+            acn((NORRIRA.Empsl.Runtime.ak*)value);
+        }
+    }
+
+    /// <summary>
     /// Throughput is stored in megabits per second, narrowed to float. An element that is out of
     /// context or carries an invalid throughput clears the field.
     /// </summary>
@@ -500,6 +519,58 @@ internal partial class Module1
         return l;
     }
 
+    /// <summary>
+    /// Writes the element's values, from key offset on, as counts into the two-byte entries of a
+    /// distribution from entry index on, at most up to capacity. The count grows to cover them and
+    /// the flag after it becomes changed and present; a key without a value gives 0. An element out
+    /// of context marks the distribution absent (flag | 6 unless bit 4 is set).
+    /// </summary>
+    internal unsafe static void putDistribution(NORRIRA.Domain.Refinement.InformationElement ie, ushort* entries, int capacity, int* count, int index, int offset)
+    {
+        byte* flag = (byte*)(count + 1);
+
+        if (!ie.InContext)
+        {
+            if ((*flag & 4) == 0)
+            {
+                *flag = (byte)(*flag | 6);
+            }
+            return;
+        }
+
+        int n = Math.Min(capacity - index, ie.Count - offset);
+
+        if (n > 0 && *count < index + n)
+        {
+            *count = index + n;
+        }
+        *flag = (byte)((*flag & 0xF9) | 2);
+
+        for (int i = 0; i < n; i++)
+        {
+            Nullable<Int32> ieValue = ie.ToInt32(offset + i, Unit.Unity);
+            entries[index + i] = ieValue.HasValue ? (ushort)((Int32)ieValue) : (ushort)0;
+        }
+    }
+
+    /// <summary>
+    /// MCS distributions hold 32 two-byte entries with the count at 64 and the flag at 68 (abg).
+    /// </summary>
+    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationCodingSchemeDistribution_t* ss, int index, int offset)
+    {
+        putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
+    }
+
+    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationCodingScheme2Distribution_t* ss, int index, int offset)
+    {
+        putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
+    }
+
+    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPuschModulationCodingSchemeDistribution_t* ss, int index, int offset)
+    {
+        putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
+    }
+
     internal unsafe static empslutil.StatusUpdaterReturnValue* updateEpsPdschModulationDistribution(empslutil.StatusUpdaterReturnValue* l
         , NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
     {
@@ -509,14 +580,14 @@ internal partial class Module1
 
         if (ie.InContext)
         {
-            var ss = &status->EpsPdschModulationCodingSchemeDistribution;
+            var ss = &status->EpsPdschModulationDistribution;
 
             if (3 > ss->Size)
             {
                 ss->Resize(3);
             }
 
-            var ss2 = &status->EpsPdschModulationCodingScheme2Distribution;
+            var ss2 = &status->EpsPdschModulation2Distribution;
 
             if (3 > ss2->Size)
             {
@@ -528,6 +599,20 @@ internal partial class Module1
         *((sbyte*)l + 1) = 1;
 
         return l;
+    }
+
+    /// <summary>
+    /// Modulation distributions hold three two-byte entries (QPSK, 16QAM, 64QAM) with the count at
+    /// 8 and the flag at 12 (abi); the second call reads the element from key 3 on.
+    /// </summary>
+    internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationDistribution_t* ss, int index, int offset)
+    {
+        putDistribution(ie, ss->Entries, 3, &ss->Size, index, offset);
+    }
+
+    internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulation2Distribution_t* ss, int index, int offset)
+    {
+        putDistribution(ie, ss->Entries, 3, &ss->Size, index, offset);
     }
 
     /// <summary>
@@ -944,5 +1029,14 @@ internal partial class Module1
         *((sbyte*)l + 1) = 1;
 
         return l;
+    }
+
+    /// <summary>
+    /// The usage is the float list at 15720 (ca): four entries of 8 bytes, one per symbol count,
+    /// then the count at 32 and the flag at 36.
+    /// </summary>
+    internal unsafe static void putOfdmSymbolUsage(NORRIRA.Domain.Refinement.InformationElement ie, byte* usage, int firstKey, Unit unit)
+    {
+        putSlotList(ie, usage, 4, firstKey, unit, true, false);
     }
 }

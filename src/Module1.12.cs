@@ -25,7 +25,7 @@ partial class Module1{
     }
     else{
  // An invalid element is passed to the shared invalidation helper; the marker is not written here.
- invalidateByteValue((ak*)((byte*)status + 15784));}
+ acn((ak*)((byte*)status + 15784));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     // The reply is 0 then 1 on both branches, so an invalidation is reported to the caller exactly
@@ -47,7 +47,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 52 + 4)= 2;
     }
     else{
- invalidateFloatValue((al*)((byte*)status + 52));}
+ acq((al*)((byte*)status + 52));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -61,7 +61,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 60 + 4)= 2;
     }
     else{
- invalidateFloatValue((al*)((byte*)status + 60));}
+ acq((al*)((byte*)status + 60));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -79,6 +79,46 @@ partial class Module1{
   }
 
   /// <summary>
+  /// Writes the element's values, read as integers in unit, into the two float slots of a bh
+  /// list from key firstKey on.
+  /// </summary>
+  internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,bh* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,2,firstKey,unit,true,true);
+  }
+
+  /// <summary>
+  /// Shared body of the list writers: capacity entries of 8 bytes (a float or an int with its
+  /// flag at +4), then the count and the list flag. An element out of context marks the list
+  /// absent (flag | 6 unless bit 4 is set). Otherwise the count becomes the number of element
+  /// values from key firstKey on (at most capacity), the list flag becomes changed and present,
+  /// and each entry takes its value with flag 2, or is marked absent when its key has no value.
+  /// </summary>
+  internal static unsafe void putSlotList(NORRIRA.Domain.Refinement.InformationElement ie,byte* list,int capacity,int firstKey,Unit unit,bool floatEntries,bool intValues){
+    byte* flag = list + capacity * 8 + 4;
+    if(!ie.InContext){
+      if((*flag & 4) == 0)
+        *flag = (byte)(*flag | 6);
+      return;
+    }
+    int count = System.Math.Max(0, System.Math.Min(capacity, ie.Count - firstKey));
+    *(int*)(list + capacity * 8) = count;
+    *flag = (byte)((*flag & 0xF9) | 2);
+    for(int i = 0; i < count; i++){
+      byte* entry = list + i * 8;
+      double? value = intValues ? (double?)ie.ToInt32(firstKey + i,unit) : ie.ToDouble(firstKey + i,unit);
+      if(value.HasValue){
+        if(floatEntries)
+          *(float*)entry = (float)value.Value;
+        else
+          *(int*)entry = (int)System.Math.Round(value.Value);
+        *(sbyte*)(entry + 4) = 2;
+      }
+      else{
+ acq((al*)entry);}
+    }
+  }
+
+  /// <summary>
   /// PDSCH distributions use 80-byte blocks, accumulated before current and Cw0 before Cw1.
   /// Percentages sit at 15080, 15160, 15240 and 15320, and block counts at 15400, 15480, 15560 and
   /// 15640.
@@ -88,6 +128,13 @@ partial class Module1{
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// Percentages go into the nine float slots of a bo list (count at 72, flag at 76).
+  /// </summary>
+  internal static unsafe void process_PercentageValue(NORRIRA.Domain.Refinement.InformationElement ie,bo* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,9,firstKey,unit,true,false);
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschTransmissionDistributionCw1Current(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -122,6 +169,13 @@ partial class Module1{
     return l;
   }
 
+  /// <summary>
+  /// Block counts go into the nine int slots of a bz list (count at 72, flag at 76).
+  /// </summary>
+  internal static unsafe void process_BlockCountValue(NORRIRA.Domain.Refinement.InformationElement ie,bz* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,9,firstKey,unit,false,true);
+  }
+
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschTransmissionDistributionBlockCountCw1Current(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
     process_BlockCountValue(ie,(bz*)((byte*)status + 15640),0,Unit.Unity);
     *(sbyte*)l=0;
@@ -154,7 +208,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 512 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 512));}
+ acn((ak*)((byte*)status + 512));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -167,7 +221,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 514 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 514));}
+ acn((ak*)((byte*)status + 514));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -180,7 +234,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 516 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 516));}
+ acn((ak*)((byte*)status + 516));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -197,7 +251,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 430 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 430));}
+ acn((ak*)((byte*)status + 430));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -210,7 +264,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 428 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 428));}
+ acn((ak*)((byte*)status + 428));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -227,7 +281,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 532 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 532));}
+ acn((ak*)((byte*)status + 532));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -240,7 +294,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 534 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 534));}
+ acn((ak*)((byte*)status + 534));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -253,7 +307,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 536 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 536));}
+ acn((ak*)((byte*)status + 536));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -268,7 +322,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 538 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 538));}
+ acn((ak*)((byte*)status + 538));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -281,7 +335,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 540 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 540));}
+ acn((ak*)((byte*)status + 540));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -299,7 +353,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 542 + 2)= 2;
     }
     else{
- invalidateShortValue((aw*)((byte*)status + 542));}
+ ack((aw*)((byte*)status + 542));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -312,7 +366,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 546 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 546));}
+ acn((ak*)((byte*)status + 546));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -325,7 +379,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 548 + 1)= 2;
     }
     else{
- invalidateByteValue((ak*)((byte*)status + 548));}
+ acn((ak*)((byte*)status + 548));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -342,6 +396,19 @@ partial class Module1{
     return l;
   }
 
+  /// <summary>
+  /// A float slot: the element's value with flag 2, or acq when it gives none.
+  /// </summary>
+  internal static unsafe void process_InformationElementFloatValue(NORRIRA.Domain.Refinement.InformationElement ie,al* value){
+    double? number = ie.ToDouble(0,Unit.None);
+    if(number.HasValue){
+   *(float*)value = (float)number.Value;
+   *(sbyte*)((byte*)value + 4)= 2;
+    }
+    else{
+ acq(value);}
+  }
+
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschBlerTb1(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
     process_InformationElementFloatValue(ie,(al*)((byte*)status + 92));
     *(sbyte*)l=0;
@@ -354,6 +421,19 @@ partial class Module1{
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// A short slot: the element's integer narrowed to short with flag 2, or acw when it gives none.
+  /// </summary>
+  internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,au* value){
+    int? number = ie.ToInt32();
+    if(number.HasValue){
+   *(short*)value = (short)number.Value;
+   *(sbyte*)((byte*)value + 2)= 2;
+    }
+    else{
+ acw(value);}
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschBlerTb0NackCount(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -385,6 +465,20 @@ partial class Module1{
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// An unsigned short slot: the element's integer narrowed to ushort with flag 2, or ack when it
+  /// gives none.
+  /// </summary>
+  internal static unsafe void process_InformationElementUintValue(NORRIRA.Domain.Refinement.InformationElement ie,aw* value){
+    int? number = ie.ToInt32();
+    if(number.HasValue){
+   *(ushort*)value = (ushort)number.Value;
+   *(sbyte*)((byte*)value + 2)= 2;
+    }
+    else{
+ ack(value);}
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsRankIndication2Count(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -422,11 +516,25 @@ partial class Module1{
     return l;
   }
 
+  /// <summary>
+  /// Percentages go into the seven float slots of a ce list (count at 56, flag at 60).
+  /// </summary>
+  internal static unsafe void process_PercentageValue(NORRIRA.Domain.Refinement.InformationElement ie,ce* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,7,firstKey,unit,true,false);
+  }
+
   internal static unsafe StatusUpdaterReturnValue* updateEpsPuschTransmissionDistributionBlockCountAccumulated(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
     process_BlockCountValue(ie,(cf*)((byte*)status + 16264),0,Unit.Unity);
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// Block counts go into the seven int slots of a cf list (count at 56, flag at 60).
+  /// </summary>
+  internal static unsafe void process_BlockCountValue(NORRIRA.Domain.Refinement.InformationElement ie,cf* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,7,firstKey,unit,false,true);
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPuschTransmissionDistributionCurrent(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -452,6 +560,19 @@ partial class Module1{
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// A byte slot: the element's integer narrowed to byte with flag 2, or acn when it gives none.
+  /// </summary>
+  internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,ak* value){
+    int? number = ie.ToInt32();
+    if(number.HasValue){
+   *(byte*)value = (byte)number.Value;
+   *(sbyte*)((byte*)value + 1)= 2;
+    }
+    else{
+ acn(value);}
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschResourceBlockStart(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -483,6 +604,13 @@ partial class Module1{
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
+  }
+
+  /// <summary>
+  /// CCE counts go into the four int slots of a ch list (count at 32, flag at 36).
+  /// </summary>
+  internal static unsafe void process_BlockCountValue(NORRIRA.Domain.Refinement.InformationElement ie,ch* list,int firstKey,Unit unit){
+    putSlotList(ie,(byte*)list,4,firstKey,unit,false,true);
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdcchCceCountCurrent(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){

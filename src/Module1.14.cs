@@ -20,12 +20,45 @@ internal unsafe partial class Module1
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
+    /// <summary>
+    /// The cell parameter ids are the byte list at 40 (count at +16, flag at +20). The count
+    /// becomes the number of element values from key firstKey on (at most 16) and the list is
+    /// marked changed and present; a key without a value stores defaultValue. An element out of
+    /// context marks the list absent.
+    /// </summary>
+    internal static void bit(InformationElement ie, byte *list, int defaultValue, int firstKey, Unit unit)
+    {
+        byte *flag = list + 20;
+        if (!ie.InContext)
+        {
+            if ((*flag & 4) == 0)
+            {
+                *flag = (byte)(*flag | 6);
+            }
+            return;
+        }
+        int count = System.Math.Max(0, System.Math.Min(16, ie.Count - firstKey));
+        *(int *)(list + 16) = count;
+        *flag = (byte)((*flag & 0xF9) | 2);
+        for (int i = 0; i < count; i++)
+        {
+            int? value = ie.ToInt32(firstKey + i, unit);
+            *ElementAt((NORRIRA.Empsl.Runtime.bu *)list, (uint)i) = (byte)(value ?? defaultValue);
+        }
+    }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborRssi(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
-        biu(ie, &status->rssi, 1, Unit.Raster);
+        biu(ie, &status->rssi, 1, Unit.DeciBelmW);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
+    }
+    /// <summary>
+    /// Neighbour float lists: 16 float slots of 8 bytes, count at +128, flag at +132 (wi, wd).
+    /// </summary>
+    internal static void biu(InformationElement ie, float *list, int firstKey, Unit unit)
+    {
+        putSlotList(ie, (byte *)list, 16, firstKey, unit, true, false);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborEcNo(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
@@ -36,7 +69,7 @@ internal unsafe partial class Module1
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborRscp(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
-        biu(ie, &status->rscp, 1, Unit.Raster);
+        biu(ie, &status->rscp, 1, Unit.DeciBelmW);
         // Among the TD-SCDMA neighbour updaters, only this one calls wl, and it does so only after
         // rscp has been written.
         wl(status);
@@ -67,7 +100,7 @@ internal unsafe partial class Module1
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborRscp(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
-        biu(ie, &status->rscp, 1, Unit.Raster);
+        biu(ie, &status->rscp, 1, Unit.DeciBelmW);
         // Among the WCDMA neighbour updaters, only this one calls wg, and it does so only after
         // rscp has been written.
         wg(status);
@@ -81,6 +114,38 @@ internal unsafe partial class Module1
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
+    }
+    /// <summary>
+    /// The cell types are the byte slots of the ck list at 17124: eight of 2 bytes, count at +16,
+    /// flag at +20. Each entry takes its value with flag 2, or acn when its key has none.
+    /// </summary>
+    internal static void biy(InformationElement ie, byte *list, int firstKey, Unit unit)
+    {
+        byte *flag = list + 20;
+        if (!ie.InContext)
+        {
+            if ((*flag & 4) == 0)
+            {
+                *flag = (byte)(*flag | 6);
+            }
+            return;
+        }
+        int count = System.Math.Max(0, System.Math.Min(8, ie.Count - firstKey));
+        *(int *)(list + 16) = count;
+        *flag = (byte)((*flag & 0xF9) | 2);
+        for (int i = 0; i < count; i++)
+        {
+            int? value = ie.ToInt32(firstKey + i, unit);
+            if (value != null)
+            {
+                *(list + i * 2) = (byte)value.Value;
+                *(list + i * 2 + 1) = 2;
+            }
+            else
+            {
+                acn(list + i * 2);
+            }
+        }
     }
     /// <summary>
     /// The fields written directly in this file are each followed by a state byte. Writing 2 there
@@ -108,6 +173,30 @@ internal unsafe partial class Module1
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
+    }
+    /// <summary>
+    /// acn, ack, acq and act for a field given by the address of its value: the same flag rule on
+    /// the byte that follows the value (at +1, +2, +4 and +8).
+    /// </summary>
+    internal static bool acn(byte *l)
+    {
+        return acn((NORRIRA.Empsl.Runtime.ak *)l);
+    }
+    internal static bool acn(sbyte *l)
+    {
+        return acn((NORRIRA.Empsl.Runtime.ak *)l);
+    }
+    internal static bool ack(ushort *l)
+    {
+        return ack((NORRIRA.Empsl.Runtime.aw *)l);
+    }
+    internal static bool acq(float *l)
+    {
+        return acq((NORRIRA.Empsl.Runtime.al *)l);
+    }
+    internal static bool act(double *l)
+    {
+        return act((NORRIRA.Empsl.Runtime.at *)l);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsCellQRxlevminOffset(empslutil.StatusUpdaterReturnValue *l, InformationElement _ie, norrira.lte.decoder.MainStatus *status)
     {
@@ -165,6 +254,14 @@ internal unsafe partial class Module1
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
+    }
+    /// <summary>
+    /// The GERAN ARFCNs are the int slots of the ea list (amw): 32 of 8 bytes, count at +256, flag
+    /// at +260.
+    /// </summary>
+    internal static void biz(InformationElement ie, norrira.lte.decoder.MainStatus.neighbor_earfcn_list_status_t.GeranArfcnLst_t *list, int firstKey, Unit unit)
+    {
+        putSlotList(ie, (byte *)list, 32, firstKey, unit, false, true);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsCellAllowedMeasurementBandwidthIntraFrequency(empslutil.StatusUpdaterReturnValue *l, InformationElement _ie, norrira.lte.decoder.MainStatus *status)
     {

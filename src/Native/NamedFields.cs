@@ -1,306 +1,431 @@
 using System.Runtime.InteropServices;
 
+// Named views of native records that Module1.11.cs and Module1.14.cs reach by field name. Each
+// offset agrees with the raw offsets that the resets (wr/ws, aze/azf, azm/azn, wi/wj, wd/we,
+// ResetUmtsSharedStatus), the readers (abg, abh, abi) and the other handlers use for the same
+// slot. A value slot is the value followed by its flag byte (State): 4 = absent, 2 = changed.
 namespace norrira.lte.decoder
 {
-	internal partial struct MainStatus
+	internal unsafe partial struct MainStatus
 	{
-		[FieldOffset(0)] public EpsMacBlockErrorRateDownlink_1_t EpsMacBlockErrorRateDownlink_1; // OFFSET?
-		[FieldOffset(0)] public EpsMacBlockErrorRateDownlink_2_t EpsMacBlockErrorRateDownlink_2; // OFFSET?
-		[FieldOffset(0)] public byte EpsPdcchOfdmSymbolUsage; // OFFSET?
-		[FieldOffset(0)] public EpsPdcpTotalThroughputDownlink_t EpsPdcpTotalThroughputDownlink; // OFFSET?
-		[FieldOffset(0)] public EpsPdcpTotalThroughputUplink_t EpsPdcpTotalThroughputUplink; // OFFSET?
-		[FieldOffset(0)] public byte EpsPdschModulation2Distribution; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulationCodingScheme2Distribution_t EpsPdschModulationCodingScheme2Distribution; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulationCodingSchemeDistribution_t EpsPdschModulationCodingSchemeDistribution; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulationCodingScheme_1_t EpsPdschModulationCodingScheme_1; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulationCodingScheme_2_t EpsPdschModulationCodingScheme_2; // OFFSET?
-		[FieldOffset(0)] public byte EpsPdschModulationDistribution; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulation_1_t EpsPdschModulation_1; // OFFSET?
-		[FieldOffset(0)] public EpsPdschModulation_2_t EpsPdschModulation_2; // OFFSET?
-		[FieldOffset(0)] public EpsPdschResourceBlocks_t EpsPdschResourceBlocks; // OFFSET?
-		[FieldOffset(0)] public EpsPdschTransportBlockCount_t EpsPdschTransportBlockCount; // OFFSET?
-		[FieldOffset(0)] public EpsPreCodingMatrixIndicator_t EpsPreCodingMatrixIndicator; // OFFSET?
-		[FieldOffset(0)] public EpsPuschModulation_t EpsPuschModulation; // OFFSET?
-		[FieldOffset(0)] public EpsPuschModulationCodingScheme_t EpsPuschModulationCodingScheme; // OFFSET?
-		[FieldOffset(0)] public EpsPuschModulationCodingSchemeDistribution_t EpsPuschModulationCodingSchemeDistribution; // OFFSET?
-		[FieldOffset(0)] public EpsPuschResourceBlocks_t EpsPuschResourceBlocks; // OFFSET?
-		[FieldOffset(0)] public EpsPuschResourceBlocksPercentage_t EpsPuschResourceBlocksPercentage; // OFFSET?
-		[FieldOffset(0)] public EpsRachCurrentTxPower_t EpsRachCurrentTxPower; // OFFSET?
-		[FieldOffset(0)] public EpsRachInitialTxPower_t EpsRachInitialTxPower; // OFFSET?
-		[FieldOffset(0)] public EpsRachLatency_t EpsRachLatency; // OFFSET?
-		[FieldOffset(0)] public EpsRachMaxPreambles_t EpsRachMaxPreambles; // OFFSET?
-		[FieldOffset(0)] public EpsRachNumberOfTransmits_t EpsRachNumberOfTransmits; // OFFSET?
-		[FieldOffset(0)] public byte EpsRankIndication; // OFFSET?
-		[FieldOffset(0)] public EpsRlcTotalThroughputDownlink_t EpsRlcTotalThroughputDownlink; // OFFSET?
-		[FieldOffset(0)] public EpsRlcTotalThroughputUplink_t EpsRlcTotalThroughputUplink; // OFFSET?
-		[FieldOffset(0)] public byte EpsTransmissionMode; // OFFSET?
-		[FieldOffset(0)] public byte EpsTransmissionScheme; // OFFSET?
-		[FieldOffset(0)] public FeatureGroupIndicator1_t FeatureGroupIndicator1; // OFFSET?
-		[FieldOffset(0)] public FeatureGroupIndicator2_t FeatureGroupIndicator2; // OFFSET?
-		[FieldOffset(0)] public FeatureGroupIndicator3_t FeatureGroupIndicator3; // OFFSET?
-		[FieldOffset(0)] public M_tmsi_t M_tmsi; // OFFSET?
-		[FieldOffset(0)] public broadcast_bch_content_status_t broadcast_bch_content_status; // OFFSET?
-		[FieldOffset(0)] public broadcast_bch_note_status_t broadcast_bch_note_status; // OFFSET?
-		[FieldOffset(0)] public eps_neighbor_cell_measurements_status_t eps_neighbor_cell_measurements_status; // OFFSET?
-		[FieldOffset(0)] public measurement_configuration_status_t measurement_configuration_status; // OFFSET?
-		[FieldOffset(0)] public neighbor_earfcn_list_status_t neighbor_earfcn_list_status; // OFFSET?
-		[FieldOffset(0)] public random_access_config_status_t random_access_config_status; // OFFSET?
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[FieldOffset(36)] public EpsMacBlockErrorRateDownlink_1_t EpsMacBlockErrorRateDownlink_1;
+		[FieldOffset(44)] public EpsMacBlockErrorRateDownlink_2_t EpsMacBlockErrorRateDownlink_2;
+		[FieldOffset(15720)] public byte EpsPdcchOfdmSymbolUsage;
+		[FieldOffset(400)] public EpsPdcpTotalThroughputDownlink_t EpsPdcpTotalThroughputDownlink;
+		[FieldOffset(408)] public EpsPdcpTotalThroughputUplink_t EpsPdcpTotalThroughputUplink;
+		[FieldOffset(17788)] public EpsPdschModulation2Distribution_t EpsPdschModulation2Distribution;
+		[FieldOffset(17628)] public EpsPdschModulationCodingScheme2Distribution_t EpsPdschModulationCodingScheme2Distribution;
+		[FieldOffset(17556)] public EpsPdschModulationCodingSchemeDistribution_t EpsPdschModulationCodingSchemeDistribution;
+		[FieldOffset(132)] public EpsPdschModulationCodingScheme_1_t EpsPdschModulationCodingScheme_1;
+		[FieldOffset(134)] public EpsPdschModulationCodingScheme_2_t EpsPdschModulationCodingScheme_2;
+		[FieldOffset(17772)] public EpsPdschModulationDistribution_t EpsPdschModulationDistribution;
+		[FieldOffset(136)] public EpsPdschModulation_1_t EpsPdschModulation_1;
+		[FieldOffset(138)] public EpsPdschModulation_2_t EpsPdschModulation_2;
+		[FieldOffset(518)] public EpsPdschResourceBlocks_t EpsPdschResourceBlocks;
+		[FieldOffset(368)] public EpsPdschTransportBlockCount_t EpsPdschTransportBlockCount;
+		[FieldOffset(350)] public EpsPreCodingMatrixIndicator_t EpsPreCodingMatrixIndicator;
+		[FieldOffset(142)] public EpsPuschModulation_t EpsPuschModulation;
+		[FieldOffset(140)] public EpsPuschModulationCodingScheme_t EpsPuschModulationCodingScheme;
+		[FieldOffset(17700)] public EpsPuschModulationCodingSchemeDistribution_t EpsPuschModulationCodingSchemeDistribution;
+		[FieldOffset(520)] public EpsPuschResourceBlocks_t EpsPuschResourceBlocks;
+		[FieldOffset(524)] public EpsPuschResourceBlocksPercentage_t EpsPuschResourceBlocksPercentage;
+		[FieldOffset(360)] public EpsRachCurrentTxPower_t EpsRachCurrentTxPower;
+		[FieldOffset(352)] public EpsRachInitialTxPower_t EpsRachInitialTxPower;
+		[FieldOffset(424)] public EpsRachLatency_t EpsRachLatency;
+		[FieldOffset(420)] public EpsRachMaxPreambles_t EpsRachMaxPreambles;
+		[FieldOffset(416)] public EpsRachNumberOfTransmits_t EpsRachNumberOfTransmits;
+		[FieldOffset(336)] public byte EpsRankIndication;
+		[FieldOffset(384)] public EpsRlcTotalThroughputDownlink_t EpsRlcTotalThroughputDownlink;
+		[FieldOffset(392)] public EpsRlcTotalThroughputUplink_t EpsRlcTotalThroughputUplink;
+		[FieldOffset(346)] public byte EpsTransmissionMode;
+		[FieldOffset(348)] public byte EpsTransmissionScheme;
+		[FieldOffset(16744)] public FeatureGroupIndicator1_t FeatureGroupIndicator1;
+		[FieldOffset(16752)] public FeatureGroupIndicator2_t FeatureGroupIndicator2;
+		[FieldOffset(16760)] public FeatureGroupIndicator3_t FeatureGroupIndicator3;
+		[FieldOffset(15796)] public M_tmsi_t M_tmsi;
+		[FieldOffset(14136)] public broadcast_bch_content_status_t broadcast_bch_content_status;
+		[FieldOffset(14908)] public broadcast_bch_note_status_t broadcast_bch_note_status;
+		[FieldOffset(17124)] public eps_neighbor_cell_measurements_status_t eps_neighbor_cell_measurements_status;
+		[FieldOffset(14944)] public measurement_configuration_status_t measurement_configuration_status;
+		[FieldOffset(14600)] public neighbor_earfcn_list_status_t neighbor_earfcn_list_status;
+		[FieldOffset(14984)] public random_access_config_status_t random_access_config_status;
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsMacBlockErrorRateDownlink_1_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public float Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsMacBlockErrorRateDownlink_2_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public float Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsPdcpTotalThroughputDownlink_t
 		{
-			public void Put(float p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(float value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsPdcpTotalThroughputUplink_t
 		{
-			public void Put(float p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(float value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
 		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		internal struct EpsPdschModulation2Distribution_t
+		{
+			[FieldOffset(0)] public fixed ushort Entries[3];
+			[FieldOffset(8)] public int Size;
+			[FieldOffset(12)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 3 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 3u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
+		}
+		[StructLayout(LayoutKind.Explicit, Size = 72)]
 		internal struct EpsPdschModulationCodingScheme2Distribution_t
 		{
-			[FieldOffset(0)] public int Size; // OFFSET?
-			public void Resize(int p0) { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public fixed ushort Entries[32];
+			[FieldOffset(64)] public int Size;
+			[FieldOffset(68)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 32 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 32u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 72)]
 		internal struct EpsPdschModulationCodingSchemeDistribution_t
 		{
-			[FieldOffset(0)] public int Size; // OFFSET?
-			public void Resize(int p0) { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public fixed ushort Entries[32];
+			[FieldOffset(64)] public int Size;
+			[FieldOffset(68)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 32 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 32u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschModulationCodingScheme_1_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschModulationCodingScheme_2_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
 		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		internal struct EpsPdschModulationDistribution_t
+		{
+			[FieldOffset(0)] public fixed ushort Entries[3];
+			[FieldOffset(8)] public int Size;
+			[FieldOffset(12)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 3 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 3u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
+		}
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschModulation_1_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschModulation_2_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschResourceBlocks_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public byte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public byte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPdschTransportBlockCount_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public byte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public byte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPreCodingMatrixIndicator_t
 		{
-			public void Put(byte p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public byte Value;
+			[FieldOffset(1)] public byte State;
+			public void Put(byte value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
-		internal struct EpsPuschModulationCodingSchemeDistribution_t
-		{
-			[FieldOffset(0)] public int Size; // OFFSET?
-			public void Resize(int p0) { throw new System.NotImplementedException(); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
-		internal struct EpsPuschModulationCodingScheme_t
-		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPuschModulation_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public sbyte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
-		internal struct EpsPuschResourceBlocksPercentage_t
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
+		internal struct EpsPuschModulationCodingScheme_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public float Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public sbyte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 72)]
+		internal struct EpsPuschModulationCodingSchemeDistribution_t
+		{
+			[FieldOffset(0)] public fixed ushort Entries[32];
+			[FieldOffset(64)] public int Size;
+			[FieldOffset(68)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 32 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 32u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
+		}
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct EpsPuschResourceBlocks_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public byte Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public byte Value;
+			[FieldOffset(1)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
+		internal struct EpsPuschResourceBlocksPercentage_t
+		{
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
+		}
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsRachCurrentTxPower_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public float Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsRachInitialTxPower_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public float Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 4)]
 		internal struct EpsRachLatency_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public short Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public short Value;
+			[FieldOffset(2)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 4)]
 		internal struct EpsRachMaxPreambles_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public short Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public short Value;
+			[FieldOffset(2)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 4)]
 		internal struct EpsRachNumberOfTransmits_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public short Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public short Value;
+			[FieldOffset(2)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsRlcTotalThroughputDownlink_t
 		{
-			public void Put(float p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(float value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct EpsRlcTotalThroughputUplink_t
 		{
-			public void Put(float p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(float value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct FeatureGroupIndicator1_t
 		{
-			public void Put(uint p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public uint Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(uint value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct FeatureGroupIndicator2_t
 		{
-			public void Put(uint p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public uint Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(uint value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct FeatureGroupIndicator3_t
 		{
-			public void Put(uint p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public uint Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(uint value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
 		internal struct M_tmsi_t
 		{
-			[FieldOffset(0)] public int State; // OFFSET?
-			[FieldOffset(0)] public uint Value; // OFFSET?
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public uint Value;
+			[FieldOffset(4)] public byte State;
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// Byte slots of NetworkParameters (at 14048): 88, 90 and 92, then 856 and 858.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 772)]
 		internal struct broadcast_bch_content_status_t
 		{
-			[FieldOffset(0)] public byte AllowedMeasBandwidth_IntraFreq_Value; // OFFSET?
-			[FieldOffset(0)] public byte Q_Hyst_Value; // OFFSET?
-			[FieldOffset(0)] public byte Q_RxLevMin_Offset_Value; // OFFSET?
-			[FieldOffset(0)] public byte SIB5_PriorityReselection; // OFFSET?
-			[FieldOffset(0)] public byte Thch_ServingLow_Q; // OFFSET?
+			[FieldOffset(0)] public byte Q_Hyst_Value;
+			[FieldOffset(2)] public byte Q_RxLevMin_Offset_Value;
+			[FieldOffset(4)] public byte Thch_ServingLow_Q;
+			[FieldOffset(768)] public byte AllowedMeasBandwidth_IntraFreq_Value;
+			[FieldOffset(770)] public byte SIB5_PriorityReselection;
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// NetworkParameters 860 to 891: seven byte slots, three ushort slots, a byte slot and a
+		/// ushort slot, as aze resets them.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 32)]
 		internal struct broadcast_bch_note_status_t
 		{
-			[FieldOffset(0)] public byte Contention_Resolution_Timer; // OFFSET?
-			[FieldOffset(0)] public ushort DRX_Start_Offset; // OFFSET?
-			[FieldOffset(0)] public ushort Inactivity_Timer; // OFFSET?
-			[FieldOffset(0)] public byte Inter_FreqReSelNumC; // OFFSET?
-			[FieldOffset(0)] public byte Inter_FreqReSelNumGeran; // OFFSET?
-			[FieldOffset(0)] public byte Inter_FreqReSelNumUtra; // OFFSET?
-			[FieldOffset(0)] public byte Intra_FreqReSelNum; // OFFSET?
-			[FieldOffset(0)] public ushort Long_Cycle; // OFFSET?
-			[FieldOffset(0)] public byte OnDuration_Timer; // OFFSET?
-			[FieldOffset(0)] public byte Retrans_Timer; // OFFSET?
-			[FieldOffset(0)] public byte ShortCycle_Timer; // OFFSET?
-			[FieldOffset(0)] public ushort Short_Cycle; // OFFSET?
+			[FieldOffset(0)] public byte Intra_FreqReSelNum;
+			[FieldOffset(2)] public byte Inter_FreqReSelNumUtra;
+			[FieldOffset(4)] public byte Inter_FreqReSelNumGeran;
+			[FieldOffset(6)] public byte Inter_FreqReSelNumC;
+			[FieldOffset(8)] public byte Contention_Resolution_Timer;
+			[FieldOffset(10)] public byte OnDuration_Timer;
+			[FieldOffset(12)] public byte Retrans_Timer;
+			[FieldOffset(14)] public ushort Inactivity_Timer;
+			[FieldOffset(18)] public ushort Long_Cycle;
+			[FieldOffset(22)] public ushort Short_Cycle;
+			[FieldOffset(26)] public byte ShortCycle_Timer;
+			[FieldOffset(28)] public ushort DRX_Start_Offset;
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// The ck list at 17124: eight byte slots, count at +16, flag at +20.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 24)]
 		internal struct eps_neighbor_cell_measurements_status_t
 		{
-			[FieldOffset(0)] public byte paging_receivingQpskStatus; // OFFSET?
+			[FieldOffset(0)] public byte paging_receivingQpskStatus;
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// NetworkParameters 896 to 933: the eight-byte slot at 896 (flag at 904), six byte slots
+		/// from 912, the float slot at 924 and the byte slot at 932.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 40)]
 		internal struct measurement_configuration_status_t
 		{
-			[FieldOffset(0)] public sbyte ANR_Enabled; // OFFSET?
-			[FieldOffset(0)] public sbyte DRXEnabled; // OFFSET?
-			[FieldOffset(0)] public sbyte DRXInactivityTimerEnabled; // OFFSET?
-			[FieldOffset(0)] public sbyte DRXOnDurationTimerEnabled; // OFFSET?
-			[FieldOffset(0)] public sbyte DRXShortCycleEnabled; // OFFSET?
-			[FieldOffset(0)] public float DRX_ActiveRatio; // OFFSET?
-			[FieldOffset(0)] public sbyte DRX_CycleType; // OFFSET?
-			[FieldOffset(0)] public double Q_RxLevMin; // OFFSET?
-			[FieldOffset(0)] public sbyte eNodeB_Antennas; // OFFSET?
+			[FieldOffset(0)] public double Q_RxLevMin;
+			[FieldOffset(16)] public sbyte ANR_Enabled;
+			[FieldOffset(18)] public sbyte DRX_CycleType;
+			[FieldOffset(20)] public sbyte DRXEnabled;
+			[FieldOffset(22)] public sbyte DRXInactivityTimerEnabled;
+			[FieldOffset(24)] public sbyte DRXOnDurationTimerEnabled;
+			[FieldOffset(26)] public sbyte DRXShortCycleEnabled;
+			[FieldOffset(28)] public float DRX_ActiveRatio;
+			[FieldOffset(36)] public sbyte eNodeB_Antennas;
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// The ea list of NetworkParameters at 552 (amw reads it at 14600): 32 int slots, count at
+		/// +256, flag at +260.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 264)]
 		internal struct neighbor_earfcn_list_status_t
 		{
-			[FieldOffset(0)] public GeranArfcnLst_t GeranArfcnLst; // OFFSET?
-			[StructLayout(LayoutKind.Explicit, Size = 16)]
+			[FieldOffset(0)] public GeranArfcnLst_t GeranArfcnLst;
+			[StructLayout(LayoutKind.Explicit, Size = 264)]
 			internal struct GeranArfcnLst_t
 			{
 			}
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		/// <summary>
+		/// RandomAccess at 14984 (azl, azm): float slot at 0, byte slot at 16.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 48)]
 		internal struct random_access_config_status_t
 		{
-			[FieldOffset(0)] public byte Cell_Root_Sequence_Index; // OFFSET?
-			[FieldOffset(0)] public NORRIRA.Empsl.Runtime.al maxPowerAdjustment; // OFFSET?
+			[FieldOffset(16)] public byte Cell_Root_Sequence_Index;
+			[FieldOffset(0)] public NORRIRA.Empsl.Runtime.al maxPowerAdjustment;
 		}
 	}
 
 	internal partial struct RadioBearer
 	{
-		[FieldOffset(0)] public int EntryFlags; // OFFSET?
-		[FieldOffset(0)] public byte Id; // OFFSET?
+		// The Id slot at 0 (aur): value, then its flag byte; a bearer whose Id is absent (4) is
+		// skipped.
+		[FieldOffset(1)] public byte EntryFlags;
+		[FieldOffset(0)] public byte Id;
 	}
 }
 
@@ -308,39 +433,61 @@ namespace norrira.decoder
 {
 	internal partial struct UmtsSharedStatus
 	{
-		[FieldOffset(0)] public ProcedureMode_t ProcedureMode; // OFFSET?
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		// The byte slot at 72: ResetUmtsSharedStatus sets it with bfp (TrySetValue), the rule Put
+		// follows.
+		[FieldOffset(72)] public ProcedureMode_t ProcedureMode;
+		[StructLayout(LayoutKind.Explicit, Size = 2)]
 		internal struct ProcedureMode_t
 		{
-			public bool Put(int p0) { throw new System.NotImplementedException(); }
-			public void Uninitialize() { throw new System.NotImplementedException(); }
+			[FieldOffset(0)] public byte Value;
+			[FieldOffset(1)] public byte State;
+			/// <summary>
+			/// Writes only when the value differs or the slot is absent; the flag becomes 2. Returns
+			/// true only when it wrote.
+			/// </summary>
+			public bool Put(int value)
+			{
+				if ((State & 4) == 0 && Value == (byte)value)
+				{
+					return false;
+				}
+				Value = (byte)value;
+				State = 2;
+				return true;
+			}
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
 	}
 }
 
+// Neighbour lists as wi/wj and wd/we lay them out: a ushort list (count +32, flag +36) at 0, a
+// byte list (count +16, flag +20) or a second ushort list at 40, then float lists (16 slots of 8
+// bytes, count +128, flag +132).
 internal partial struct InterSystemTdscdmaNeighborStatus
 {
-	[FieldOffset(0)] public ushort cellParameterId; // OFFSET?
-	[FieldOffset(0)] public float ec_No; // OFFSET?
-	[FieldOffset(0)] public float rscp; // OFFSET?
-	[FieldOffset(0)] public float rssi; // OFFSET?
+	[FieldOffset(40)] public byte cellParameterId;
+	[FieldOffset(200)] public float ec_No;
+	[FieldOffset(336)] public float rscp;
+	[FieldOffset(64)] public float rssi;
 }
 
 internal partial struct InterSystemWcdmaNeighborStatus
 {
-	[FieldOffset(0)] public float ecNo; // OFFSET?
-	[FieldOffset(0)] public float rscp; // OFFSET?
-	[FieldOffset(0)] public NORRIRA.Empsl.Runtime.bt scramblingCode; // OFFSET?
-	[FieldOffset(0)] public NORRIRA.Empsl.Runtime.bt uarfcn; // OFFSET?
+	[FieldOffset(80)] public float ecNo;
+	[FieldOffset(216)] public float rscp;
+	[FieldOffset(40)] public NORRIRA.Empsl.Runtime.bt scramblingCode;
+	[FieldOffset(0)] public NORRIRA.Empsl.Runtime.bt uarfcn;
 }
 
 namespace NORRIRA.Empsl.Runtime
 {
-	[StructLayout(LayoutKind.Explicit, Size = 16)]
+	// The bearer list bg (acr): 15 bearers of 24 bytes; the last (336) is the fallback slot, then
+	// the count at 360 and the flag at 364.
+	[StructLayout(LayoutKind.Explicit, Size = 368)]
 	internal struct RadioBearerArray
 	{
-		[FieldOffset(0)] public int DictionaryFlag; // OFFSET?
-		[FieldOffset(0)] public norrira.lte.decoder.RadioBearer First; // OFFSET?
-		[FieldOffset(0)] public uint ItemsUsed; // OFFSET?
+		[FieldOffset(364)] public byte DictionaryFlag;
+		[FieldOffset(336)] public norrira.lte.decoder.RadioBearer First;
+		[FieldOffset(360)] public uint ItemsUsed;
 	}
 }
