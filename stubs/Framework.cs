@@ -1,4 +1,8 @@
 // Stand-in for the host framework's refined information elements, their values and units.
+// An element keeps its values (one per key) in its own unit and converts on request; each element
+// class carries the static Identity that the identity->handler map is keyed by.
+// InformationElement.Create builds an element from text, e.g. Create("EpsRankIndication1Count", "3"),
+// Create("IntersystemWcdmaNeighborRscp", "-80,-95.5 DeciBelmW") or Create("EpsRrcState", "invalid").
 namespace NORRIRA.Business
 {
 	internal class UniqueDescriptor
@@ -11,28 +15,28 @@ namespace NORRIRA.Business
 	}
 	internal class Lte
 	{
-		public static object IdentityBand1;
-		public static object IdentityBand10;
-		public static object IdentityBand11;
-		public static object IdentityBand13;
-		public static object IdentityBand14;
-		public static object IdentityBand2;
-		public static object IdentityBand3;
-		public static object IdentityBand33;
-		public static object IdentityBand34;
-		public static object IdentityBand35;
-		public static object IdentityBand36;
-		public static object IdentityBand37;
-		public static object IdentityBand38;
-		public static object IdentityBand39;
-		public static object IdentityBand4;
-		public static object IdentityBand40;
-		public static object IdentityBand41;
-		public static object IdentityBand5;
-		public static object IdentityBand6;
-		public static object IdentityBand7;
-		public static object IdentityBand8;
-		public static object IdentityBand9;
+		public static object IdentityBand1 = new object();
+		public static object IdentityBand10 = new object();
+		public static object IdentityBand11 = new object();
+		public static object IdentityBand13 = new object();
+		public static object IdentityBand14 = new object();
+		public static object IdentityBand2 = new object();
+		public static object IdentityBand3 = new object();
+		public static object IdentityBand33 = new object();
+		public static object IdentityBand34 = new object();
+		public static object IdentityBand35 = new object();
+		public static object IdentityBand36 = new object();
+		public static object IdentityBand37 = new object();
+		public static object IdentityBand38 = new object();
+		public static object IdentityBand39 = new object();
+		public static object IdentityBand4 = new object();
+		public static object IdentityBand40 = new object();
+		public static object IdentityBand41 = new object();
+		public static object IdentityBand5 = new object();
+		public static object IdentityBand6 = new object();
+		public static object IdentityBand7 = new object();
+		public static object IdentityBand8 = new object();
+		public static object IdentityBand9 = new object();
 	}
 	internal class PairedBand : NORRIRA.Business.Band
 	{
@@ -41,21 +45,169 @@ namespace NORRIRA.Business
 namespace NORRIRA.DataModel
 {
 	internal enum Unit { Decibel, Hz, MegabitPerSecond, None, Percent, Raster, Ratio, Unity, dBuV, DeciBelmW, Integer, MegaHertz, TimeSlotIndex }
+
+	internal static class Units
+	{
+		/// <summary>
+		/// Converts between units of one kind: Percent/Ratio (x100), Hz/MegaHertz (x1e6),
+		/// DeciBelmW/dBuV (+107 dB, 50 ohm), Unity/Integer. None on either side means "as stored".
+		/// Units of different kinds give null.
+		/// </summary>
+		public static double? Convert(double? value, Unit from, Unit to)
+		{
+			if (!value.HasValue || from == to || from == Unit.None || to == Unit.None)
+			{
+				return value;
+			}
+			int kindFrom = Kind(from), kindTo = Kind(to);
+			if (kindFrom < 0 || kindFrom != kindTo)
+			{
+				return null;
+			}
+			return (value.Value - Offset(from)) * Scale(from) / Scale(to) + Offset(to);
+		}
+		static int Kind(Unit u)
+		{
+			switch (u)
+			{
+				case Unit.Percent: case Unit.Ratio: return 1;
+				case Unit.Hz: case Unit.MegaHertz: return 2;
+				case Unit.DeciBelmW: case Unit.dBuV: return 3;
+				case Unit.Unity: case Unit.Integer: return 4;
+				default: return -1;
+			}
+		}
+		static double Scale(Unit u) { return u == Unit.Percent ? 0.01 : u == Unit.MegaHertz ? 1e6 : 1.0; }
+		static double Offset(Unit u) { return u == Unit.dBuV ? 107.0 : 0.0; }
+	}
 }
 namespace NORRIRA.Domain.Refinement
 {
 	internal class InformationElement
 	{
 		public bool InContext;
-		public bool IsValid() { throw new System.NotImplementedException(); }
-		public double? ToDouble() { throw new System.NotImplementedException(); }
-		public double? ToDouble(int p0, NORRIRA.DataModel.Unit p1) { throw new System.NotImplementedException(); }
-		public int? ToInt32() { throw new System.NotImplementedException(); }
-		public int? ToInt32(int p0, NORRIRA.DataModel.Unit p1) { throw new System.NotImplementedException(); }
+		internal double?[] Values = new double?[0];
+		internal NORRIRA.DataModel.Unit ValueUnit = NORRIRA.DataModel.Unit.None;
+		internal string Text = "";
+
+		/// <summary>Number of keys (values) the element carries.</summary>
+		public int Count { get { return Values.Length; } }
+		public bool IsValid() { return InContext && Values.Length > 0; }
+		public double? ToDouble(int key, NORRIRA.DataModel.Unit unit)
+		{
+			if (!InContext || key < 0 || key >= Values.Length)
+			{
+				return null;
+			}
+			return NORRIRA.DataModel.Units.Convert(Values[key], ValueUnit, unit);
+		}
+		public double? ToDouble() { return ToDouble(0, NORRIRA.DataModel.Unit.None); }
+		public int? ToInt32() { return ToInt32(0, NORRIRA.DataModel.Unit.None); }
+		public int? ToInt32(int key, NORRIRA.DataModel.Unit unit)
+		{
+			double? value = ToDouble(key, unit);
+			return value.HasValue ? (int?)(int)System.Math.Round(value.Value) : null;
+		}
+		public override string ToString() { return Text; }
+
+		/// <summary>
+		/// Builds element class NORRIRA.InformationElement.{name} from "v[,v...][ Unit]", or an
+		/// element out of context from "invalid". The class's Value field, if any, is filled
+		/// from its type: a number, bool, enum name, band number or a quantity in the given unit.
+		/// </summary>
+		public static InformationElement Create(string name, string value)
+		{
+			System.Type type = typeof(InformationElement).Assembly.GetType("NORRIRA.InformationElement." + name, true);
+			InformationElement ie = (InformationElement)System.Activator.CreateInstance(type);
+			ie.Text = value;
+			if (value == "invalid")
+			{
+				return ie;
+			}
+			ie.InContext = true;
+			string text = value.Trim();
+			int blank = text.LastIndexOf(' ');
+			NORRIRA.DataModel.Unit unit;
+			if (blank > 0 && System.Enum.TryParse(text.Substring(blank + 1), out unit))
+			{
+				ie.ValueUnit = unit;
+				text = text.Substring(0, blank);
+			}
+			string[] items = text.Split(',');
+			ie.Values = new double?[items.Length];
+			for (int i = 0; i < items.Length; i++)
+			{
+				double number;
+				bool flag;
+				if (double.TryParse(items[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number))
+					ie.Values[i] = number;
+				else if (bool.TryParse(items[i], out flag))
+					ie.Values[i] = flag ? 1 : 0;
+			}
+			System.Reflection.FieldInfo field = type.GetField("Value");
+			if (field == null)
+			{
+				return ie;
+			}
+			System.Type valueType = field.FieldType;
+			object fieldValue;
+			if (valueType.IsEnum)
+			{
+				fieldValue = System.Enum.Parse(valueType, text);
+				ie.Values = new double?[] { System.Convert.ToInt32(fieldValue) };
+			}
+			else if (valueType == typeof(bool))
+			{
+				fieldValue = ie.Values[0] != 0;
+			}
+			else if (valueType.IsPrimitive)
+			{
+				fieldValue = System.Convert.ChangeType(System.Math.Round(ie.Values[0].Value, valueType == typeof(float) || valueType == typeof(double) ? 15 : 0), valueType, System.Globalization.CultureInfo.InvariantCulture);
+			}
+			else if (valueType == typeof(NORRIRA.Business.PairedBand))
+			{
+				fieldValue = new NORRIRA.Business.PairedBand { Descriptor = new NORRIRA.Business.UniqueDescriptor { Identity = typeof(NORRIRA.Business.Lte).GetField("IdentityBand" + text).GetValue(null) } };
+			}
+			else if (typeof(NORRIRA.Refinement.InformationElement.Quantity).IsAssignableFrom(valueType))
+			{
+				fieldValue = NORRIRA.Refinement.InformationElement.Quantity.Make(valueType, ie.Values[0], ie.ValueUnit);
+			}
+			else if (valueType == typeof(System.Collections.Generic.IList<int>))
+			{
+				System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
+				foreach (double? v in ie.Values) list.Add((int)v.Value);
+				fieldValue = list;
+			}
+			else if (valueType == typeof(System.Collections.Generic.IReadOnlyDictionary<int, byte>))
+			{
+				System.Collections.Generic.Dictionary<int, byte> map = new System.Collections.Generic.Dictionary<int, byte>();
+				for (int i = 0; i < ie.Values.Length; i++) map[i] = (byte)ie.Values[i].Value;
+				fieldValue = map;
+			}
+			else if (valueType.IsGenericType && valueType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
+			{
+				System.Type itemType = valueType.GetGenericArguments()[0];
+				System.Collections.IList list = (System.Collections.IList)System.Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(itemType));
+				foreach (double? v in ie.Values) list.Add(NORRIRA.Refinement.InformationElement.Quantity.Make(itemType, v, ie.ValueUnit));
+				fieldValue = list;
+			}
+			else
+			{
+				throw new System.NotSupportedException(name + ": value type " + valueType.Name + " is not built from text");
+			}
+			field.SetValue(ie, fieldValue);
+			return ie;
+		}
 	}
 }
 namespace NORRIRA.InformationElement
 {
+	internal class ChannelQualityIndicatorCodeword0Average : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ChannelQualityIndicatorCodeword1Average : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ChannelQualityIndicatorRank1CodeWord0 : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ChannelQualityIndicatorRank1CodeWord0Average : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ChannelQualityIndicatorRank2CodeWord0 : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ChannelQualityIndicatorRank2CodeWord0Average : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EmmCause : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -68,14 +220,24 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsAnrIntrafrequencyLteActivated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsAnrLteConfigured : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsAnrReportedCell : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsAnrReportedCgi : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsAttachType : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
 	}
+	internal class EpsAutomaticFrequencyControlAdjustedOffset : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsAutomaticFrequencyControlPeriod : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCellAllowedMeasurementBandwidthIntraFrequency : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsCellBarredCellIdentity : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsCellBarredEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsCellBarredIndicator : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsCellGeranArfcn : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCellQHysteresis : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -112,6 +274,7 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsCqiPeriodicity : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCyclicPrefix : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -120,12 +283,13 @@ namespace NORRIRA.InformationElement
 	{
 		public ValueType Value;
 		// nested ValueType
-		internal class ValueType { public double? ToDouble(NORRIRA.DataModel.Unit unit) { throw new System.NotImplementedException(); } }
+		internal class ValueType : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
 	internal class EpsDrxAnrEnabled : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public bool Value;
 	}
+	internal class EpsDrxCycleType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsDrxEnabled : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public bool Value;
@@ -174,6 +338,8 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
+	internal class EpsENodeBAntennaCount : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsEmbmsAreaType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsEnhancedPowerScan : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public ValueType Value;
@@ -181,11 +347,12 @@ namespace NORRIRA.InformationElement
 		internal class ValueType
 		{
 			public System.Collections.Generic.IList<DataPointsItem> DataPoints; public FrequencyStepType FrequencyStep; public MinimumFrequencyType MinimumFrequency;
-			internal class DataPointsItem { public bool IsValid; public double? ToDouble(NORRIRA.DataModel.Unit unit) { throw new System.NotImplementedException(); } }
+			internal class DataPointsItem : NORRIRA.Refinement.InformationElement.Quantity { public bool IsValid; }
 			internal class FrequencyStepType { public long? Hertz; }
 			internal class MinimumFrequencyType { public long? Hertz; }
 		}
 	}
+	internal class EpsFeatureGroupIndicatorBitmask : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsMacBlockErrorRateDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
@@ -193,6 +360,9 @@ namespace NORRIRA.InformationElement
 	{
 		public System.Collections.Generic.IReadOnlyDictionary<int, byte> Value;
 	}
+	internal class EpsMacHarqMaximumNumberOfTransmissions : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsMcchConfigured : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsMimoScannedNoOfReceiveAntennas : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsMmState : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -209,18 +379,22 @@ namespace NORRIRA.InformationElement
 	{
 		public uint Value;
 	}
+	internal class EpsNeighborCellType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPbchBlockErrorRate : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public ValueType Value;
 		// nested ValueType
-		internal class ValueType { public double? ToDouble(NORRIRA.DataModel.Unit unit) { throw new System.NotImplementedException(); } }
+		internal class ValueType : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
 	internal class EpsPbchBlockErrorRateAccumulated : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public ValueType Value;
 		// nested ValueType
-		internal class ValueType { public double? ToDouble(NORRIRA.DataModel.Unit unit) { throw new System.NotImplementedException(); } }
+		internal class ValueType : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
+	internal class EpsPdcchCceCountAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdcchCceCountCurrent : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdcchOfdmSymbolUsage : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdcpTotalThroughputDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
@@ -229,22 +403,42 @@ namespace NORRIRA.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
 	}
+	internal class EpsPdschBlerTb0 : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschBlerTb0AckCount : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschBlerTb0NackCount : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschBlerTb1 : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschBlerTb1AckCount : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschBlerTb1NackCount : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschModulation : NORRIRA.Domain.Refinement.InformationElement
 	{
-		public int? ToInt32(int p0) { throw new System.NotImplementedException(); }
+		public int? ToInt32(int key) { return ToInt32(key, NORRIRA.DataModel.Unit.None); }
 	}
 	internal class EpsPdschModulationCodingScheme : NORRIRA.Domain.Refinement.InformationElement
 	{
-		public int? ToInt32(int p0) { throw new System.NotImplementedException(); }
+		public int? ToInt32(int key) { return ToInt32(key, NORRIRA.DataModel.Unit.None); }
 	}
+	internal class EpsPdschModulationCodingSchemeDistribution : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschModulationDistribution : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschResidualBlockErrorRate : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschResourceBlockStart : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschResourceBlocks : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsPdschSignalToNoiseRatio : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionBlockCountCw0Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionBlockCountCw0Current : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionBlockCountCw1Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionBlockCountCw1Current : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionCw0Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionCw0Current : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionCw1Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPdschTransmissionDistributionCw1Current : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschTransportBlockCount : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsPmchDecodingSuccessRate : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPreCodingMatrixIndicator : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -253,12 +447,21 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsPssPeakPosition : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPssPeakPower : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPucchGI : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschAlpha : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschFI : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschHarqMaxTransmissions : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPuschModulation : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
 	internal class EpsPuschModulationCodingScheme : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
+	internal class EpsPuschModulationCodingSchemeDistribution : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschP0Nominal : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschResourceBlockStart : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPuschResourceBlocks : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -267,10 +470,15 @@ namespace NORRIRA.InformationElement
 	{
 		public float Value;
 	}
+	internal class EpsPuschTransmissionDistributionAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschTransmissionDistributionBlockCountAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschTransmissionDistributionBlockCountCurrent : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsPuschTransmissionDistributionCurrent : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachContentionResolutionTimer : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsRachContentionResolutionTimerStatus : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachCurrentTxPower : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public float Value;
@@ -283,6 +491,7 @@ namespace NORRIRA.InformationElement
 	{
 		public short Value;
 	}
+	internal class EpsRachMaxPreamblePower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachMaxPreambles : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public short Value;
@@ -297,7 +506,8 @@ namespace NORRIRA.InformationElement
 	}
 	internal class EpsRachPreambleStep : NORRIRA.Domain.Refinement.InformationElement
 	{
-		public bool IsValid(int p0, NORRIRA.DataModel.Unit p1) { throw new System.NotImplementedException(); }
+		// Valid when the value, in the given unit, is present and not above max.
+		public bool IsValid(int max, NORRIRA.DataModel.Unit unit) { double? v = ToDouble(0, unit); return v.HasValue && v.Value <= max; }
 		public byte Value;
 	}
 	internal class EpsRachReason : NORRIRA.Domain.Refinement.InformationElement
@@ -316,6 +526,9 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
+	internal class EpsRandomAccessPeriod : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsRankIndication1Count : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsRankIndication2Count : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRlcTotalThroughputDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
@@ -328,6 +541,15 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
+	internal class EpsServingCellCount : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellDownlinkFrequency : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellSinrDrs : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellTotalRsPower : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellTrackingAreaCode : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellType : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsServingCellUplinkEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsSignalToNoiseRatioRank1 : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsSignalToNoiseRatioRank2 : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsSpectrumScanFrequencies : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public System.Collections.Generic.IList<int> Value;
@@ -336,8 +558,12 @@ namespace NORRIRA.InformationElement
 	{
 		public System.Collections.Generic.IList<ValueItem> Value;
 		// nested ValueItem
-		internal class ValueItem { public double? ToDouble(NORRIRA.DataModel.Unit unit) { throw new System.NotImplementedException(); } }
+		internal class ValueItem : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
+	internal class EpsSrsResourceBlocks : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsSssDetectedCellEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsSssDetectedCellIdentity : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsSssDetectedCellPower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsTddAckReportingMode : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -354,21 +580,59 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
+	internal class EpsTransmissionMode : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsTransmissionScheme : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsUeAverageTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsUeCategory : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsUePucchTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class EpsUePuschTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class FrequencyBand : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Business.PairedBand Value;
 	}
+	internal class IntersystemGsmNeighborArfcn : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemGsmNeighborBsic : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemGsmNeighborSignalStrength : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemTdscdmaNeighborCellParameterId : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemTdscdmaNeighborEcNo : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemTdscdmaNeighborRscp : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemTdscdmaNeighborRssi : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemTdscdmaNeighborUarfcn : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemWcdmaNeighborEcNo : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemWcdmaNeighborRscp : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemWcdmaNeighborScramblingCode : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class IntersystemWcdmaNeighborUarfcn : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class Mode : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.ModeValue Value;
 	}
+	internal class RankIndication : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ServingMobileCountryCode : NORRIRA.Domain.Refinement.InformationElement { }
+	internal class ServingMobileNetworkCode : NORRIRA.Domain.Refinement.InformationElement { }
 }
 namespace NORRIRA.Refinement.InformationElement
 {
 	internal enum ModeValue { CellDchMode, CellFachMode, CellPchMode, IdleMode, Layer1IdleMode, Unknown, UraPchMode }
-	internal class Throughput
+	/// <summary>
+	/// A value with its own unit, converted on request.
+	/// </summary>
+	internal class Quantity
+	{
+		internal double? Amount;
+		internal NORRIRA.DataModel.Unit Unit = NORRIRA.DataModel.Unit.None;
+		public double? ToDouble(NORRIRA.DataModel.Unit unit) { return NORRIRA.DataModel.Units.Convert(Amount, Unit, unit); }
+		internal static Quantity Make(System.Type type, double? amount, NORRIRA.DataModel.Unit unit)
+		{
+			Quantity q = (Quantity)System.Activator.CreateInstance(type);
+			q.Amount = amount;
+			q.Unit = unit;
+			System.Reflection.FieldInfo valid = type.GetField("IsValid");
+			if (valid != null) valid.SetValue(q, amount.HasValue);
+			return q;
+		}
+	}
+	internal class Throughput : Quantity
 	{
 		public bool IsValid;
-		public float ToDouble(NORRIRA.DataModel.Unit p0) { throw new System.NotImplementedException(); }
 	}
 }

@@ -5,6 +5,9 @@ namespace NORRIRA.IdentityRepository
 {
 	internal partial class InformationElementIdentity
 	{
+		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity EmmCause = new NORRIRA.IdentityRepository.InformationElementIdentity(106510u);
+		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity EmmServiceType = new NORRIRA.IdentityRepository.InformationElementIdentity(106512u);
+		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity EmmCsFallbackResponse = new NORRIRA.IdentityRepository.InformationElementIdentity(106513u);
 		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity EpsL1ProtocolRevision = new NORRIRA.IdentityRepository.InformationElementIdentity(1u);
 		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity Mode = new NORRIRA.IdentityRepository.InformationElementIdentity(2u);
 		public static readonly NORRIRA.IdentityRepository.InformationElementIdentity EpsMtmsi = new NORRIRA.IdentityRepository.InformationElementIdentity(3u);
