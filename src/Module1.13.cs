@@ -397,7 +397,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// A valid element stores the mapped band as a 64-bit value at 10440 and sets the byte at 10448
-	/// to 2. An invalid element hands the field to axu instead.
+	/// to 2. An invalid element hands the field to Invalidate instead.
 	/// </summary>
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateFrequencyBand(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.MainStatus* status)
 	{
@@ -405,7 +405,7 @@ internal partial class Module1
 		if (((NORRIRA.Domain.Refinement.InformationElement) frequencyBand).IsValid())
 		{
 			Band band = updateFrequencyBand(frequencyBand.Value);
-			// A band that is valid but has no mapping writes nothing and does not call axu. The
+			// A band that is valid but has no mapping writes nothing and does not call Invalidate. The
 			// field at 10440 keeps its earlier contents.
 			if (band != Band.Invalid)
 			{
@@ -415,7 +415,7 @@ internal partial class Module1
 		}
 		else
 		{
-			axu((Runtime.gv*) ((byte*) status + 10440));
+			Invalidate((Runtime.StatusStructure*) ((byte*) status + 10440));
 		}
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;

@@ -525,6 +525,202 @@ internal partial class Module1
         }
     }
     /// <summary>
+    /// Insertion sort of the byte range with the predicate; the int is the unused value-type tag. A
+    /// byte that orders before the first one moves the whole sorted part up by one; any other is
+    /// shifted down only past the bytes it orders before, so equal bytes keep their order.
+    /// </summary>
+    internal unsafe static void afz([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred, [In] int tag)
+    {
+        if (_First != _Last)
+        {
+            byte* next = _First;
+            while (++next != _Last)
+            {
+                byte value = *next;
+                if (CompareGsmNeighborRssi(&_Pred, value, *_First))
+                {
+                    memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
+                    *_First = value;
+                }
+                else
+                {
+                    byte* hole = next;
+                    while (CompareGsmNeighborRssi(&_Pred, value, *(byte*)((nint)hole - 1)))
+                    {
+                        *hole = *(byte*)((nint)hole - 1);
+                        hole = (byte*)((nint)hole - 1);
+                    }
+                    *hole = value;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Ordering predicate over two byte indexes into the GSM neighbour status that the predicate
+    /// points to (a 32-bit pointer, as in bbd). The signal strengths are the signed bytes of the
+    /// list at +144, one per neighbour, with the count at +176 and the flags at +180; -127 is the
+    /// value of an empty one. An index out of range, or any index while bit 4 of the flags is set,
+    /// reads the last of the 32 slots, +175. The stronger neighbour orders first, and equal
+    /// strengths are not ordered.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool CompareGsmNeighborRssi([In] CompareInterSystemGsmNeighborByRssi* self, byte index1, byte index2)
+    {
+        byte* list = (byte*)((nint)(*(int*)self) + 144);
+        sbyte* value1 = (sbyte*)((nint)list + 31);
+        if (index1 < (uint)*(int*)((nint)list + 32) && (*(byte*)((nint)list + 36) & 4) == 0)
+        {
+            value1 = (sbyte*)((nint)list + index1);
+        }
+        sbyte* value2 = (sbyte*)((nint)list + 31);
+        if (index2 < (uint)*(int*)((nint)list + 32) && (*(byte*)((nint)list + 36) & 4) == 0)
+        {
+            value2 = (sbyte*)((nint)list + index2);
+        }
+        return *value1 > *value2;
+    }
+    /// <summary>
+    /// The temporary buffer holds its pointer at offset 0 (the one afp frees) and its capacity in
+    /// bytes at offset 4.
+    /// </summary>
+    internal unsafe static int afq([In] [Out()] cv* self)
+    {
+        return *(int*)((nint)self + 4);
+    }
+    /// <summary>
+    /// Sorts the range through the temporary buffer, which must hold _Count bytes. Runs of 32 are
+    /// sorted by afz first. Each pass then merges pairs of runs into the buffer with agb and pairs
+    /// of the doubled runs back again, so the run length grows fourfold per pass.
+    /// </summary>
+    internal unsafe static void afr([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        byte* mid = _First;
+        for (int left = _Count; 32 <= left; left -= 32)
+        {
+            byte* next = (byte*)((nint)mid + 32);
+            afz(mid, next, _Pred, 0);
+            mid = next;
+        }
+        afz(mid, _Last, _Pred, 0);
+        byte* buffer = *(byte**)_Tempbuf;
+        for (int chunk = 32; chunk < _Count; chunk *= 2)
+        {
+            agb(_First, _Last, buffer, chunk, _Count, _Pred);
+            chunk *= 2;
+            agb(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
+        }
+    }
+    /// <summary>
+    /// Merges the sorted runs [_First, _Mid) and [_Mid, _Last), of _Count1 and _Count2 bytes. Two
+    /// single bytes are swapped when the second orders first. Otherwise a left run no longer than
+    /// the right one that fits the buffer is copied out and merged forwards by agd; else a right
+    /// run that fits is copied out and merged backwards from _Last. When neither fits, the longer
+    /// run is cut in half, the other is cut where that middle byte belongs, the two inner parts are
+    /// swapped by agu and each half is merged again. On ties the left run's byte stays first.
+    /// </summary>
+    internal unsafe static void afs([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        byte* buffer = *(byte**)_Tempbuf;
+        if (_Count1 + _Count2 == 2)
+        {
+            if (CompareGsmNeighborRssi(&_Pred, *_Mid, *_First))
+            {
+                agr(_First, _Mid);
+            }
+        }
+        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _First, (uint)_Count1);
+            agd(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
+        }
+        else if (_Count2 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _Mid, (uint)_Count2);
+            byte* last1 = _Mid;
+            byte* last2 = (byte*)((nint)buffer + _Count2);
+            byte* dest = _Last;
+            // The right byte goes last unless it orders before the left one, so ties stay stable.
+            while (_First != last1 && buffer != last2)
+            {
+                dest = (byte*)((nint)dest - 1);
+                if (CompareGsmNeighborRssi(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
+                {
+                    last1 = (byte*)((nint)last1 - 1);
+                    *dest = *last1;
+                }
+                else
+                {
+                    last2 = (byte*)((nint)last2 - 1);
+                    *dest = *last2;
+                }
+            }
+            // Bytes left in the buffer go just before dest; bytes left of the left run are
+            // already in place.
+            uint rest = (uint)((nint)last2 - (nint)buffer);
+            memmove((byte*)((nint)dest - (nint)rest), buffer, rest);
+        }
+        else
+        {
+            byte* firstn;
+            byte* lastn;
+            int count1n;
+            int count2n;
+            byte* low;
+            int length;
+            if (_Count2 < _Count1)
+            {
+                // Left half at its middle; the right run is cut before the first byte that does
+                // not order before it.
+                count1n = _Count1 / 2;
+                firstn = (byte*)((nint)_First + count1n);
+                low = _Mid;
+                length = _Count2;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (CompareGsmNeighborRssi(&_Pred, *(byte*)((nint)low + half), *firstn))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                lastn = low;
+                count2n = (int)((nint)lastn - (nint)_Mid);
+            }
+            else
+            {
+                // Right half at its middle; the left run is cut before the first byte that the
+                // middle byte orders before.
+                count2n = _Count2 / 2;
+                lastn = (byte*)((nint)_Mid + count2n);
+                low = _First;
+                length = _Count1;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (!CompareGsmNeighborRssi(&_Pred, *lastn, *(byte*)((nint)low + half)))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                firstn = low;
+                count1n = (int)((nint)firstn - (nint)_First);
+            }
+            byte* midn = agu(firstn, _Mid, lastn);
+            afs(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
+            afs(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
+        }
+    }
+    /// <summary>
     /// Same scheme as afm for WCDMA neighbours compared by RSCP, using agg, aft and afu.
     /// </summary>
     internal unsafe static void afn([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
@@ -555,6 +751,184 @@ internal partial class Module1
         }
     }
     /// <summary>
+    /// Same insertion sort as afz, with the WCDMA predicate.
+    /// </summary>
+    internal unsafe static void agg([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred, [In] int tag)
+    {
+        if (_First != _Last)
+        {
+            byte* next = _First;
+            while (++next != _Last)
+            {
+                byte value = *next;
+                if (CompareWcdmaNeighborRscp(&_Pred, value, *_First))
+                {
+                    memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
+                    *_First = value;
+                }
+                else
+                {
+                    byte* hole = next;
+                    while (CompareWcdmaNeighborRscp(&_Pred, value, *(byte*)((nint)hole - 1)))
+                    {
+                        *hole = *(byte*)((nint)hole - 1);
+                        hole = (byte*)((nint)hole - 1);
+                    }
+                    *hole = value;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Ordering predicate over two byte indexes into the WCDMA neighbour status that the predicate
+    /// points to. The RSCPs are the float/flag pairs of the list at +216, 8 bytes apart, with the
+    /// count at +344 and the flags at +348; an index out of range, or any index while bit 4 of those
+    /// flags is set, reads the last of the 16 slots, +336. As in avl, a present RSCP orders before
+    /// an absent one and the larger of two present ones orders first.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool CompareWcdmaNeighborRscp([In] CompareInterSystemWcdmaNeighborByRscp* self, byte index1, byte index2)
+    {
+        byte* list = (byte*)((nint)(*(int*)self) + 216);
+        byte* value1 = (byte*)((nint)list + 120);
+        if (index1 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
+        {
+            value1 = (byte*)((nint)list + index1 * 8);
+        }
+        byte* value2 = (byte*)((nint)list + 120);
+        if (index2 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
+        {
+            value2 = (byte*)((nint)list + index2 * 8);
+        }
+        return avl(null, (al*)value1, (al*)value2);
+    }
+    /// <summary>
+    /// Same scheme as afr, using agg and agi.
+    /// </summary>
+    internal unsafe static void aft([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    {
+        byte* mid = _First;
+        for (int left = _Count; 32 <= left; left -= 32)
+        {
+            byte* next = (byte*)((nint)mid + 32);
+            agg(mid, next, _Pred, 0);
+            mid = next;
+        }
+        agg(mid, _Last, _Pred, 0);
+        byte* buffer = *(byte**)_Tempbuf;
+        for (int chunk = 32; chunk < _Count; chunk *= 2)
+        {
+            agi(_First, _Last, buffer, chunk, _Count, _Pred);
+            chunk *= 2;
+            agi(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
+        }
+    }
+    /// <summary>
+    /// Same merge as afs, using agj and the WCDMA predicate.
+    /// </summary>
+    internal unsafe static void afu([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    {
+        byte* buffer = *(byte**)_Tempbuf;
+        if (_Count1 + _Count2 == 2)
+        {
+            if (CompareWcdmaNeighborRscp(&_Pred, *_Mid, *_First))
+            {
+                agr(_First, _Mid);
+            }
+        }
+        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _First, (uint)_Count1);
+            agj(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
+        }
+        else if (_Count2 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _Mid, (uint)_Count2);
+            byte* last1 = _Mid;
+            byte* last2 = (byte*)((nint)buffer + _Count2);
+            byte* dest = _Last;
+            // The right byte goes last unless it orders before the left one, so ties stay stable.
+            while (_First != last1 && buffer != last2)
+            {
+                dest = (byte*)((nint)dest - 1);
+                if (CompareWcdmaNeighborRscp(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
+                {
+                    last1 = (byte*)((nint)last1 - 1);
+                    *dest = *last1;
+                }
+                else
+                {
+                    last2 = (byte*)((nint)last2 - 1);
+                    *dest = *last2;
+                }
+            }
+            // Bytes left in the buffer go just before dest; bytes left of the left run are
+            // already in place.
+            uint rest = (uint)((nint)last2 - (nint)buffer);
+            memmove((byte*)((nint)dest - (nint)rest), buffer, rest);
+        }
+        else
+        {
+            byte* firstn;
+            byte* lastn;
+            int count1n;
+            int count2n;
+            byte* low;
+            int length;
+            if (_Count2 < _Count1)
+            {
+                // Left half at its middle; the right run is cut before the first byte that does
+                // not order before it.
+                count1n = _Count1 / 2;
+                firstn = (byte*)((nint)_First + count1n);
+                low = _Mid;
+                length = _Count2;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (CompareWcdmaNeighborRscp(&_Pred, *(byte*)((nint)low + half), *firstn))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                lastn = low;
+                count2n = (int)((nint)lastn - (nint)_Mid);
+            }
+            else
+            {
+                // Right half at its middle; the left run is cut before the first byte that the
+                // middle byte orders before.
+                count2n = _Count2 / 2;
+                lastn = (byte*)((nint)_Mid + count2n);
+                low = _First;
+                length = _Count1;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (!CompareWcdmaNeighborRscp(&_Pred, *lastn, *(byte*)((nint)low + half)))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                firstn = low;
+                count1n = (int)((nint)firstn - (nint)_First);
+            }
+            byte* midn = agu(firstn, _Mid, lastn);
+            afu(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
+            afu(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
+        }
+    }
+    /// <summary>
     /// Same scheme as afm for TD-SCDMA neighbours compared by RSCP, using agl, afv and afw.
     /// </summary>
     internal unsafe static void afo([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
@@ -582,6 +956,181 @@ internal partial class Module1
                 afo(mid, _Last, rest, _Tempbuf, _Pred);
             }
             afw(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
+        }
+    }
+    /// <summary>
+    /// Same insertion sort as afz, with the TD-SCDMA predicate.
+    /// </summary>
+    internal unsafe static void agl([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred, [In] int tag)
+    {
+        if (_First != _Last)
+        {
+            byte* next = _First;
+            while (++next != _Last)
+            {
+                byte value = *next;
+                if (CompareTdscdmaNeighborRscp(&_Pred, value, *_First))
+                {
+                    memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
+                    *_First = value;
+                }
+                else
+                {
+                    byte* hole = next;
+                    while (CompareTdscdmaNeighborRscp(&_Pred, value, *(byte*)((nint)hole - 1)))
+                    {
+                        *hole = *(byte*)((nint)hole - 1);
+                        hole = (byte*)((nint)hole - 1);
+                    }
+                    *hole = value;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Same predicate as CompareWcdmaNeighborRscp for the TD-SCDMA neighbour status, whose RSCP
+    /// list is the third of its three lists, at +336 (count at +464, flags at +468).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool CompareTdscdmaNeighborRscp([In] CompareInterSystemTdscdmaNeighborByRscp* self, byte index1, byte index2)
+    {
+        byte* list = (byte*)((nint)(*(int*)self) + 336);
+        byte* value1 = (byte*)((nint)list + 120);
+        if (index1 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
+        {
+            value1 = (byte*)((nint)list + index1 * 8);
+        }
+        byte* value2 = (byte*)((nint)list + 120);
+        if (index2 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
+        {
+            value2 = (byte*)((nint)list + index2 * 8);
+        }
+        return avl(null, (al*)value1, (al*)value2);
+    }
+    /// <summary>
+    /// Same scheme as afr, using agl and agn.
+    /// </summary>
+    internal unsafe static void afv([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    {
+        byte* mid = _First;
+        for (int left = _Count; 32 <= left; left -= 32)
+        {
+            byte* next = (byte*)((nint)mid + 32);
+            agl(mid, next, _Pred, 0);
+            mid = next;
+        }
+        agl(mid, _Last, _Pred, 0);
+        byte* buffer = *(byte**)_Tempbuf;
+        for (int chunk = 32; chunk < _Count; chunk *= 2)
+        {
+            agn(_First, _Last, buffer, chunk, _Count, _Pred);
+            chunk *= 2;
+            agn(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
+        }
+    }
+    /// <summary>
+    /// Same merge as afs, using ago and the TD-SCDMA predicate.
+    /// </summary>
+    internal unsafe static void afw([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    {
+        byte* buffer = *(byte**)_Tempbuf;
+        if (_Count1 + _Count2 == 2)
+        {
+            if (CompareTdscdmaNeighborRscp(&_Pred, *_Mid, *_First))
+            {
+                agr(_First, _Mid);
+            }
+        }
+        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _First, (uint)_Count1);
+            ago(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
+        }
+        else if (_Count2 <= afq(_Tempbuf))
+        {
+            memmove(buffer, _Mid, (uint)_Count2);
+            byte* last1 = _Mid;
+            byte* last2 = (byte*)((nint)buffer + _Count2);
+            byte* dest = _Last;
+            // The right byte goes last unless it orders before the left one, so ties stay stable.
+            while (_First != last1 && buffer != last2)
+            {
+                dest = (byte*)((nint)dest - 1);
+                if (CompareTdscdmaNeighborRscp(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
+                {
+                    last1 = (byte*)((nint)last1 - 1);
+                    *dest = *last1;
+                }
+                else
+                {
+                    last2 = (byte*)((nint)last2 - 1);
+                    *dest = *last2;
+                }
+            }
+            // Bytes left in the buffer go just before dest; bytes left of the left run are
+            // already in place.
+            uint rest = (uint)((nint)last2 - (nint)buffer);
+            memmove((byte*)((nint)dest - (nint)rest), buffer, rest);
+        }
+        else
+        {
+            byte* firstn;
+            byte* lastn;
+            int count1n;
+            int count2n;
+            byte* low;
+            int length;
+            if (_Count2 < _Count1)
+            {
+                // Left half at its middle; the right run is cut before the first byte that does
+                // not order before it.
+                count1n = _Count1 / 2;
+                firstn = (byte*)((nint)_First + count1n);
+                low = _Mid;
+                length = _Count2;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (CompareTdscdmaNeighborRscp(&_Pred, *(byte*)((nint)low + half), *firstn))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                lastn = low;
+                count2n = (int)((nint)lastn - (nint)_Mid);
+            }
+            else
+            {
+                // Right half at its middle; the left run is cut before the first byte that the
+                // middle byte orders before.
+                count2n = _Count2 / 2;
+                lastn = (byte*)((nint)_Mid + count2n);
+                low = _First;
+                length = _Count1;
+                while (0 < length)
+                {
+                    int half = length / 2;
+                    if (!CompareTdscdmaNeighborRscp(&_Pred, *lastn, *(byte*)((nint)low + half)))
+                    {
+                        low = (byte*)((nint)low + half + 1);
+                        length -= half + 1;
+                    }
+                    else
+                    {
+                        length = half;
+                    }
+                }
+                firstn = low;
+                count1n = (int)((nint)firstn - (nint)_First);
+            }
+            byte* midn = agu(firstn, _Mid, lastn);
+            afw(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
+            afw(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
         }
     }
     /// <summary>
@@ -619,6 +1168,33 @@ internal partial class Module1
         }
     }
     /// <summary>
+    /// Merges two sorted byte runs into _Dest and returns the end of what was written. A byte of
+    /// the second run is taken first only when it orders before the first run's byte, so ties keep
+    /// the first run in front. What is left of either run is copied as it is.
+    /// </summary>
+    internal unsafe static byte* agd([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
+        {
+            if (CompareGsmNeighborRssi(&_Pred, *_First2, *_First1))
+            {
+                *_Dest = *_First2;
+                _First2 = (byte*)((nint)_First2 + 1);
+            }
+            else
+            {
+                *_Dest = *_First1;
+                _First1 = (byte*)((nint)_First1 + 1);
+            }
+        }
+        uint rest1 = (uint)((nint)_Last1 - (nint)_First1);
+        memmove(_Dest, _First1, rest1);
+        _Dest = (byte*)((nint)_Dest + (nint)rest1);
+        uint rest2 = (uint)((nint)_Last2 - (nint)_First2);
+        memmove(_Dest, _First2, rest2);
+        return (byte*)((nint)_Dest + (nint)rest2);
+    }
+    /// <summary>
     /// Same pass as agb, using agj.
     /// </summary>
     internal unsafe static void agi([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
@@ -647,6 +1223,31 @@ internal partial class Module1
             end = (byte*)((nint)_First + _Chunk);
             agj(_First, end, end, _Last, _Dest, _Pred);
         }
+    }
+    /// <summary>
+    /// Same merge as agd, with the WCDMA predicate.
+    /// </summary>
+    internal unsafe static byte* agj([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    {
+        for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
+        {
+            if (CompareWcdmaNeighborRscp(&_Pred, *_First2, *_First1))
+            {
+                *_Dest = *_First2;
+                _First2 = (byte*)((nint)_First2 + 1);
+            }
+            else
+            {
+                *_Dest = *_First1;
+                _First1 = (byte*)((nint)_First1 + 1);
+            }
+        }
+        uint rest1 = (uint)((nint)_Last1 - (nint)_First1);
+        memmove(_Dest, _First1, rest1);
+        _Dest = (byte*)((nint)_Dest + (nint)rest1);
+        uint rest2 = (uint)((nint)_Last2 - (nint)_First2);
+        memmove(_Dest, _First2, rest2);
+        return (byte*)((nint)_Dest + (nint)rest2);
     }
     /// <summary>
     /// Same pass as agb, using ago.
@@ -679,6 +1280,31 @@ internal partial class Module1
         }
     }
     /// <summary>
+    /// Same merge as agd, with the TD-SCDMA predicate.
+    /// </summary>
+    internal unsafe static byte* ago([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    {
+        for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
+        {
+            if (CompareTdscdmaNeighborRscp(&_Pred, *_First2, *_First1))
+            {
+                *_Dest = *_First2;
+                _First2 = (byte*)((nint)_First2 + 1);
+            }
+            else
+            {
+                *_Dest = *_First1;
+                _First1 = (byte*)((nint)_First1 + 1);
+            }
+        }
+        uint rest1 = (uint)((nint)_Last1 - (nint)_First1);
+        memmove(_Dest, _First1, rest1);
+        _Dest = (byte*)((nint)_Dest + (nint)rest1);
+        uint rest2 = (uint)((nint)_Last2 - (nint)_First2);
+        memmove(_Dest, _First2, rest2);
+        return (byte*)((nint)_Dest + (nint)rest2);
+    }
+    /// <summary>
     /// Swaps exactly one byte.
     /// </summary>
     internal unsafe static void agr([In] [Out()] byte* _Left, [In] [Out()] byte* _Right)
@@ -699,6 +1325,40 @@ internal partial class Module1
             ahd(_First, _Mid, _Last, 0, 0);
         }
         return (byte*)((nint)_First - (nint)_Mid + (nint)_Last);
+    }
+    /// <summary>
+    /// Rotates [_First, _Last) in place so that _Mid becomes the first byte, with no buffer. The
+    /// bytes fall into as many cycles as the greatest common divisor of the shift and the length,
+    /// and each cycle is moved round by the shift. The two ints are the unused type tags.
+    /// </summary>
+    internal unsafe static void ahd([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int distanceTag, [In] int valueTag)
+    {
+        int shift = (int)((nint)_Mid - (nint)_First);
+        int length = (int)((nint)_Last - (nint)_First);
+        int count = length;
+        for (int factor = shift; factor != 0; )
+        {
+            int remainder = count % factor;
+            count = factor;
+            factor = remainder;
+        }
+        if (count < length)
+        {
+            for (; 0 < count; count--)
+            {
+                byte* hole = (byte*)((nint)_First + count);
+                byte* next = hole;
+                byte holeValue = *hole;
+                byte* next1 = (byte*)((nint)next + shift) == _Last ? _First : (byte*)((nint)next + shift);
+                while (next1 != hole)
+                {
+                    *next = *next1;
+                    next = next1;
+                    next1 = shift < (int)((nint)_Last - (nint)next1) ? (byte*)((nint)next1 + shift) : (byte*)((nint)_First + (shift - (int)((nint)_Last - (nint)next1)));
+                }
+                *next = holeValue;
+            }
+        }
     }
     /// <summary>
     /// Copies the range so that it ends at _Dest and returns its new start. For example, 5 bytes

@@ -402,6 +402,95 @@ internal unsafe partial class Module1
         Module1.awm(self);
     }
 
+    /// <summary>
+    /// Puts the whole cell status in its start state: every value 0 with flag 4, every list and
+    /// table empty (count 0, flag 4) with its slots cleared the same way, and the order bytes at
+    /// +9878 back to 0..63. The layout is the one avq walks.
+    /// </summary>
+    unsafe internal static void awm(norrira.lte.decoder.CellStatus* self)
+    {
+        byte* status = (byte*)self;
+        int offset;
+        // The block at the start: two 4-byte slots, count at +8, flags at +12.
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)status);
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 4));
+        *(int*)(status + 8) = 0;
+        *(status + 12) = 4;
+        // Two dense 14-bit slots at +16 (0x8000 each), count at +20, flags at +24.
+        Module1.avi((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 16));
+        Module1.avi((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 18));
+        *(int*)(status + 20) = 0;
+        *(status + 24) = 4;
+        // The 24-byte lists from +28 to +412: two 8-byte slots, count at +16, flags at +20. Those
+        // from +52 to +316 hold floats, the others ints.
+        for (offset = 28; offset <= 412; offset += 24)
+        {
+            if (52 <= offset && offset <= 316)
+            {
+                Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + offset));
+            }
+            else
+            {
+                Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + offset));
+                Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + offset + 8));
+                *(int*)(status + offset + 16) = 0;
+                *(status + offset + 20) = 4;
+            }
+        }
+        // Four dense 6-bit slots at +436 (0x80 each), count at +440, flags at +444.
+        for (offset = 436; offset < 440; offset++)
+        {
+            Module1.avg((NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit*)(status + offset));
+        }
+        *(int*)(status + 440) = 0;
+        *(status + 444) = 4;
+        Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + 448));
+        // Two one-byte slots at +472, count at +476, flags at +480.
+        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 472));
+        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 474));
+        *(int*)(status + 476) = 0;
+        *(status + 480) = 4;
+        // 64 four-byte slots at +484, count at +740, flags at +744.
+        for (offset = 484; offset < 740; offset += 4)
+        {
+            Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + offset));
+        }
+        *(int*)(status + 740) = 0;
+        *(status + 744) = 4;
+        Module1.Initialize((NORRIRA.Empsl.Runtime.DenseArray14Bit64*)(status + 748));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)(status + 884));
+        // The float tables from +1404 to +7124 and the int tables from +7644 to +9204, 520 bytes
+        // apart.
+        for (offset = 1404; offset <= 7124; offset += 520)
+        {
+            Module1.Initialize((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)(status + offset));
+        }
+        for (offset = 7644; offset <= 9204; offset += 520)
+        {
+            Module1.Initialize((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)(status + offset));
+        }
+        Module1.Initialize((NORRIRA.Empsl.Runtime.DenseArray6Bit64*)(status + 9724));
+        // The single values that avp invalidates, and the list at +9848 that avq commits.
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9796));
+        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 9800));
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9802));
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9806));
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9810));
+        Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + 9816));
+        *(long*)(status + 9824) = 0;
+        *(status + 9832) = 4;
+        Module1.aco((NORRIRA.Empsl.Runtime.al*)(status + 9840));
+        Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + 9848));
+        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9872));
+        byte index = 0;
+        do
+        {
+            *(status + index + 9878) = index;
+            index = (byte)(index + 1);
+        }
+        while (index < 64u);
+    }
+
     unsafe internal static void avp(norrira.lte.decoder.CellStatus* self)
     {
         Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9796));
@@ -410,7 +499,7 @@ internal unsafe partial class Module1
         Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
         Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
         Module1.acz((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
-        Module1.axu((NORRIRA.Empsl.Runtime.gv*)((byte*)self + 9824));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.StatusStructure*)((byte*)self + 9824));
         Module1.acq((NORRIRA.Empsl.Runtime.al*)((byte*)self + 9840));
         Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9872));
         // Writes the identity sequence 0..63 into the 64 bytes at +9878, so byte k holds k. A byte
@@ -437,7 +526,7 @@ internal unsafe partial class Module1
         Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
         Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
         Module1.acy((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
-        Module1.axt((NORRIRA.Empsl.Runtime.gv*)((byte*)self + 9824));
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusStructure*)((byte*)self + 9824));
         norrira.lte.decoder.CellStatus* list;
         norrira.lte.decoder.CellStatus* item;
         uint index;
@@ -470,10 +559,10 @@ internal unsafe partial class Module1
             }
             while (index < (uint)(*(int*)((byte*)self + 8)));
         }
-        Module1.awr((NORRIRA.Empsl.Runtime.gn*)self);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray16Bit2*)self);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 16);
-        Module1.awu((NORRIRA.Empsl.Runtime.go*)list);
-        Module1.awt((NORRIRA.Empsl.Runtime.go*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.DenseArray14Bit2*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.DenseArray14Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 28);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -487,7 +576,7 @@ internal unsafe partial class Module1
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.awx((NORRIRA.Empsl.Runtime.gp*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 52);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -604,20 +693,20 @@ internal unsafe partial class Module1
         Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
         Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 340);
-        Module1.awy((NORRIRA.Empsl.Runtime.gp*)list);
-        Module1.awx((NORRIRA.Empsl.Runtime.gp*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 364);
-        Module1.awy((NORRIRA.Empsl.Runtime.gp*)list);
-        Module1.awx((NORRIRA.Empsl.Runtime.gp*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 388);
-        Module1.awy((NORRIRA.Empsl.Runtime.gp*)list);
-        Module1.awx((NORRIRA.Empsl.Runtime.gp*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 412);
-        Module1.awy((NORRIRA.Empsl.Runtime.gp*)list);
-        Module1.awx((NORRIRA.Empsl.Runtime.gp*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 436);
-        Module1.axa((NORRIRA.Empsl.Runtime.gq*)list);
-        Module1.awz((NORRIRA.Empsl.Runtime.gq*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.DenseArray6Bit4*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.DenseArray6Bit4*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 448);
         Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
         Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
@@ -625,69 +714,69 @@ internal unsafe partial class Module1
         Module1.adi((NORRIRA.Empsl.Runtime.bi*)list);
         Module1.adh((NORRIRA.Empsl.Runtime.bi*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 484);
-        Module1.axd((NORRIRA.Empsl.Runtime.gr*)list);
-        Module1.axc((NORRIRA.Empsl.Runtime.gr*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray16Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray16Bit64*)list);
         // The tables from +1404 to +7124 are 520 bytes apart. The lists served by avt through awe
         // (at +52 to +316, 24 bytes apart) are each paired with one of them. For example avt uses
         // +52 with +1404, and avu uses +76 with +1924. These offsets must stay in step with the
         // accessors below.
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 748);
-        Module1.axh((NORRIRA.Empsl.Runtime.gs*)list);
-        Module1.axg((NORRIRA.Empsl.Runtime.gs*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.DenseArray14Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.DenseArray14Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 884);
-        Module1.axm((NORRIRA.Empsl.Runtime.gt*)list);
-        Module1.axl((NORRIRA.Empsl.Runtime.gt*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 1404);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 1924);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 2444);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 2964);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 3484);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 4004);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 4524);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 5044);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 5564);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 6084);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 6604);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 7124);
-        Module1.axp((NORRIRA.Empsl.Runtime.gm*)list);
-        Module1.axo((NORRIRA.Empsl.Runtime.gm*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArrayFloat64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 7644);
-        Module1.axm((NORRIRA.Empsl.Runtime.gt*)list);
-        Module1.axl((NORRIRA.Empsl.Runtime.gt*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 8164);
-        Module1.axm((NORRIRA.Empsl.Runtime.gt*)list);
-        Module1.axl((NORRIRA.Empsl.Runtime.gt*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 8684);
-        Module1.axm((NORRIRA.Empsl.Runtime.gt*)list);
-        Module1.axl((NORRIRA.Empsl.Runtime.gt*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 9204);
-        Module1.axm((NORRIRA.Empsl.Runtime.gt*)list);
-        Module1.axl((NORRIRA.Empsl.Runtime.gt*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 9724);
-        Module1.axs((NORRIRA.Empsl.Runtime.gu*)list);
-        Module1.axr((NORRIRA.Empsl.Runtime.gu*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.DenseArray6Bit64*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.DenseArray6Bit64*)list);
     }
 
     /// <summary>
@@ -701,6 +790,83 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// Reads one cell's 16-bit value by ticket into result: 0 with flag 4 unless FindCellSlot finds
+    /// the cell and its slot holds a value, which is then copied with its own flag byte. Serving
+    /// cells are the 4-byte slots of list (count at +8, flags at +12), best cells those of table
+    /// (count at +256, flags at +260).
+    /// </summary>
+    unsafe internal static void axv(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.aw* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gn* list, NORRIRA.Empsl.Runtime.gr* table)
+    {
+        *(short*)result = 0;
+        *(sbyte*)((byte*)result + 2) = 4;
+        byte* entry = null;
+        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
+        {
+            // A slot is read only below its container's count and while the container's flags
+            // have bit 4 clear; the value itself must have bit 4 clear too.
+            if (!inTable)
+            {
+                if (slot < (uint)(*(int*)((byte*)list + 8)) && (*((byte*)list + 12) & 4) == 0)
+                {
+                    entry = (byte*)list + slot * 4u;
+                }
+            }
+            else if (slot < (uint)(*(int*)((byte*)table + 256)) && (*((byte*)table + 260) & 4) == 0)
+            {
+                entry = (byte*)table + slot * 4u;
+            }
+        }
+        if (entry != null && (*(entry + 2) & 4) == 0)
+        {
+            *(short*)result = *(short*)entry;
+            *((byte*)result + 2) = *(entry + 2);
+        }
+    }
+
+    /// <summary>
+    /// Finds the cell a ticket names (sort order at 0, cell index at 4). The serving cells are
+    /// counted by the int at +440 and the best cells by the int at +9788, the two counts that
+    /// GetSortValue reads; the best cells are reached through the order bytes at +9878.
+    /// SortByServing_Best_First takes cell index k from the serving lists,
+    /// SortByBest_Best_Serving_First takes it from the 64-slot tables, and
+    /// SortByWeighted_Best_Serving_First counts the serving cells first and the best cells after
+    /// them. Returns false when the ticket names no cell: an index past its count or any other
+    /// order. Otherwise inTable tells which of the two holds the cell and slot is its index there.
+    /// For example, with 1 serving cell, order 3 and index 2 give table slot order[1].
+    /// </summary>
+    unsafe internal static bool FindCellSlot(norrira.lte.decoder.CellStatus* self, norrira.lte.decoder.CellTicket* ticket, out bool inTable, out uint slot)
+    {
+        uint servingCount = (uint)(*(int*)((byte*)self + 440));
+        uint bestCount = (uint)(*(int*)((byte*)self + 9788));
+        uint index = Module1.GetCellIndex(ticket);
+        inTable = false;
+        slot = index;
+        switch (Module1.GetSortOrder(ticket))
+        {
+            case norrira.lte.decoder.CellTicket.SortOrder.SortByServing_Best_First:
+                return index < servingCount;
+            case norrira.lte.decoder.CellTicket.SortOrder.SortByWeighted_Best_Serving_First:
+                if (index < servingCount)
+                {
+                    return true;
+                }
+                index -= servingCount;
+                break;
+            case norrira.lte.decoder.CellTicket.SortOrder.SortByBest_Best_Serving_First:
+                break;
+            default:
+                return false;
+        }
+        if (index >= bestCount || index >= 64u)
+        {
+            return false;
+        }
+        inTable = true;
+        slot = *((byte*)self + index + 9878);
+        return true;
+    }
+
+    /// <summary>
     /// One accessor per list/table pair. list = 52 + 24k and table = 1404 + 520k for k = 0..10,
     /// from avt (k = 0) to awe (k = 10: 292 + 24 = 316, 1404 + 5200 = 6604 + 520 = 7124). result is
     /// caller-owned storage and is returned as given.
@@ -709,6 +875,38 @@ internal unsafe partial class Module1
     {
         Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 52), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 1404));
         return result;
+    }
+
+    /// <summary>
+    /// Same lookup as axv for float values: list slots are 8 bytes with the count at +16 and the
+    /// flags at +20, table slots 8 bytes with the count at +512 and the flags at +516.
+    /// </summary>
+    unsafe internal static void axy(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.bh* list, NORRIRA.Empsl.Runtime.gm* table)
+    {
+        *(float*)result = 0;
+        *(sbyte*)((byte*)result + 4) = 4;
+        byte* entry = null;
+        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
+        {
+            // A slot is read only below its container's count and while the container's flags
+            // have bit 4 clear; the value itself must have bit 4 clear too.
+            if (!inTable)
+            {
+                if (slot < (uint)(*(int*)((byte*)list + 16)) && (*((byte*)list + 20) & 4) == 0)
+                {
+                    entry = (byte*)list + slot * 8u;
+                }
+            }
+            else if (slot < (uint)(*(int*)((byte*)table + 512)) && (*((byte*)table + 516) & 4) == 0)
+            {
+                entry = (byte*)table + slot * 8u;
+            }
+        }
+        if (entry != null && (*(entry + 4) & 4) == 0)
+        {
+            *(float*)result = *(float*)entry;
+            *((byte*)result + 4) = *(entry + 4);
+        }
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avu(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
@@ -785,6 +983,37 @@ internal unsafe partial class Module1
     {
         Module1.axz(self, result, ticket, (NORRIRA.Empsl.Runtime.gp*)((byte*)self + 340), (NORRIRA.Empsl.Runtime.gt*)((byte*)self + 7644));
         return result;
+    }
+
+    /// <summary>
+    /// Same lookup as axy for 32-bit int values, with the same list and table layout.
+    /// </summary>
+    unsafe internal static void axz(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gp* list, NORRIRA.Empsl.Runtime.gt* table)
+    {
+        *(int*)result = 0;
+        *(sbyte*)((byte*)result + 4) = 4;
+        byte* entry = null;
+        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
+        {
+            // A slot is read only below its container's count and while the container's flags
+            // have bit 4 clear; the value itself must have bit 4 clear too.
+            if (!inTable)
+            {
+                if (slot < (uint)(*(int*)((byte*)list + 16)) && (*((byte*)list + 20) & 4) == 0)
+                {
+                    entry = (byte*)list + slot * 8u;
+                }
+            }
+            else if (slot < (uint)(*(int*)((byte*)table + 512)) && (*((byte*)table + 516) & 4) == 0)
+            {
+                entry = (byte*)table + slot * 8u;
+            }
+        }
+        if (entry != null && (*(entry + 4) & 4) == 0)
+        {
+            *(int*)result = *(int*)entry;
+            *((byte*)result + 4) = *(entry + 4);
+        }
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.az* awg(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket)

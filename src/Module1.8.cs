@@ -10,7 +10,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64FilteredCellsByServingCell(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     FlipTop64Cells(cellStatus, result, ticket, (StatusArray32Bit2*) ((byte*) cellStatus + 388), (StatusArray32Bit64*) ((byte*) cellStatus + 8684));
+     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
      return result;
    }
 
@@ -20,7 +20,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64FilteredCellsByServingCellAlternate(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     FlipTop64Cells(cellStatus, result, ticket, (StatusArray32Bit2*) ((byte*) cellStatus + 388), (StatusArray32Bit64*) ((byte*) cellStatus + 8684));
+     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
      return result;
    }
 
@@ -29,7 +29,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64RequestedCellsByServingCell(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     FlipTop64Cells(cellStatus, result, ticket, (StatusArray32Bit2*) ((byte*) cellStatus + 28), (StatusArray32Bit64*) ((byte*) cellStatus + 884));
+     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 28), (gt*) ((byte*) cellStatus + 884));
      return result;
    }
 
@@ -580,7 +580,7 @@ internal partial class Module1
    {
      *(short*) result = (short) 0;
      *((byte*) result + 2) = (byte) 4;
-     byte validity = DecodeUnsigned14BitValidity((byte) ((*(ushort*) dense >> 14) & 3));
+     byte validity = avj((byte) ((*(ushort*) dense >> 14) & 3));
      *(short*) result = (short) (*(ushort*) dense & 16383);
      *((byte*) result + 2) = validity;
      return result;
@@ -594,7 +594,7 @@ internal partial class Module1
    {
      *(sbyte*) result = (sbyte) 0;
      *((byte*) result + 1) = (byte) 4;
-     byte validity = DecodeDense6BitValidity((byte) (*(byte*) dense >> 6));
+     byte validity = avh((byte) (*(byte*) dense >> 6));
      *(sbyte*) result = (sbyte) (*(byte*) dense & 63);
      *((byte*) result + 1) = validity;
      return result;
@@ -631,6 +631,24 @@ internal partial class Module1
      else
      {
        Median3(first, mid, last, compare);
+     }
+   }
+
+   /// <summary>
+   /// Orders three index bytes so that the one whose value orders first (by avl over the
+   /// 8-byte value/flag slots of the array that compare points to) ends up in first and the middle
+   /// one in mid. The bytes are swapped, never the values they index.
+   /// </summary>
+   internal static unsafe void Median3(byte* first, byte* mid, byte* last, CompareByValuesFromStatusArray compare)
+   {
+     byte* array = (byte*) *(int*) &compare;
+     if (avl(&compare, (al*) (array + *mid * 8), (al*) (array + *first * 8)))
+       agr(mid, first);
+     if (avl(&compare, (al*) (array + *last * 8), (al*) (array + *mid * 8)))
+     {
+       agr(last, mid);
+       if (avl(&compare, (al*) (array + *mid * 8), (al*) (array + *first * 8)))
+         agr(mid, first);
      }
    }
 

@@ -294,7 +294,7 @@ namespace NORRIRA.Empsl.Runtime
 	internal struct cu
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct cv
 	{
 	}

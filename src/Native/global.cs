@@ -34,15 +34,15 @@ internal struct EventMissingNeighborDetectedDefinedUniqueInfo
 internal struct EventMissingNeighborNoNeighborUniqueInfo
 {
 }
-[StructLayout(LayoutKind.Sequential, Size = 148)]
+[StructLayout(LayoutKind.Sequential, Size = 216)]
 internal struct InterSystemGsmNeighborStatus
 {
 }
-[StructLayout(LayoutKind.Explicit, Size = 340)]
+[StructLayout(LayoutKind.Explicit, Size = 488)]
 internal partial struct InterSystemTdscdmaNeighborStatus
 {
 }
-[StructLayout(LayoutKind.Explicit, Size = 220)]
+[StructLayout(LayoutKind.Explicit, Size = 368)]
 internal partial struct InterSystemWcdmaNeighborStatus
 {
 }

@@ -2,21 +2,21 @@ using System.Runtime.InteropServices;
 
 namespace norrira.lte.decoder
 {
-	[StructLayout(LayoutKind.Sequential, Size = 9876)]
+	[StructLayout(LayoutKind.Sequential, Size = 9944)]
 	internal struct CellStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 16)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct CellTicket
 	{
 		internal enum SortOrder
 		{
-			ByDataIx,
-			ByHybridIx,
-			ByNonMonitoredSetIx,
-			SortByBest_Best_Serving_First,
-			SortByServing_Best_First,
-			SortByWeighted_Best_Serving_First,
+			ByDataIx = 4,
+			ByHybridIx = 6,
+			ByNonMonitoredSetIx = 5,
+			SortByBest_Best_Serving_First = 2,
+			SortByServing_Best_First = 1,
+			SortByWeighted_Best_Serving_First = 3,
 		}
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 1432)]
