@@ -33,8 +33,6 @@ namespace NORRIRA.Decoder.Framework.MessageIdentification
 	}
 	internal class DecodedMessage : NORRIRA.DataModel.Message
 	{
-		public int Identity;
-		public bool TryDecodeMessage() { throw new System.NotImplementedException(); }
 	}
 }
 namespace NORRIRA.IdentityRepository
