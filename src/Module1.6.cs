@@ -1080,9 +1080,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Cleans up the members in place without freeing them or the block: the two updaters' own
-	/// clean-up steps, then the live-reporting checker is set back to its constructed state. aud
-	/// (Module1.7.cs) is the teardown that frees them.
+	/// Tears down the members in place without freeing the block.
 	/// </summary>
 	internal static unsafe void DestroyLteStatusUpdaterImpl(LteStatusUpdater.Impl* l)
 	{
