@@ -525,11 +525,18 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Insertion sort of the byte range with the predicate; the int is the unused value-type tag. A
-    /// byte that orders before the first one moves the whole sorted part up by one; any other is
-    /// shifted down only past the bytes it orders before, so equal bytes keep their order.
+    /// InsertionSortNeighbors with the GSM predicate; the int is the unused value-type tag.
     /// </summary>
     internal unsafe static void afz([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred, [In] int tag)
+    {
+        InsertionSortNeighbors(_First, _Last, _Pred);
+    }
+    /// <summary>
+    /// Insertion sort of the byte range with the predicate. A byte that orders before the first one
+    /// moves the whole sorted part up by one; any other is shifted down only past the bytes it
+    /// orders before, so equal bytes keep their order.
+    /// </summary>
+    internal unsafe static void InsertionSortNeighbors<TPred>([In] byte* _First, [In] byte* _Last, [In] TPred _Pred) where TPred : unmanaged, INeighborOrder
     {
         if (_First != _Last)
         {
@@ -537,7 +544,7 @@ internal partial class Module1
             while (++next != _Last)
             {
                 byte value = *next;
-                if (CompareGsmNeighborRssi(&_Pred, value, *_First))
+                if (_Pred.Less(value, *_First))
                 {
                     memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
                     *_First = value;
@@ -545,7 +552,7 @@ internal partial class Module1
                 else
                 {
                     byte* hole = next;
-                    while (CompareGsmNeighborRssi(&_Pred, value, *(byte*)((nint)hole - 1)))
+                    while (_Pred.Less(value, *(byte*)((nint)hole - 1)))
                     {
                         *hole = *(byte*)((nint)hole - 1);
                         hole = (byte*)((nint)hole - 1);
@@ -588,42 +595,58 @@ internal partial class Module1
         return *(int*)((nint)self + 4);
     }
     /// <summary>
-    /// Sorts the range through the temporary buffer, which must hold _Count bytes. Runs of 32 are
-    /// sorted by afz first. Each pass then merges pairs of runs into the buffer with agb and pairs
-    /// of the doubled runs back again, so the run length grows fourfold per pass.
+    /// SortNeighborRuns with the GSM predicate and agb.
     /// </summary>
     internal unsafe static void afr([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agb);
+    }
+    /// <summary>
+    /// Sorts the range through the temporary buffer, which must hold _Count bytes. Runs of 32 are
+    /// sorted by InsertionSortNeighbors first. Each pass then merges pairs of runs into the buffer
+    /// with _Pass (agb, agi or agn, which stay typed) and pairs of the doubled runs back again, so
+    /// the run length grows fourfold per pass.
+    /// </summary>
+    internal unsafe static void SortNeighborRuns<TPred>([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] TPred _Pred, delegate*<byte*, byte*, byte*, int, int, TPred, void> _Pass) where TPred : unmanaged, INeighborOrder
     {
         byte* mid = _First;
         for (int left = _Count; 32 <= left; left -= 32)
         {
             byte* next = (byte*)((nint)mid + 32);
-            afz(mid, next, _Pred, 0);
+            InsertionSortNeighbors(mid, next, _Pred);
             mid = next;
         }
-        afz(mid, _Last, _Pred, 0);
+        InsertionSortNeighbors(mid, _Last, _Pred);
         byte* buffer = *(byte**)_Tempbuf;
         for (int chunk = 32; chunk < _Count; chunk *= 2)
         {
-            agb(_First, _Last, buffer, chunk, _Count, _Pred);
+            _Pass(_First, _Last, buffer, chunk, _Count, _Pred);
             chunk *= 2;
-            agb(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
+            _Pass(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
         }
+    }
+    /// <summary>
+    /// MergeNeighborRuns with the GSM predicate.
+    /// </summary>
+    internal unsafe static void afs([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
     /// Merges the sorted runs [_First, _Mid) and [_Mid, _Last), of _Count1 and _Count2 bytes. Two
     /// single bytes are swapped when the second orders first. Otherwise a left run no longer than
-    /// the right one that fits the buffer is copied out and merged forwards by agd; else a right
-    /// run that fits is copied out and merged backwards from _Last. When neither fits, the longer
-    /// run is cut in half, the other is cut where that middle byte belongs, the two inner parts are
-    /// swapped by agu and each half is merged again. On ties the left run's byte stays first.
+    /// the right one that fits the buffer is copied out and merged forwards by
+    /// MergeNeighborRunsInto; else a right run that fits is copied out and merged backwards from
+    /// _Last. When neither fits, the longer run is cut in half, the other is cut where that middle
+    /// byte belongs, the two inner parts are swapped by agu and each half is merged again. On ties
+    /// the left run's byte stays first.
     /// </summary>
-    internal unsafe static void afs([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static void MergeNeighborRuns<TPred>([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] TPred _Pred) where TPred : unmanaged, INeighborOrder
     {
         byte* buffer = *(byte**)_Tempbuf;
         if (_Count1 + _Count2 == 2)
         {
-            if (CompareGsmNeighborRssi(&_Pred, *_Mid, *_First))
+            if (_Pred.Less(*_Mid, *_First))
             {
                 agr(_First, _Mid);
             }
@@ -631,7 +654,7 @@ internal partial class Module1
         else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
         {
             memmove(buffer, _First, (uint)_Count1);
-            agd(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
+            MergeNeighborRunsInto(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
         }
         else if (_Count2 <= afq(_Tempbuf))
         {
@@ -643,7 +666,7 @@ internal partial class Module1
             while (_First != last1 && buffer != last2)
             {
                 dest = (byte*)((nint)dest - 1);
-                if (CompareGsmNeighborRssi(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
+                if (_Pred.Less(*(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
                 {
                     last1 = (byte*)((nint)last1 - 1);
                     *dest = *last1;
@@ -678,7 +701,7 @@ internal partial class Module1
                 while (0 < length)
                 {
                     int half = length / 2;
-                    if (CompareGsmNeighborRssi(&_Pred, *(byte*)((nint)low + half), *firstn))
+                    if (_Pred.Less(*(byte*)((nint)low + half), *firstn))
                     {
                         low = (byte*)((nint)low + half + 1);
                         length -= half + 1;
@@ -702,7 +725,7 @@ internal partial class Module1
                 while (0 < length)
                 {
                     int half = length / 2;
-                    if (!CompareGsmNeighborRssi(&_Pred, *lastn, *(byte*)((nint)low + half)))
+                    if (!_Pred.Less(*lastn, *(byte*)((nint)low + half)))
                     {
                         low = (byte*)((nint)low + half + 1);
                         length -= half + 1;
@@ -716,8 +739,8 @@ internal partial class Module1
                 count1n = (int)((nint)firstn - (nint)_First);
             }
             byte* midn = agu(firstn, _Mid, lastn);
-            afs(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
-            afs(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
+            MergeNeighborRuns(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
+            MergeNeighborRuns(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
         }
     }
     /// <summary>
@@ -751,33 +774,11 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same insertion sort as afz, with the WCDMA predicate.
+    /// InsertionSortNeighbors with the WCDMA predicate; the int is the unused value-type tag.
     /// </summary>
     internal unsafe static void agg([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred, [In] int tag)
     {
-        if (_First != _Last)
-        {
-            byte* next = _First;
-            while (++next != _Last)
-            {
-                byte value = *next;
-                if (CompareWcdmaNeighborRscp(&_Pred, value, *_First))
-                {
-                    memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
-                    *_First = value;
-                }
-                else
-                {
-                    byte* hole = next;
-                    while (CompareWcdmaNeighborRscp(&_Pred, value, *(byte*)((nint)hole - 1)))
-                    {
-                        *hole = *(byte*)((nint)hole - 1);
-                        hole = (byte*)((nint)hole - 1);
-                    }
-                    *hole = value;
-                }
-            }
-        }
+        InsertionSortNeighbors(_First, _Last, _Pred);
     }
     /// <summary>
     /// Ordering predicate over two byte indexes into the WCDMA neighbour status that the predicate
@@ -803,130 +804,18 @@ internal partial class Module1
         return avl(null, (al*)value1, (al*)value2);
     }
     /// <summary>
-    /// Same scheme as afr, using agg and agi.
+    /// SortNeighborRuns with the WCDMA predicate and agi.
     /// </summary>
     internal unsafe static void aft([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
-        byte* mid = _First;
-        for (int left = _Count; 32 <= left; left -= 32)
-        {
-            byte* next = (byte*)((nint)mid + 32);
-            agg(mid, next, _Pred, 0);
-            mid = next;
-        }
-        agg(mid, _Last, _Pred, 0);
-        byte* buffer = *(byte**)_Tempbuf;
-        for (int chunk = 32; chunk < _Count; chunk *= 2)
-        {
-            agi(_First, _Last, buffer, chunk, _Count, _Pred);
-            chunk *= 2;
-            agi(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
-        }
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agi);
     }
     /// <summary>
-    /// Same merge as afs, using agj and the WCDMA predicate.
+    /// MergeNeighborRuns with the WCDMA predicate.
     /// </summary>
     internal unsafe static void afu([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
-        byte* buffer = *(byte**)_Tempbuf;
-        if (_Count1 + _Count2 == 2)
-        {
-            if (CompareWcdmaNeighborRscp(&_Pred, *_Mid, *_First))
-            {
-                agr(_First, _Mid);
-            }
-        }
-        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
-        {
-            memmove(buffer, _First, (uint)_Count1);
-            agj(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
-        }
-        else if (_Count2 <= afq(_Tempbuf))
-        {
-            memmove(buffer, _Mid, (uint)_Count2);
-            byte* last1 = _Mid;
-            byte* last2 = (byte*)((nint)buffer + _Count2);
-            byte* dest = _Last;
-            // The right byte goes last unless it orders before the left one, so ties stay stable.
-            while (_First != last1 && buffer != last2)
-            {
-                dest = (byte*)((nint)dest - 1);
-                if (CompareWcdmaNeighborRscp(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
-                {
-                    last1 = (byte*)((nint)last1 - 1);
-                    *dest = *last1;
-                }
-                else
-                {
-                    last2 = (byte*)((nint)last2 - 1);
-                    *dest = *last2;
-                }
-            }
-            // Bytes left in the buffer go just before dest; bytes left of the left run are
-            // already in place.
-            uint rest = (uint)((nint)last2 - (nint)buffer);
-            memmove((byte*)((nint)dest - (nint)rest), buffer, rest);
-        }
-        else
-        {
-            byte* firstn;
-            byte* lastn;
-            int count1n;
-            int count2n;
-            byte* low;
-            int length;
-            if (_Count2 < _Count1)
-            {
-                // Left half at its middle; the right run is cut before the first byte that does
-                // not order before it.
-                count1n = _Count1 / 2;
-                firstn = (byte*)((nint)_First + count1n);
-                low = _Mid;
-                length = _Count2;
-                while (0 < length)
-                {
-                    int half = length / 2;
-                    if (CompareWcdmaNeighborRscp(&_Pred, *(byte*)((nint)low + half), *firstn))
-                    {
-                        low = (byte*)((nint)low + half + 1);
-                        length -= half + 1;
-                    }
-                    else
-                    {
-                        length = half;
-                    }
-                }
-                lastn = low;
-                count2n = (int)((nint)lastn - (nint)_Mid);
-            }
-            else
-            {
-                // Right half at its middle; the left run is cut before the first byte that the
-                // middle byte orders before.
-                count2n = _Count2 / 2;
-                lastn = (byte*)((nint)_Mid + count2n);
-                low = _First;
-                length = _Count1;
-                while (0 < length)
-                {
-                    int half = length / 2;
-                    if (!CompareWcdmaNeighborRscp(&_Pred, *lastn, *(byte*)((nint)low + half)))
-                    {
-                        low = (byte*)((nint)low + half + 1);
-                        length -= half + 1;
-                    }
-                    else
-                    {
-                        length = half;
-                    }
-                }
-                firstn = low;
-                count1n = (int)((nint)firstn - (nint)_First);
-            }
-            byte* midn = agu(firstn, _Mid, lastn);
-            afu(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
-            afu(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
-        }
+        MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
     /// Same scheme as afm for TD-SCDMA neighbours compared by RSCP, using agl, afv and afw.
@@ -959,33 +848,11 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same insertion sort as afz, with the TD-SCDMA predicate.
+    /// InsertionSortNeighbors with the TD-SCDMA predicate; the int is the unused value-type tag.
     /// </summary>
     internal unsafe static void agl([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred, [In] int tag)
     {
-        if (_First != _Last)
-        {
-            byte* next = _First;
-            while (++next != _Last)
-            {
-                byte value = *next;
-                if (CompareTdscdmaNeighborRscp(&_Pred, value, *_First))
-                {
-                    memmove((byte*)((nint)_First + 1), _First, (uint)((nint)next - (nint)_First));
-                    *_First = value;
-                }
-                else
-                {
-                    byte* hole = next;
-                    while (CompareTdscdmaNeighborRscp(&_Pred, value, *(byte*)((nint)hole - 1)))
-                    {
-                        *hole = *(byte*)((nint)hole - 1);
-                        hole = (byte*)((nint)hole - 1);
-                    }
-                    *hole = value;
-                }
-            }
-        }
+        InsertionSortNeighbors(_First, _Last, _Pred);
     }
     /// <summary>
     /// Same predicate as CompareWcdmaNeighborRscp for the TD-SCDMA neighbour status, whose RSCP
@@ -1008,130 +875,18 @@ internal partial class Module1
         return avl(null, (al*)value1, (al*)value2);
     }
     /// <summary>
-    /// Same scheme as afr, using agl and agn.
+    /// SortNeighborRuns with the TD-SCDMA predicate and agn.
     /// </summary>
     internal unsafe static void afv([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
-        byte* mid = _First;
-        for (int left = _Count; 32 <= left; left -= 32)
-        {
-            byte* next = (byte*)((nint)mid + 32);
-            agl(mid, next, _Pred, 0);
-            mid = next;
-        }
-        agl(mid, _Last, _Pred, 0);
-        byte* buffer = *(byte**)_Tempbuf;
-        for (int chunk = 32; chunk < _Count; chunk *= 2)
-        {
-            agn(_First, _Last, buffer, chunk, _Count, _Pred);
-            chunk *= 2;
-            agn(buffer, (byte*)((nint)buffer + _Count), _First, chunk, _Count, _Pred);
-        }
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agn);
     }
     /// <summary>
-    /// Same merge as afs, using ago and the TD-SCDMA predicate.
+    /// MergeNeighborRuns with the TD-SCDMA predicate.
     /// </summary>
     internal unsafe static void afw([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
-        byte* buffer = *(byte**)_Tempbuf;
-        if (_Count1 + _Count2 == 2)
-        {
-            if (CompareTdscdmaNeighborRscp(&_Pred, *_Mid, *_First))
-            {
-                agr(_First, _Mid);
-            }
-        }
-        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
-        {
-            memmove(buffer, _First, (uint)_Count1);
-            ago(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
-        }
-        else if (_Count2 <= afq(_Tempbuf))
-        {
-            memmove(buffer, _Mid, (uint)_Count2);
-            byte* last1 = _Mid;
-            byte* last2 = (byte*)((nint)buffer + _Count2);
-            byte* dest = _Last;
-            // The right byte goes last unless it orders before the left one, so ties stay stable.
-            while (_First != last1 && buffer != last2)
-            {
-                dest = (byte*)((nint)dest - 1);
-                if (CompareTdscdmaNeighborRscp(&_Pred, *(byte*)((nint)last2 - 1), *(byte*)((nint)last1 - 1)))
-                {
-                    last1 = (byte*)((nint)last1 - 1);
-                    *dest = *last1;
-                }
-                else
-                {
-                    last2 = (byte*)((nint)last2 - 1);
-                    *dest = *last2;
-                }
-            }
-            // Bytes left in the buffer go just before dest; bytes left of the left run are
-            // already in place.
-            uint rest = (uint)((nint)last2 - (nint)buffer);
-            memmove((byte*)((nint)dest - (nint)rest), buffer, rest);
-        }
-        else
-        {
-            byte* firstn;
-            byte* lastn;
-            int count1n;
-            int count2n;
-            byte* low;
-            int length;
-            if (_Count2 < _Count1)
-            {
-                // Left half at its middle; the right run is cut before the first byte that does
-                // not order before it.
-                count1n = _Count1 / 2;
-                firstn = (byte*)((nint)_First + count1n);
-                low = _Mid;
-                length = _Count2;
-                while (0 < length)
-                {
-                    int half = length / 2;
-                    if (CompareTdscdmaNeighborRscp(&_Pred, *(byte*)((nint)low + half), *firstn))
-                    {
-                        low = (byte*)((nint)low + half + 1);
-                        length -= half + 1;
-                    }
-                    else
-                    {
-                        length = half;
-                    }
-                }
-                lastn = low;
-                count2n = (int)((nint)lastn - (nint)_Mid);
-            }
-            else
-            {
-                // Right half at its middle; the left run is cut before the first byte that the
-                // middle byte orders before.
-                count2n = _Count2 / 2;
-                lastn = (byte*)((nint)_Mid + count2n);
-                low = _First;
-                length = _Count1;
-                while (0 < length)
-                {
-                    int half = length / 2;
-                    if (!CompareTdscdmaNeighborRscp(&_Pred, *lastn, *(byte*)((nint)low + half)))
-                    {
-                        low = (byte*)((nint)low + half + 1);
-                        length -= half + 1;
-                    }
-                    else
-                    {
-                        length = half;
-                    }
-                }
-                firstn = low;
-                count1n = (int)((nint)firstn - (nint)_First);
-            }
-            byte* midn = agu(firstn, _Mid, lastn);
-            afw(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
-            afw(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
-        }
+        MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
     /// One pass over runs of length _Chunk. Each adjacent pair of runs goes to agd, and _Dest moves
@@ -1168,15 +923,22 @@ internal partial class Module1
         }
     }
     /// <summary>
+    /// MergeNeighborRunsInto with the GSM predicate.
+    /// </summary>
+    internal unsafe static byte* agd([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    {
+        return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
+    }
+    /// <summary>
     /// Merges two sorted byte runs into _Dest and returns the end of what was written. A byte of
     /// the second run is taken first only when it orders before the first run's byte, so ties keep
     /// the first run in front. What is left of either run is copied as it is.
     /// </summary>
-    internal unsafe static byte* agd([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static byte* MergeNeighborRunsInto<TPred>([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] TPred _Pred) where TPred : unmanaged, INeighborOrder
     {
         for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
         {
-            if (CompareGsmNeighborRssi(&_Pred, *_First2, *_First1))
+            if (_Pred.Less(*_First2, *_First1))
             {
                 *_Dest = *_First2;
                 _First2 = (byte*)((nint)_First2 + 1);
@@ -1225,29 +987,11 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same merge as agd, with the WCDMA predicate.
+    /// MergeNeighborRunsInto with the WCDMA predicate.
     /// </summary>
     internal unsafe static byte* agj([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
-        for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
-        {
-            if (CompareWcdmaNeighborRscp(&_Pred, *_First2, *_First1))
-            {
-                *_Dest = *_First2;
-                _First2 = (byte*)((nint)_First2 + 1);
-            }
-            else
-            {
-                *_Dest = *_First1;
-                _First1 = (byte*)((nint)_First1 + 1);
-            }
-        }
-        uint rest1 = (uint)((nint)_Last1 - (nint)_First1);
-        memmove(_Dest, _First1, rest1);
-        _Dest = (byte*)((nint)_Dest + (nint)rest1);
-        uint rest2 = (uint)((nint)_Last2 - (nint)_First2);
-        memmove(_Dest, _First2, rest2);
-        return (byte*)((nint)_Dest + (nint)rest2);
+        return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
     }
     /// <summary>
     /// Same pass as agb, using ago.
@@ -1280,29 +1024,11 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same merge as agd, with the TD-SCDMA predicate.
+    /// MergeNeighborRunsInto with the TD-SCDMA predicate.
     /// </summary>
     internal unsafe static byte* ago([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
-        for (; _First1 != _Last1 && _First2 != _Last2; _Dest = (byte*)((nint)_Dest + 1))
-        {
-            if (CompareTdscdmaNeighborRscp(&_Pred, *_First2, *_First1))
-            {
-                *_Dest = *_First2;
-                _First2 = (byte*)((nint)_First2 + 1);
-            }
-            else
-            {
-                *_Dest = *_First1;
-                _First1 = (byte*)((nint)_First1 + 1);
-            }
-        }
-        uint rest1 = (uint)((nint)_Last1 - (nint)_First1);
-        memmove(_Dest, _First1, rest1);
-        _Dest = (byte*)((nint)_Dest + (nint)rest1);
-        uint rest2 = (uint)((nint)_Last2 - (nint)_First2);
-        memmove(_Dest, _First2, rest2);
-        return (byte*)((nint)_Dest + (nint)rest2);
+        return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
     }
     /// <summary>
     /// Swaps exactly one byte.

@@ -39,17 +39,47 @@ namespace norrira.lte.decoder
 	internal struct CompareChannelRssi
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct CompareInterSystemGsmNeighborByRssi
+	/// <summary>
+	/// The order of the neighbour stable sorts of Module1 (afm, afn, afo): whether the neighbour at
+	/// byte index index1 orders before the one at index2. The comparators below hold the address
+	/// of their neighbour status and answer through their Compare* predicate of Module1.
+	/// </summary>
+	internal interface INeighborOrder
 	{
+		bool Less(byte index1, byte index2);
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct CompareInterSystemTdscdmaNeighborByRscp
+	internal struct CompareInterSystemGsmNeighborByRssi : INeighborOrder
 	{
+		public unsafe bool Less(byte index1, byte index2)
+		{
+			fixed (CompareInterSystemGsmNeighborByRssi* self = &this)
+			{
+				return Module1.CompareGsmNeighborRssi(self, index1, index2);
+			}
+		}
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct CompareInterSystemWcdmaNeighborByRscp
+	internal struct CompareInterSystemTdscdmaNeighborByRscp : INeighborOrder
 	{
+		public unsafe bool Less(byte index1, byte index2)
+		{
+			fixed (CompareInterSystemTdscdmaNeighborByRscp* self = &this)
+			{
+				return Module1.CompareTdscdmaNeighborRscp(self, index1, index2);
+			}
+		}
+	}
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct CompareInterSystemWcdmaNeighborByRscp : INeighborOrder
+	{
+		public unsafe bool Less(byte index1, byte index2)
+		{
+			fixed (CompareInterSystemWcdmaNeighborByRscp* self = &this)
+			{
+				return Module1.CompareWcdmaNeighborRscp(self, index1, index2);
+			}
+		}
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct CompareRssiScanData
