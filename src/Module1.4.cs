@@ -633,8 +633,9 @@ internal partial class Module1
         MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
-    /// Merges the sorted runs [_First, _Mid) and [_Mid, _Last), of _Count1 and _Count2 bytes. Two
-    /// single bytes are swapped when the second orders first. Otherwise a left run no longer than
+    /// Merges the sorted runs [_First, _Mid) and [_Mid, _Last), of _Count1 and _Count2 bytes; an
+    /// empty run leaves the range as it is. Two single bytes are swapped when the second orders
+    /// first. Otherwise a left run no longer than
     /// the right one that fits the buffer is copied out and merged forwards by
     /// MergeNeighborRunsInto; else a right run that fits is copied out and merged backwards from
     /// _Last. When neither fits, the longer run is cut in half, the other is cut where that middle
@@ -644,7 +645,11 @@ internal partial class Module1
     internal unsafe static void MergeNeighborRuns<TPred>([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] TPred _Pred) where TPred : unmanaged, INeighborOrder
     {
         byte* buffer = *(byte**)_Tempbuf;
-        if (_Count1 + _Count2 == 2)
+        if (_Count1 == 0 || _Count2 == 0)
+        {
+            // An empty run leaves nothing to merge.
+        }
+        else if (_Count1 + _Count2 == 2)
         {
             if (_Pred.Less(*_Mid, *_First))
             {

@@ -1,6 +1,6 @@
 // Stand-in for the host framework's refined information elements, their values and units.
-// An element keeps its values (one per key) in its own unit and converts on request; each element
-// class carries the static Identity that the identity->handler map is keyed by.
+// An element keeps its values (one per key) in its own unit and converts on request; its identity
+// is the InformationElementIdentity field of the same name (InformationElementIdentities.cs).
 // InformationElement.Create builds an element from text, e.g. Create("EpsRankIndication1Count", "3"),
 // Create("IntersystemWcdmaNeighborRscp", "-80,-95.5 DeciBelmW") or Create("EpsRrcState", "invalid").
 namespace NORRIRA.Business
@@ -86,15 +86,17 @@ namespace NORRIRA.Domain.Refinement
 	internal class InformationElement
 	{
 		public bool InContext;
+		internal int FirstKey;
 		internal double?[] Values = new double?[0];
 		internal NORRIRA.DataModel.Unit ValueUnit = NORRIRA.DataModel.Unit.None;
 		internal string Text = "";
 
-		/// <summary>Number of keys (values) the element carries.</summary>
-		public int Count { get { return Values.Length; } }
+		/// <summary>The key past the element's last value.</summary>
+		public int Count { get { return FirstKey + Values.Length; } }
 		public bool IsValid() { return InContext && Values.Length > 0; }
 		public double? ToDouble(int key, NORRIRA.DataModel.Unit unit)
 		{
+			key -= FirstKey;
 			if (!InContext || key < 0 || key >= Values.Length)
 			{
 				return null;
@@ -111,13 +113,15 @@ namespace NORRIRA.Domain.Refinement
 		public override string ToString() { return Text; }
 
 		/// <summary>
-		/// Builds element class NORRIRA.InformationElement.{name} from "v[,v...][ Unit]", or an
-		/// element out of context from "invalid". The class's Value field, if any, is filled
-		/// from its type: a number, bool, enum name, band number or a quantity in the given unit.
+		/// Builds element class NORRIRA.InformationElement.{name} (a plain element where the code
+		/// casts to no class of that name) from "[k:]v[,v...][ Unit]", whose values have the keys
+		/// k, k+1 … (k is 0 when left out), or an element out of context from "invalid". The
+		/// class's Value field, if any, is filled from its type: a number, bool, enum name, band
+		/// number or a quantity in the given unit.
 		/// </summary>
 		public static InformationElement Create(string name, string value)
 		{
-			System.Type type = typeof(InformationElement).Assembly.GetType("NORRIRA.InformationElement." + name, true);
+			System.Type type = typeof(InformationElement).Assembly.GetType("NORRIRA.InformationElement." + name) ?? typeof(InformationElement);
 			InformationElement ie = (InformationElement)System.Activator.CreateInstance(type);
 			ie.Text = value;
 			if (value == "invalid")
@@ -132,6 +136,12 @@ namespace NORRIRA.Domain.Refinement
 			{
 				ie.ValueUnit = unit;
 				text = text.Substring(0, blank);
+			}
+			int colon = text.IndexOf(':');
+			if (colon > 0)
+			{
+				ie.FirstKey = int.Parse(text.Substring(0, colon));
+				text = text.Substring(colon + 1);
 			}
 			string[] items = text.Split(',');
 			ie.Values = new double?[items.Length];
@@ -181,7 +191,7 @@ namespace NORRIRA.Domain.Refinement
 			else if (valueType == typeof(System.Collections.Generic.IReadOnlyDictionary<int, byte>))
 			{
 				System.Collections.Generic.Dictionary<int, byte> map = new System.Collections.Generic.Dictionary<int, byte>();
-				for (int i = 0; i < ie.Values.Length; i++) map[i] = (byte)ie.Values[i].Value;
+				for (int i = 0; i < ie.Values.Length; i++) map[ie.FirstKey + i] = (byte)ie.Values[i].Value;
 				fieldValue = map;
 			}
 			else if (valueType.IsGenericType && valueType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
@@ -202,12 +212,6 @@ namespace NORRIRA.Domain.Refinement
 }
 namespace NORRIRA.InformationElement
 {
-	internal class ChannelQualityIndicatorCodeword0Average : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ChannelQualityIndicatorCodeword1Average : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ChannelQualityIndicatorRank1CodeWord0 : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ChannelQualityIndicatorRank1CodeWord0Average : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ChannelQualityIndicatorRank2CodeWord0 : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ChannelQualityIndicatorRank2CodeWord0Average : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EmmCause : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -220,24 +224,14 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsAnrIntrafrequencyLteActivated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsAnrLteConfigured : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsAnrReportedCell : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsAnrReportedCgi : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsAttachType : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
 	}
-	internal class EpsAutomaticFrequencyControlAdjustedOffset : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsAutomaticFrequencyControlPeriod : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCellAllowedMeasurementBandwidthIntraFrequency : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsCellBarredCellIdentity : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsCellBarredEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsCellBarredIndicator : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsCellGeranArfcn : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCellQHysteresis : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -274,7 +268,6 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsCqiPeriodicity : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsCyclicPrefix : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -289,7 +282,6 @@ namespace NORRIRA.InformationElement
 	{
 		public bool Value;
 	}
-	internal class EpsDrxCycleType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsDrxEnabled : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public bool Value;
@@ -338,8 +330,6 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
-	internal class EpsENodeBAntennaCount : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsEmbmsAreaType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsEnhancedPowerScan : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public ValueType Value;
@@ -352,7 +342,6 @@ namespace NORRIRA.InformationElement
 			internal class MinimumFrequencyType { public long? Hertz; }
 		}
 	}
-	internal class EpsFeatureGroupIndicatorBitmask : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsMacBlockErrorRateDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
@@ -360,9 +349,6 @@ namespace NORRIRA.InformationElement
 	{
 		public System.Collections.Generic.IReadOnlyDictionary<int, byte> Value;
 	}
-	internal class EpsMacHarqMaximumNumberOfTransmissions : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsMcchConfigured : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsMimoScannedNoOfReceiveAntennas : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsMmState : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -379,7 +365,6 @@ namespace NORRIRA.InformationElement
 	{
 		public uint Value;
 	}
-	internal class EpsNeighborCellType : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPbchBlockErrorRate : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public ValueType Value;
@@ -392,9 +377,6 @@ namespace NORRIRA.InformationElement
 		// nested ValueType
 		internal class ValueType : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
-	internal class EpsPdcchCceCountAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdcchCceCountCurrent : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdcchOfdmSymbolUsage : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdcpTotalThroughputDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
@@ -403,12 +385,6 @@ namespace NORRIRA.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
 	}
-	internal class EpsPdschBlerTb0 : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschBlerTb0AckCount : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschBlerTb0NackCount : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschBlerTb1 : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschBlerTb1AckCount : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschBlerTb1NackCount : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschModulation : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public int? ToInt32(int key) { return ToInt32(key, NORRIRA.DataModel.Unit.None); }
@@ -417,28 +393,14 @@ namespace NORRIRA.InformationElement
 	{
 		public int? ToInt32(int key) { return ToInt32(key, NORRIRA.DataModel.Unit.None); }
 	}
-	internal class EpsPdschModulationCodingSchemeDistribution : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschModulationDistribution : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschResidualBlockErrorRate : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschResourceBlockStart : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschResourceBlocks : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsPdschSignalToNoiseRatio : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionBlockCountCw0Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionBlockCountCw0Current : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionBlockCountCw1Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionBlockCountCw1Current : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionCw0Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionCw0Current : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionCw1Accumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPdschTransmissionDistributionCw1Current : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPdschTransportBlockCount : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsPmchDecodingSuccessRate : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPreCodingMatrixIndicator : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -447,21 +409,12 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsPssPeakPosition : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPssPeakPower : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPucchGI : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschAlpha : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschFI : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschHarqMaxTransmissions : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPuschModulation : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
 	internal class EpsPuschModulationCodingScheme : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}
-	internal class EpsPuschModulationCodingSchemeDistribution : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschP0Nominal : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschResourceBlockStart : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsPuschResourceBlocks : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
@@ -470,15 +423,10 @@ namespace NORRIRA.InformationElement
 	{
 		public float Value;
 	}
-	internal class EpsPuschTransmissionDistributionAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschTransmissionDistributionBlockCountAccumulated : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschTransmissionDistributionBlockCountCurrent : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsPuschTransmissionDistributionCurrent : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachContentionResolutionTimer : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsRachContentionResolutionTimerStatus : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachCurrentTxPower : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public float Value;
@@ -491,7 +439,6 @@ namespace NORRIRA.InformationElement
 	{
 		public short Value;
 	}
-	internal class EpsRachMaxPreamblePower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRachMaxPreambles : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public short Value;
@@ -526,9 +473,6 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
-	internal class EpsRandomAccessPeriod : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsRankIndication1Count : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsRankIndication2Count : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsRlcTotalThroughputDownlink : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.Throughput Value;
@@ -541,15 +485,6 @@ namespace NORRIRA.InformationElement
 	{
 		public sbyte Value;
 	}
-	internal class EpsServingCellCount : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellDownlinkFrequency : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellSinrDrs : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellTotalRsPower : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellTrackingAreaCode : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellType : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsServingCellUplinkEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsSignalToNoiseRatioRank1 : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsSignalToNoiseRatioRank2 : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsSpectrumScanFrequencies : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public System.Collections.Generic.IList<int> Value;
@@ -560,10 +495,6 @@ namespace NORRIRA.InformationElement
 		// nested ValueItem
 		internal class ValueItem : NORRIRA.Refinement.InformationElement.Quantity { }
 	}
-	internal class EpsSrsResourceBlocks : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsSssDetectedCellEarfcn : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsSssDetectedCellIdentity : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsSssDetectedCellPower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class EpsTddAckReportingMode : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public sbyte Value;
@@ -580,35 +511,14 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
-	internal class EpsTransmissionMode : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsTransmissionScheme : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsUeAverageTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsUeCategory : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsUePucchTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class EpsUePuschTransmitPower : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class FrequencyBand : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Business.PairedBand Value;
 	}
-	internal class IntersystemGsmNeighborArfcn : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemGsmNeighborBsic : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemGsmNeighborSignalStrength : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemTdscdmaNeighborCellParameterId : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemTdscdmaNeighborEcNo : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemTdscdmaNeighborRscp : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemTdscdmaNeighborRssi : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemTdscdmaNeighborUarfcn : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemWcdmaNeighborEcNo : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemWcdmaNeighborRscp : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemWcdmaNeighborScramblingCode : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class IntersystemWcdmaNeighborUarfcn : NORRIRA.Domain.Refinement.InformationElement { }
 	internal class Mode : NORRIRA.Domain.Refinement.InformationElement
 	{
 		public NORRIRA.Refinement.InformationElement.ModeValue Value;
 	}
-	internal class RankIndication : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ServingMobileCountryCode : NORRIRA.Domain.Refinement.InformationElement { }
-	internal class ServingMobileNetworkCode : NORRIRA.Domain.Refinement.InformationElement { }
 }
 namespace NORRIRA.Refinement.InformationElement
 {
