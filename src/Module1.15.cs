@@ -1300,21 +1300,12 @@ internal partial class Module1{
 		// after the delete.
 		if (*(int*)vector != 0)
 		{
-			bvb((_Container_base0*)vector);
+			OrphanAll((_Container_base0*)vector);
 			delete((void*)(*(int*)vector));
 			*(int*)vector = 0;
 			*(int*)((long)vector + 4L) = 0;
 			*(int*)((long)vector + 8L) = 0;
 		}
-	}
-
-	/// <summary>
-	/// Orphans the vector's iterators before its storage goes. The container base without iterator
-	/// debugging keeps no list of iterators, so there is none to detach.
-	/// </summary>
-	internal static unsafe void bvb(_Container_base0* container)
-	{
-		return;
 	}
 
 	/// <summary>

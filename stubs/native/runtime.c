@@ -1,11 +1,10 @@
 /* Stands in for the C++ runtime of the original component (operator new/delete, memmove, the
- * std exception raisers and the CRT assert hook), which the [DllImport("example.dll")] methods
+ * bad_alloc raiser and the container base), which the [DllImport("example.dll")] methods
  * of src/Module1.cs call; LteDecoder.dll.config maps example.dll to this libexample.so.
  * Built for the 32-bit Mono by scripts/setup.sh. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <stddef.h>
-#include <wchar.h>
 
 /* For the DllImports declared with CallingConvention.ThisCall: on i386 the object pointer
  * comes in ecx; armhf has one convention. */
@@ -24,7 +23,6 @@ void *new(unsigned int size)
 }
 
 void delete(void *p) { free(p); }
-void DeleteArray(void *p) { free(p); }
 
 /* Byte copy that is right when the ranges overlap; written out so the export does not depend
  * on which memmove the dynamic linker would pick. */
@@ -37,18 +35,10 @@ void *memmove(void *dst, const void *src, size_t n)
     return dst;
 }
 
-/* These throw std::bad_alloc, std::length_error and std::out_of_range in the original; the
- * C# code does not catch them, so here they end the process with the message. */
+/* Throws std::bad_alloc in the original; the C# code does not catch it, so here it ends the
+ * process with the message. */
 void RaiseBadAlloc(void) { fputs("bad allocation\n", stderr); abort(); }
-void RaiseLengthError(const char *msg) { fprintf(stderr, "length_error: %s\n", msg); abort(); }
-void RaiseOutOfRange(const char *msg) { fprintf(stderr, "out_of_range: %s\n", msg); abort(); }
 
-/* _wassert(message, file, line): the strings are UTF-16 (C# char*), printed as ASCII. */
-static void put_utf16(const unsigned short *s) { for (; s && *s; s++) fputc(*s < 128 ? *s : '?', stderr); }
-void _wassert(const unsigned short *msg, const unsigned short *file, unsigned int line)
-{
-    fputs("Assertion failed: ", stderr); put_utf16(msg);
-    fputs(", file ", stderr); put_utf16(file);
-    fprintf(stderr, ", line %u\n", line);
-    abort();
-}
+/* _Container_base0::_Orphan_all: the container base without iterator debugging keeps no list of
+ * iterators, so there is none to detach. */
+THISCALL void OrphanAll(void *container) { (void)container; }
