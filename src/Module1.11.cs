@@ -521,36 +521,12 @@ internal partial class Module1
 
     /// <summary>
     /// Writes the element's values, from key offset on, as counts into the two-byte entries of a
-    /// distribution from entry index on, at most up to capacity. The count grows to cover them and
-    /// the flag after it becomes changed and present; a key without a value gives 0. An element out
-    /// of context marks the distribution absent (flag | 6 unless bit 4 is set).
+    /// distribution from entry index on (all callers pass 0), at most up to capacity, by the rule
+    /// of fillKeyedList; a key without a value gives 0.
     /// </summary>
     internal unsafe static void putDistribution(NORRIRA.Domain.Refinement.InformationElement ie, ushort* entries, int capacity, int* count, int index, int offset)
     {
-        byte* flag = (byte*)(count + 1);
-
-        if (!ie.InContext)
-        {
-            if ((*flag & 4) == 0)
-            {
-                *flag = (byte)(*flag | 6);
-            }
-            return;
-        }
-
-        int n = Math.Min(capacity - index, ie.Count - offset);
-
-        if (n > 0 && *count < index + n)
-        {
-            *count = index + n;
-        }
-        *flag = (byte)((*flag & 0xF9) | 2);
-
-        for (int i = 0; i < n; i++)
-        {
-            Nullable<Int32> ieValue = ie.ToInt32(offset + i, Unit.Unity);
-            entries[index + i] = ieValue.HasValue ? (ushort)((Int32)ieValue) : (ushort)0;
-        }
+        fillKeyedList(ie, (byte*)(entries + index), capacity - index, count, offset, Unit.Unity, true, 0.0, &storeUShort);
     }
 
     /// <summary>

@@ -87,35 +87,12 @@ partial class Module1{
   }
 
   /// <summary>
-  /// Shared body of the list writers: capacity entries of 8 bytes (a float or an int with its
-  /// flag at +4), then the count and the list flag. An element out of context marks the list
-  /// absent (flag | 6 unless bit 4 is set). Otherwise the count becomes the number of element
-  /// values from key firstKey on (at most capacity), the list flag becomes changed and present,
-  /// and each entry takes its value with flag 2, or is marked absent when its key has no value.
+  /// Shared body of the list writers: capacity slots of 8 bytes (a float or an int with its flag
+  /// at +4), then the count and the list flag, filled by the rule of fillKeyedList; intValues
+  /// reads the values through ToInt32, else through ToDouble.
   /// </summary>
   internal static unsafe void putSlotList(NORRIRA.Domain.Refinement.InformationElement ie,byte* list,int capacity,int firstKey,Unit unit,bool floatEntries,bool intValues){
-    byte* flag = list + capacity * 8 + 4;
-    if(!ie.InContext){
-      if((*flag & 4) == 0)
-        *flag = (byte)(*flag | 6);
-      return;
-    }
-    int count = System.Math.Max(0, System.Math.Min(capacity, ie.Count - firstKey));
-    *(int*)(list + capacity * 8) = count;
-    *flag = (byte)((*flag & 0xF9) | 2);
-    for(int i = 0; i < count; i++){
-      byte* entry = list + i * 8;
-      double? value = intValues ? (double?)ie.ToInt32(firstKey + i,unit) : ie.ToDouble(firstKey + i,unit);
-      if(value.HasValue){
-        if(floatEntries)
-          *(float*)entry = (float)value.Value;
-        else
-          *(int*)entry = (int)System.Math.Round(value.Value);
-        *(sbyte*)(entry + 4) = 2;
-      }
-      else{
- acq((al*)entry);}
-    }
+    fillKeyedList(ie,list,capacity,(int*)(list + capacity * 8),firstKey,unit,intValues,0.0,floatEntries ? &storeFloatSlot : &storeIntSlot);
   }
 
   /// <summary>

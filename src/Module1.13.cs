@@ -106,40 +106,119 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Fills a list of up to 15 ushorts (count at 32, flag at 36) from the element's keys, the
-	/// first list entry from key firstKey. The count runs to the last key that has a value, and a
-	/// key without one leaves missing in its entry. An element out of context marks the list
-	/// absent and empties it. The other list fillers below follow the same rules with their own
-	/// capacity and entry type.
+	/// List filler for up to 15 ushorts (count at 32, flag at 36).
 	/// </summary>
 	internal static unsafe void bhx(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bt* list, int missing, int firstKey, DataModel.Unit unit)
 	{
+		fillKeyedList(ie, (byte*) list, 15, (int*) ((byte*) list + 32), firstKey, unit, true, missing, &storeUShort);
+	}
+
+	/// <summary>
+	/// The one rule of the keyed list fillers. Entry i takes the element's value at key firstKey + i,
+	/// read through ToInt32(key, unit) when integral is set, else through ToDouble(key, unit), for
+	/// at most capacity entries. The count runs to the last key that has a value, the list flag
+	/// (the byte 4 past the count) becomes changed and present, and store writes each entry up to
+	/// the count, with missing for a key without a value. An element out of context marks the list
+	/// absent (flag | 6 unless bit 4 is set) and sets the count to 0.
+	/// </summary>
+	internal static unsafe void fillKeyedList(NORRIRA.Domain.Refinement.InformationElement ie, byte* list, int capacity, int* count, int firstKey, DataModel.Unit unit, bool integral, double missing, delegate*<byte*, int, double?, double, void> store)
+	{
+		double? value(int i) => integral ? ie.ToInt32(firstKey + i, unit) : ie.ToDouble(firstKey + i, unit);
+		byte* flag = (byte*) (count + 1);
 		if (ie.InContext)
 		{
-			uint count = 0u;
-			for (uint i = 0u; i < 15u; i++)
+			int n = 0;
+			for (int i = 0; i < capacity; i++)
 			{
-				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
+				if (value(i).HasValue)
 				{
-					count = i + 1u;
+					n = i + 1;
 				}
 			}
-			*(int*) ((byte*) list + 32) = (int) count;
-			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
-			for (uint i = 0u; i < count; i++)
+			*count = n;
+			*flag = (byte) ((*flag & 249) | 2);
+			for (int i = 0; i < n; i++)
 			{
-				int? value = ie.ToInt32(firstKey + (int) i, unit);
-				*(ushort*) ((byte*) list + i * 2) = (ushort) (value.HasValue ? value.Value : missing);
+				store(list, i, value(i), missing);
 			}
 		}
 		else
 		{
-			byte flags = *((byte*) list + 36);
-			if ((flags & 4) == 0)
+			if ((*flag & 4) == 0)
 			{
-				*((byte*) list + 36) = (byte) (flags | 6);
+				*flag = (byte) (*flag | 6);
 			}
-			*(int*) ((byte*) list + 32) = 0;
+			*count = 0;
+		}
+	}
+
+	/// <summary>
+	/// Entry writers of fillKeyedList. Entry i of a list of ushorts, floats, signed bytes or bytes
+	/// takes the value, or missing.
+	/// </summary>
+	internal static unsafe void storeUShort(byte* list, int i, double? value, double missing) => ((ushort*) list)[i] = (ushort) (int) (value ?? missing);
+	internal static unsafe void storeFloat(byte* list, int i, double? value, double missing) => ((float*) list)[i] = (float) (value ?? missing);
+	internal static unsafe void storeSByte(byte* list, int i, double? value, double missing) => ((sbyte*) list)[i] = (sbyte) (value ?? missing);
+	internal static unsafe void storeByte(byte* list, int i, double? value, double missing) => list[i] = (byte) (int) (value ?? missing);
+
+	/// <summary>
+	/// Entry i of a list of slots (a byte, float, int or double followed by its flag byte; slots 2,
+	/// 8, 8 and 16 bytes apart) takes the value with flag 2, or is marked absent through acn, acq or
+	/// act.
+	/// </summary>
+	internal static unsafe void storeByteSlot(byte* list, int i, double? value, double missing)
+	{
+		byte* slot = list + i * 2;
+		if (value.HasValue)
+		{
+			*slot = (byte) (int) value.Value;
+			slot[1] = 2;
+		}
+		else
+		{
+			acn((Runtime.ak*) slot);
+		}
+	}
+
+	internal static unsafe void storeFloatSlot(byte* list, int i, double? value, double missing)
+	{
+		byte* slot = list + i * 8;
+		if (value.HasValue)
+		{
+			*(float*) slot = (float) value.Value;
+			slot[4] = 2;
+		}
+		else
+		{
+			acq((Runtime.al*) slot);
+		}
+	}
+
+	internal static unsafe void storeIntSlot(byte* list, int i, double? value, double missing)
+	{
+		byte* slot = list + i * 8;
+		if (value.HasValue)
+		{
+			*(int*) slot = (int) value.Value;
+			slot[4] = 2;
+		}
+		else
+		{
+			acq((Runtime.al*) slot);
+		}
+	}
+
+	internal static unsafe void storeDoubleSlot(byte* list, int i, double? value, double missing)
+	{
+		byte* slot = list + i * 16;
+		if (value.HasValue)
+		{
+			*(double*) slot = value.Value;
+			slot[8] = 2;
+		}
+		else
+		{
+			act((Runtime.at*) slot);
 		}
 	}
 
@@ -152,37 +231,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for up to 15 floats (count at 64, flag at 68), by the rules of bhx.
+	/// List filler for up to 15 floats (count at 64, flag at 68).
 	/// </summary>
 	internal static unsafe void bhy(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cn* list, double missing, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = 0u;
-			for (uint i = 0u; i < 15u; i++)
-			{
-				if (ie.ToDouble(firstKey + (int) i, unit).HasValue)
-				{
-					count = i + 1u;
-				}
-			}
-			*(int*) ((byte*) list + 64) = (int) count;
-			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
-			for (uint i = 0u; i < count; i++)
-			{
-				double? value = ie.ToDouble(firstKey + (int) i, unit);
-				*(float*) ((byte*) list + i * 4) = (float) (value.HasValue ? value.Value : missing);
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 68);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 68) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 64) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 15, (int*) ((byte*) list + 64), firstKey, unit, false, missing, &storeFloat);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -220,31 +273,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for one byte entry with its own flag byte (count at 4, flag at 8), by the rules
-	/// of bhx. A key without a value marks its entry absent through acn.
+	/// List filler for one byte slot (count at 4, flag at 8).
 	/// </summary>
 	internal static unsafe void bhz(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bi* list, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = ie.ToInt32(firstKey, unit).HasValue ? 1u : 0u;
-			*(int*) ((byte*) list + 4) = (int) count;
-			*((byte*) list + 8) = (byte) ((*((byte*) list + 8) & 249) | 2);
-			if (count != 0u)
-			{
-				*(byte*) list = (byte) ie.ToInt32(firstKey, unit).Value;
-				*((sbyte*) list + 1) = 2;
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 8);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 8) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 4) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 4), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorCodeword1Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -305,31 +338,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for one float entry with its own flag byte at +4 (count at 16, flag at 20), by
-	/// the rules of bhz.
+	/// List filler for one float slot (count at 16, flag at 20).
 	/// </summary>
 	internal static unsafe void bhg(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bh* list, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			double? value = ie.ToDouble(firstKey, unit);
-			*(int*) ((byte*) list + 16) = value.HasValue ? 1 : 0;
-			*((byte*) list + 20) = (byte) ((*((byte*) list + 20) & 249) | 2);
-			if (value.HasValue)
-			{
-				*(float*) list = (float) value.Value;
-				*((sbyte*) list + 4) = 2;
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 20);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 20) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 16) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 16), firstKey, unit, false, 0.0, &storeFloatSlot);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUeAverageTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -597,31 +610,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for one double entry with its own flag byte at +8 (count at 32, flag at 36), by
-	/// the rules of bhz.
+	/// List filler for one double slot (count at 32, flag at 36).
 	/// </summary>
 	internal static unsafe void bih(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cq* list, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			double? value = ie.ToDouble(firstKey, unit);
-			*(int*) ((byte*) list + 32) = value.HasValue ? 1 : 0;
-			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
-			if (value.HasValue)
-			{
-				*(double*) list = value.Value;
-				*((sbyte*) list + 8) = 2;
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 36);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 36) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 32) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 32), firstKey, unit, false, 0.0, &storeDoubleSlot);
 	}
 
 	/// <summary>
@@ -800,29 +793,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for one plain byte entry (count at 4, flag at 8), by the rules of bhz.
+	/// List filler for one plain byte (count at 4, flag at 8).
 	/// </summary>
 	internal static unsafe void bio(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.gq* list, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			int? value = ie.ToInt32(firstKey, unit);
-			*(int*) ((byte*) list + 4) = value.HasValue ? 1 : 0;
-			*((byte*) list + 8) = (byte) ((*((byte*) list + 8) & 249) | 2);
-			if (value.HasValue)
-			{
-				*(byte*) list = (byte) value.Value;
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 8);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 8) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 4) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 4), firstKey, unit, true, 0.0, &storeByte);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMcchConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -983,37 +958,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for up to 31 ushorts (count at 64, flag at 68), by the rules of bhx.
+	/// List filler for up to 31 ushorts (count at 64, flag at 68).
 	/// </summary>
 	internal static unsafe void bhj(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bs* list, int missing, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = 0u;
-			for (uint i = 0u; i < 31u; i++)
-			{
-				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
-				{
-					count = i + 1u;
-				}
-			}
-			*(int*) ((byte*) list + 64) = (int) count;
-			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
-			for (uint i = 0u; i < count; i++)
-			{
-				int? value = ie.ToInt32(firstKey + (int) i, unit);
-				*(ushort*) ((byte*) list + i * 2) = (ushort) (value.HasValue ? value.Value : missing);
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 68);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 68) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 64) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 64), firstKey, unit, true, missing, &storeUShort);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborBsic(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
@@ -1025,47 +974,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for up to 31 bytes, each with its own flag byte (count at 64, flag at 68), by
-	/// the rules of bhz.
+	/// List filler for up to 31 byte slots (count at 64, flag at 68).
 	/// </summary>
 	internal static unsafe void bir(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.br* list, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = 0u;
-			for (uint i = 0u; i < 31u; i++)
-			{
-				if (ie.ToInt32(firstKey + (int) i, unit).HasValue)
-				{
-					count = i + 1u;
-				}
-			}
-			*(int*) ((byte*) list + 64) = (int) count;
-			*((byte*) list + 68) = (byte) ((*((byte*) list + 68) & 249) | 2);
-			for (uint i = 0u; i < count; i++)
-			{
-				int? value = ie.ToInt32(firstKey + (int) i, unit);
-				Runtime.ak* entry = (Runtime.ak*) ((byte*) list + i * 2);
-				if (value.HasValue)
-				{
-					*(byte*) entry = (byte) value.Value;
-					*((sbyte*) entry + 1) = 2;
-				}
-				else
-				{
-					acn(entry);
-				}
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 68);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 68) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 64) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 64), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborSignalStrength(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
@@ -1103,37 +1016,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// List filler for up to 31 signed bytes (count at 32, flag at 36), by the rules of bhx.
+	/// List filler for up to 31 signed bytes (count at 32, flag at 36).
 	/// </summary>
 	internal static unsafe void bis(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.av* list, double missing, int firstKey, DataModel.Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = 0u;
-			for (uint i = 0u; i < 31u; i++)
-			{
-				if (ie.ToDouble(firstKey + (int) i, unit).HasValue)
-				{
-					count = i + 1u;
-				}
-			}
-			*(int*) ((byte*) list + 32) = (int) count;
-			*((byte*) list + 36) = (byte) ((*((byte*) list + 36) & 249) | 2);
-			for (uint i = 0u; i < count; i++)
-			{
-				double? value = ie.ToDouble(firstKey + (int) i, unit);
-				*((sbyte*) list + i) = (sbyte) (value.HasValue ? value.Value : missing);
-			}
-		}
-		else
-		{
-			byte flags = *((byte*) list + 36);
-			if ((flags & 4) == 0)
-			{
-				*((byte*) list + 36) = (byte) (flags | 6);
-			}
-			*(int*) ((byte*) list + 32) = 0;
-		}
+		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 32), firstKey, unit, false, missing, &storeSByte);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemTdscdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemTdscdmaNeighborStatus* status)

@@ -21,30 +21,12 @@ internal unsafe partial class Module1
         return l;
     }
     /// <summary>
-    /// The cell parameter ids are the byte list at 40 (count at +16, flag at +20). The count
-    /// becomes the number of element values from key firstKey on (at most 16) and the list is
-    /// marked changed and present; a key without a value stores defaultValue. An element out of
-    /// context marks the list absent.
+    /// The cell parameter ids are the byte list at 40 (count at +16, flag at +20), by the rule of
+    /// fillKeyedList; a key without a value stores defaultValue.
     /// </summary>
     internal static void bit(InformationElement ie, byte *list, int defaultValue, int firstKey, Unit unit)
     {
-        byte *flag = list + 20;
-        if (!ie.InContext)
-        {
-            if ((*flag & 4) == 0)
-            {
-                *flag = (byte)(*flag | 6);
-            }
-            return;
-        }
-        int count = System.Math.Max(0, System.Math.Min(16, ie.Count - firstKey));
-        *(int *)(list + 16) = count;
-        *flag = (byte)((*flag & 0xF9) | 2);
-        for (int i = 0; i < count; i++)
-        {
-            int? value = ie.ToInt32(firstKey + i, unit);
-            *ElementAt((NORRIRA.Empsl.Runtime.bu *)list, (uint)i) = (byte)(value ?? defaultValue);
-        }
+        fillKeyedList(ie, list, 16, (int *)(list + 16), firstKey, unit, true, defaultValue, &storeByte);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborRssi(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
@@ -155,35 +137,11 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// The cell types are the byte slots of the ck list at 17124: eight of 2 bytes, count at +16,
-    /// flag at +20. Each entry takes its value with flag 2, or acn when its key has none.
+    /// flag at +20, by the rule of fillKeyedList.
     /// </summary>
     internal static void biy(InformationElement ie, byte *list, int firstKey, Unit unit)
     {
-        byte *flag = list + 20;
-        if (!ie.InContext)
-        {
-            if ((*flag & 4) == 0)
-            {
-                *flag = (byte)(*flag | 6);
-            }
-            return;
-        }
-        int count = System.Math.Max(0, System.Math.Min(8, ie.Count - firstKey));
-        *(int *)(list + 16) = count;
-        *flag = (byte)((*flag & 0xF9) | 2);
-        for (int i = 0; i < count; i++)
-        {
-            int? value = ie.ToInt32(firstKey + i, unit);
-            if (value != null)
-            {
-                *(list + i * 2) = (byte)value.Value;
-                *(list + i * 2 + 1) = 2;
-            }
-            else
-            {
-                acn(list + i * 2);
-            }
-        }
+        fillKeyedList(ie, list, 8, (int *)(list + 16), firstKey, unit, true, 0.0, &storeByteSlot);
     }
     /// <summary>
     /// The fields written directly in this file are each followed by a state byte. Writing 2 there

@@ -273,49 +273,11 @@ internal partial class Module1{
 	}
 
 	/// <summary>
-	/// Fills the list of up to 11 bytes, each with its own flag byte (count at 24, flag at 28), from
-	/// the element's keys, the first entry from key firstKey. The count runs to the last key that
-	/// has a value, and a key without one marks its entry absent through acn. An element out of
-	/// context marks the list absent and empties it.
+	/// List filler for up to 11 byte slots (count at 24, flag at 28), by the rule of fillKeyedList.
 	/// </summary>
 	internal static unsafe void bje(InformationElement ie, ej* list, int firstKey, Unit unit)
 	{
-		if (ie.InContext)
-		{
-			uint count = 0u;
-			for (uint i = 0u; i < 11u; i++)
-			{
-				if (ie.ToInt32(firstKey + (int)i, unit).HasValue)
-				{
-					count = i + 1u;
-				}
-			}
-			*(int*)((long)list + 24L) = (int)count;
-			*(byte*)((long)list + 28L) = (byte)(*(byte*)((long)list + 28L) & 249 | 2);
-			for (uint i = 0u; i < count; i++)
-			{
-				int? value = ie.ToInt32(firstKey + (int)i, unit);
-				ak* entry = (ak*)((long)list + i * 2L);
-				if (value.HasValue)
-				{
-					*(byte*)entry = (byte)value.Value;
-					*(byte*)((long)entry + 1L) = 2;
-				}
-				else
-				{
-					acn(entry);
-				}
-			}
-		}
-		else
-		{
-			byte flags = *(byte*)((long)list + 28L);
-			if ((flags & 4) == 0)
-			{
-				*(byte*)((long)list + 28L) = (byte)(flags | 6);
-			}
-			*(int*)((long)list + 24L) = 0;
-		}
+		fillKeyedList(ie, (byte*)list, 11, (int*)((long)list + 24L), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
 
 	internal static unsafe StatusUpdaterReturnValue* updateEpsSpectrumScanSignalStrength(StatusUpdaterReturnValue* result, InformationElement _ie, ScanStatus* status)

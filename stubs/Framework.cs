@@ -91,8 +91,6 @@ namespace NORRIRA.Domain.Refinement
 		internal NORRIRA.DataModel.Unit ValueUnit = NORRIRA.DataModel.Unit.None;
 		internal string Text = "";
 
-		/// <summary>The key past the element's last value.</summary>
-		public int Count { get { return FirstKey + Values.Length; } }
 		public bool IsValid() { return InContext && Values.Length > 0; }
 		public double? ToDouble(int key, NORRIRA.DataModel.Unit unit)
 		{

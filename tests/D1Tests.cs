@@ -91,9 +91,10 @@ namespace LteDecoder.Tests
 			Assert.Equal(2, *(int*)(status + 18204 + 64 + 128));
 
 			Module1.updateIntersystemTdscdmaNeighborCellParameterId(result, InformationElement.Create("IntersystemTdscdmaNeighborCellParameterId", "0,12,x"), record);
+			// The count runs to the last key with a value; the trailing key without one is left out.
 			Assert.Equal(12, record->cellParameterId);
-			Assert.Equal(255, status[18204 + 41]);
-			Assert.Equal(2, *(int*)(status + 18204 + 40 + 16));
+			Assert.Equal(0, status[18204 + 41]);
+			Assert.Equal(1, *(int*)(status + 18204 + 40 + 16));
 		}
 	}
 }
