@@ -677,7 +677,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void bdu(NORRIRA.Empsl.Runtime.en* l, uint size)
     {
-        ResizeChars((byte*)l, 36, 40, 33u, size);
+        ResizeBytes((byte*)l, size, 33u, 36, 40);
     }
 
     /// <summary>
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void bdv(NORRIRA.Empsl.Runtime.eo* l, uint size)
     {
-        ResizeChars((byte*)l, 20, 24, 19u, size);
+        ResizeBytes((byte*)l, size, 19u, 20, 24);
     }
 
     internal static unsafe void beh(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, uint index)
@@ -755,7 +755,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void bdw(NORRIRA.Empsl.Runtime.ep* l, uint size)
     {
-        ResizeChars((byte*)l, 256, 260, 255u, size);
+        ResizeBytes((byte*)l, size, 255u, 256, 260);
     }
 
     internal static unsafe void bei(NORRIRA.Empsl.Runtime.ep* l, sbyte* elem, uint index)
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void bdx(NORRIRA.Empsl.Runtime.eq* l, uint size)
     {
-        ResizeChars((byte*)l, 16, 20, 16u, size);
+        ResizeBytes((byte*)l, size, 16u, 16, 20);
     }
 
     internal static unsafe void bej(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, uint index)
@@ -967,28 +967,13 @@ internal unsafe partial class Module1
         }
     }
 
-    private static unsafe void ResizeChars(byte* chars, int countOffset, int flagsOffset, uint capacity, uint size)
-    {
-        uint count = *(uint*)(chars + countOffset);
-        if (count != size && size <= capacity)
-        {
-            for (uint i = count; i < size; i++)
-            {
-                chars[i] = 0;
-            }
-            chars[flagsOffset] = (byte)((chars[flagsOffset] & 0xF9) | 2);
-            *(uint*)(chars + countOffset) = size;
-        }
-    }
-
     private static unsafe void SetCharAt(byte* chars, int countOffset, int flagsOffset, uint capacity, sbyte* elem, uint index)
     {
         if (index >= *(uint*)(chars + countOffset))
         {
-            ResizeChars(chars, countOffset, flagsOffset, capacity, index + 1);
+            ResizeBytes(chars, index + 1, capacity, countOffset, flagsOffset);
         }
-        chars[flagsOffset] = (byte)((chars[flagsOffset] & 0xF9) | 2);
-        chars[index] = (byte)*elem;
+        SetByteElement(chars, elem, index, flagsOffset);
     }
 
     /// <summary>

@@ -647,7 +647,7 @@ internal partial class Module1{
 	{
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 0;
-		NORRIRA.Decoder.Framework.MessageIdentification.ComposerGroupContainer container = extractComposerGroupContainer(bva(log));
+		NORRIRA.Decoder.Framework.MessageIdentification.ComposerGroupContainer container = extractComposerGroupContainer(GetLogContainer(log));
 		if (container != null)
 		{
 			foreach (KeyValuePair<InformationElementIdentity, int> entry in GetHandleTarget((ht*)((long)impl + 4L)))

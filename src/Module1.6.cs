@@ -383,6 +383,7 @@ internal partial class Module1
 		ConstructUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
 		wr((MainStatus*)((IntPtr)l + 5376));
 		ws((MainStatus*)((IntPtr)l + 5376));
+		avo((CellStatus*)((IntPtr)l + 5376 + 616));
 		aoa((ScanStatus*)((IntPtr)l + 24512));
 		return l;
 	}
@@ -761,18 +762,10 @@ internal partial class Module1
 		LteEventGeneratorImpl* ptr = (LteEventGeneratorImpl*)(*(int*)l);
 		if (ptr != null)
 		{
-			arv((LteEventGeneratorImpl_Misc*)ptr);
+			DestroyEventGeneratorMisc(ptr);
 			delete(ptr);
 		}
 		*(int*)l = 0;
-	}
-
-	/// <summary>
-	/// Tears down the implementation in place; the caller frees the block.
-	/// </summary>
-	internal static unsafe void arv(LteEventGeneratorImpl_Misc* l)
-	{
-		DestroyEventGeneratorMisc((LteEventGeneratorImpl*)l);
 	}
 
 	internal static unsafe void InitializeLteEventGenerator(LteEventGenerator* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
@@ -802,7 +795,7 @@ internal partial class Module1
 			entry += 1452;
 		}
 		uint time = ((*(byte*)((IntPtr)timePosStatus + 92) & 4) == 0) ? (*(uint*)((IntPtr)timePosStatus + 88)) : 0u;
-		BaseObjectContainer* container = bva(log);
+		BaseObjectContainer* container = GetLogContainer(log);
 		ak value;
 		GetEmmCause(&value, container);
 		if ((*((byte*)&value + 1) & 4) == 0)
@@ -920,7 +913,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// A zero count returns null without allocating. 134217727 is the largest count whose size in
-	/// 32-byte nodes fits in a uint, so the multiplication cannot overflow. buw is called on
+	/// 32-byte nodes fits in a uint, so the multiplication cannot overflow. RaiseBadAlloc is called on
 	/// overflow or on failed allocation.
 	/// </summary>
 	internal static unsafe std.fu* AllocateFu(uint _Count, std.fu* unusedHint)
@@ -930,25 +923,17 @@ internal partial class Module1
 		{
 			if (134217727 < _Count)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 			ptr = @new(_Count * 32);
 			if (ptr == null)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 		}
 		return (std.fu*)ptr;
-	}
-
-	/// <summary>
-	/// Raises the bad-allocation error of the native runtime.
-	/// </summary>
-	internal static void buw()
-	{
-		RaiseBadAlloc();
 	}
 
 	internal static unsafe std.fv* AllocateFv(uint _Count, std.fv* unusedHint)
@@ -958,13 +943,13 @@ internal partial class Module1
 		{
 			if (134217727 < _Count)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 			ptr = @new(_Count * 32);
 			if (ptr == null)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 		}
@@ -981,13 +966,13 @@ internal partial class Module1
 		{
 			if (119304647 < _Count)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 			ptr = @new(_Count * 36);
 			if (ptr == null)
 			{
-				buw();
+				RaiseBadAlloc();
 				return null;
 			}
 		}
@@ -1060,15 +1045,7 @@ internal partial class Module1
 
 	internal static unsafe DecodedMessage extractDecodedMessageFromMsg(Log* log)
 	{
-		return extractDecodedMessageFromContainer((BaseObjectContainer*)bva(log));
-	}
-
-	/// <summary>
-	/// The log's object container comes from the host's log object.
-	/// </summary>
-	internal static unsafe BaseObjectContainer* bva(Log* log)
-	{
-		return GetLogContainer(log);
+		return extractDecodedMessageFromContainer((BaseObjectContainer*)GetLogContainer(log));
 	}
 
 	/// <summary>
@@ -1101,12 +1078,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void aub(gf* l)
 	{
-		gi* head = *(gi**)l;
-		aue(l, *(gi**)((IntPtr)head + 4));
-		*(gi**)((IntPtr)head + 4) = head;
-		*(gi**)head = head;
-		*(gi**)((IntPtr)head + 8) = head;
-		*(int*)((IntPtr)l + 4) = 0;
+		aue(l, *(gi**)((IntPtr)(*(gi**)l) + 4));
+		ClearTreeHead((byte*)l);
 	}
 
 	/// <summary>
@@ -1165,14 +1138,7 @@ internal partial class Module1
 		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
 		*((sbyte*)ptr) = 0;
 		*(int*)((IntPtr)ptr + 4) = -1;
-		gi* head = aul(1u, null);
-		*(gi**)head = head;
-		*(gi**)((IntPtr)head + 4) = head;
-		*(gi**)((IntPtr)head + 8) = head;
-		*((sbyte*)((IntPtr)head + 12)) = 1;
-		*((sbyte*)((IntPtr)head + 13)) = 1;
-		*(gi**)((IntPtr)ptr + 8) = head;
-		*(int*)((IntPtr)ptr + 12) = 0;
+		InitTreeHead((byte*)((IntPtr)ptr + 8), (byte*)aul(1u, null));
 		*(int*)((IntPtr)ptr + 16) = -1;
 		*((sbyte*)((IntPtr)ptr + 20)) = 0;
 		return l;

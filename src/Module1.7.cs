@@ -60,7 +60,7 @@ internal unsafe partial class Module1
     {
         std.gf* map = (std.gf*)((byte*)self + 12 + 8);
         Module1.aub(map);
-        Module1.delete(*(void**)map);
+        Module1.auc((std.gh*)map);
         Module1.DestroyMobileIdStatusUpdater((norrira.lte.decoder.MobileIdStatusUpdater*)((byte*)self + 8));
         Module1.DestroyDataRefinementUpdater((norrira.lte.decoder.DataRefinementUpdater*)((byte*)self + 4));
     }
@@ -99,14 +99,14 @@ internal unsafe partial class Module1
         void* node = null;
         // The bound 178956970 is the largest count whose 24-byte product fits in a uint: 178956970
         // * 24 = 4294967280, and one more would wrap past 4294967295. A count of 0 returns null
-        // without calling new or buw.
+        // without calling new or RaiseBadAlloc.
         if (_Count == 0 || (_Count <= 178956970u && (node = Module1.@new(_Count * 24)) != null))
         {
             return (std.gi*)node;
         }
-        // Reached only when the count is over the bound or new gave null; buw runs before null is
+        // Reached only when the count is over the bound or new gave null; RaiseBadAlloc runs before null is
         // returned. unusedNode is never read.
-        Module1.buw();
+        Module1.RaiseBadAlloc();
         return null;
     }
 
