@@ -136,12 +136,12 @@ internal unsafe partial class Module1
         return l;
     }
     /// <summary>
-    /// The cell types are the byte slots of the ck list at 17124: eight of 2 bytes, count at +16,
-    /// flag at +20, by the rule of fillKeyedList.
+    /// The cell types are the bytes of the ck list at 17124: up to 15, count at +16, flag at +20,
+    /// by the rule of fillKeyedList.
     /// </summary>
     internal static void biy(InformationElement ie, byte *list, int firstKey, Unit unit)
     {
-        fillKeyedList(ie, list, 8, (int *)(list + 16), firstKey, unit, true, 0.0, &storeByteSlot);
+        fillKeyedList(ie, list, 15, (int *)(list + 16), firstKey, unit, true, 0.0, &storeByte);
     }
     /// <summary>
     /// The fields written directly in this file are each followed by a state byte. Writing 2 there

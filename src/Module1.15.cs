@@ -445,10 +445,11 @@ internal partial class Module1{
 		DataRefinementUpdaterImpl* handle = (DataRefinementUpdaterImpl*)((long)impl + 4L);
 		SetHandleTarget((ht*)handle, new Dictionary<InformationElementIdentity, int>());
 		GetHandleTarget((ht*)handle).Add(InformationElementIdentity.EpsL1ProtocolRevision, 12);
-		// The value is the handler number that UpdateRefinedElement switches on. 12 is the
-		// protocol version handler, which stores the UE's protocol revision at 16100 of MainStatus;
-		// its own element registers under 12 too. The other handlers are numbered in the order
-		// they stand in Module1.11.cs to Module1.15.cs, each under the element it reads.
+		// The value is the handler number that UpdateRefinedElement switches on. The one entry above
+		// is the only number the code gives; 12 is read as the protocol version handler, the one
+		// that stores the UE's protocol revision (at 16100 of MainStatus), which also registers
+		// under the element it casts to. The others are numbered in the order they stand in
+		// Module1.11.cs to Module1.15.cs, each under the element it reads.
 		Dictionary<InformationElementIdentity, int> handlers = GetHandleTarget((ht*)handle);
 		handlers.Add(InformationElementIdentity.Mode, 0);
 		handlers.Add(InformationElementIdentity.EpsMtmsi, 1);
@@ -658,15 +659,7 @@ internal partial class Module1{
 					// Some handlers write only the second byte, so the first starts at 0.
 					StatusUpdaterReturnValue handlerResult = default(StatusUpdaterReturnValue);
 					UpdateRefinedElement(&handlerResult, entry.Value, ie, status);
-					// Merged as MergeReturnValue does: a byte once set stays set.
-					if (*(byte*)&handlerResult != 0)
-					{
-						*(bool*)result = true;
-					}
-					if (*((byte*)&handlerResult + 1) != 0)
-					{
-						*(byte*)((long)result + 1L) = 1;
-					}
+					aum(result, &handlerResult);
 				}
 			}
 		}

@@ -348,6 +348,7 @@ internal partial class Module1
         adm((am*)((byte*)status + 116));
         adm((am*)((byte*)status + 124));
         acn((ak*)((byte*)status + 132));
+        acn((ak*)((byte*)status + 134));
         acn((ak*)((byte*)status + 136));
         acn((ak*)((byte*)status + 138));
         acn((ak*)((byte*)status + 140));

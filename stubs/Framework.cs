@@ -407,6 +407,8 @@ namespace NORRIRA.InformationElement
 	{
 		public byte Value;
 	}
+	/// <summary>The L1 protocol revision is delivered as a protocol version element.</summary>
+	internal class EpsL1ProtocolRevision : EpsProtocolVersion { }
 	internal class EpsPuschModulation : NORRIRA.Domain.Refinement.InformationElement
 	{
 	}

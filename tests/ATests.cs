@@ -40,6 +40,8 @@ public unsafe class ATests
         // The pilot scan's flagged list (ScanStatus+51680, count +24, flag +28) holds data too.
         *(int*)(s + Scan + 51680 + 24) = 1;
         s[Scan + 51680 + 28] = 2;
+        // The PDSCH MCS of codeword 1 (MainStatus+134, flag +135), which ws commits.
+        s[Main + 135] = 0;
 
         Module1.ResetLteEmpslStatus(st);
 
@@ -48,6 +50,7 @@ public unsafe class ATests
         Assert.Equal(new byte[] { 0, 4 }, new[] { ((byte*)&r)[0], ((byte*)&r)[1] });
         Assert.Equal(0, *(int*)(s + Scan + 51680 + 24));
         Assert.Equal(6, s[Scan + 51680 + 28]);
+        Assert.Equal(6, s[Main + 135]);
         Marshal.FreeHGlobal((IntPtr)s);
     }
 

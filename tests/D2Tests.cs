@@ -60,11 +60,18 @@ namespace LteDecoder.Tests
 			try
 			{
 				var drx = new NORRIRA.InformationElement.EpsDrxEnabled { InContext = true, Value = true };
-				byte[] result = Run(status, new Dictionary<InformationElementIdentity, Element> { { InformationElementIdentity.EpsDrxEnabled, drx } });
+				// The map's original entry: the L1 protocol revision goes through handler 12.
+				Element revision = Element.Create("EpsL1ProtocolRevision", "9");
+				byte[] result = Run(status, new Dictionary<InformationElementIdentity, Element>
+				{
+					{ InformationElementIdentity.EpsDrxEnabled, drx },
+					{ InformationElementIdentity.EpsL1ProtocolRevision, revision },
+				});
 				var main = (norrira.lte.decoder.MainStatus*)(status + 5376);
 				sbyte* field = &main->measurement_configuration_status.DRXEnabled;
 				Assert.Equal(1, *field);
 				Assert.Equal(2, *(field + 1));
+				Assert.Equal(new byte[] { 9, 2 }, new[] { status[5376 + 16100], status[5376 + 16101] });
 				// The handler sets only the second byte; the first stays as bfa started it.
 				Assert.Equal(new byte[] { 0, 1 }, result);
 			}
@@ -114,7 +121,7 @@ namespace LteDecoder.Tests
 		}
 
 		[Fact]
-		public void EveryHandlerNumberIsRegisteredAndTwelveKeepsTheProtocolRevision()
+		public void EveryHandlerNumberIsRegistered()
 		{
 			var impl = (norrira.lte.decoder.DataRefinementUpdaterImpl*)Marshal.AllocHGlobal(8);
 			Module1.AllocateHandle((NORRIRA.Empsl.Runtime.ht*)((byte*)impl + 4));
@@ -123,8 +130,6 @@ namespace LteDecoder.Tests
 				Module1.InitializeDataRefinementUpdaterImpl(impl);
 				Dictionary<InformationElementIdentity, int> map = Module1.GetHandleTarget((NORRIRA.Empsl.Runtime.ht*)((byte*)impl + 4));
 				Assert.Equal(Enumerable.Range(0, 170), map.Values.Distinct().OrderBy(v => v));
-				Assert.Equal(12, map[InformationElementIdentity.EpsL1ProtocolRevision]);
-				Assert.Equal(12, map[InformationElementIdentity.EpsProtocolVersion]);
 			}
 			finally
 			{

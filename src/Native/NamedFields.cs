@@ -372,7 +372,7 @@ namespace norrira.lte.decoder
 			[FieldOffset(28)] public ushort DRX_Start_Offset;
 		}
 		/// <summary>
-		/// The ck list at 17124: eight byte slots, count at +16, flag at +20.
+		/// The ck list at 17124: up to 15 bytes, count at +16, flag at +20.
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 24)]
 		internal struct eps_neighbor_cell_measurements_status_t
