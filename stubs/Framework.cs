@@ -115,7 +115,8 @@ namespace NORRIRA.Domain.Refinement
 		/// casts to no class of that name) from "[k:]v[,v...][ Unit]", whose values have the keys
 		/// k, k+1 … (k is 0 when left out), or an element out of context from "invalid". The
 		/// class's Value field, if any, is filled from its type: a number, bool, enum name, band
-		/// number or a quantity in the given unit.
+		/// number, a quantity in the given unit, or an enhanced power scan "minimum Hz,step Hz,
+		/// points".
 		/// </summary>
 		public static InformationElement Create(string name, string value)
 		{
@@ -191,6 +192,17 @@ namespace NORRIRA.Domain.Refinement
 				System.Collections.Generic.Dictionary<int, byte> map = new System.Collections.Generic.Dictionary<int, byte>();
 				for (int i = 0; i < ie.Values.Length; i++) map[ie.FirstKey + i] = (byte)ie.Values[i].Value;
 				fieldValue = map;
+			}
+			else if (valueType == typeof(NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType))
+			{
+				// "minimum Hz,step Hz,point,point...[ Unit]": the unit is the points'.
+				NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType scan = new NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType();
+				scan.MinimumFrequency = new NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType.MinimumFrequencyType { Hertz = (long?)ie.Values[0] };
+				scan.FrequencyStep = new NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType.FrequencyStepType { Hertz = (long?)ie.Values[1] };
+				scan.DataPoints = new System.Collections.Generic.List<NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType.DataPointsItem>();
+				for (int i = 2; i < ie.Values.Length; i++)
+					scan.DataPoints.Add((NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType.DataPointsItem)NORRIRA.Refinement.InformationElement.Quantity.Make(typeof(NORRIRA.InformationElement.EpsEnhancedPowerScan.ValueType.DataPointsItem), ie.Values[i], ie.ValueUnit));
+				fieldValue = scan;
 			}
 			else if (valueType.IsGenericType && valueType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
 			{
