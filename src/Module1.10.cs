@@ -13,12 +13,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Inserts a copy of the 156-byte SignalDataExtended into the channel's list of sixteen slots,
-    /// with the count at 2496 and the flag at 2500, by the rules of InsertRecord.
+    /// Appends a copy of the 156-byte SignalDataExtended to the channel's list of sixteen slots,
+    /// with the count at 2496 and the flag at 2500, by the rules of InsertRecord. Its one caller,
+    /// AddSignalDataExtended, passes index -1 (append).
     /// </summary>
     internal static unsafe void bbx(NORRIRA.Empsl.Runtime.ha* l, norrira.lte.decoder.SignalDataExtended* data, int index)
     {
-        InsertRecord((byte*)l, (byte*)data, index, 156, 16u, 2496, 2500);
+        InsertRecord((byte*)l, (byte*)data, 156, 16u, 2496, 2500);
     }
 
     /// <summary>
@@ -235,14 +236,14 @@ internal unsafe partial class Module1
     {
         if (bbd(&_Pred, *_Mid, *_First))
         {
-            SwapBytes(_Mid, _First, 1);
+            agr(_Mid, _First);
         }
         if (bbd(&_Pred, *_Last, *_Mid))
         {
-            SwapBytes(_Last, _Mid, 1);
+            agr(_Last, _Mid);
             if (bbd(&_Pred, *_Mid, *_First))
             {
-                SwapBytes(_Mid, _First, 1);
+                agr(_Mid, _First);
             }
         }
     }
@@ -294,15 +295,15 @@ internal unsafe partial class Module1
     /// A FreqArgIxPair names a cell of the pilot scan: the ushort at 0 is the channel index, the
     /// ushort at 2 the cell's slot in that channel. The functor holds the PilotScan address at 0
     /// and the sort parameter at 4: the offset, within a SignalData, of the float value to order
-    /// by, whose flag byte follows 4 bytes later. A slot past the count, or any slot while the list
-    /// flag has bit 4, reads the spare slot at 1320, as bbd does.
+    /// by, whose flag byte follows 4 bytes later, ordered by avl. A slot past the count, or any slot
+    /// while the list flag has bit 4, reads the spare slot at 1320, as bbd does.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderFreqArgIxPairs(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.FreqArgIxPair* left, norrira.lte.decoder.FreqArgIxPair* right)
     {
         byte* scan = (byte*)(*(int*)l);
         int parameter = *(int*)((byte*)l + 4);
-        return OrderBySortValue(PairSignal(scan, left) + parameter, PairSignal(scan, right) + parameter);
+        return avl(null, (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, left) + parameter), (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, right) + parameter));
     }
 
     private static unsafe byte* PairSignal(byte* scan, norrira.lte.decoder.FreqArgIxPair* pair)
@@ -314,22 +315,6 @@ internal unsafe partial class Module1
             return signals + slot * 88;
         }
         return signals + 1320;
-    }
-
-    /// <summary>
-    /// The order the sort-parameter predicates share, with bbd's flag rule: a value whose flag
-    /// (4 bytes after it) has bit 4 orders before one without it; otherwise the greater float
-    /// orders first. Equal values return false.
-    /// </summary>
-    internal static unsafe bool OrderBySortValue(byte* left, byte* right)
-    {
-        bool leftAbsent = (left[4] & 4) != 0;
-        bool rightAbsent = (right[4] & 4) != 0;
-        if (leftAbsent != rightAbsent)
-        {
-            return leftAbsent;
-        }
-        return *(float*)left > *(float*)right;
     }
 
     internal static unsafe void DestroyEventGeneratorMisc(LteEventGeneratorImpl* l)
@@ -479,88 +464,56 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copies the string into the 33-char status array. The chars are appended one by one to a
-    /// fresh array (count 0, flag 4), so a longer string is cut at 33, and the fresh array, now
-    /// with flag 2, replaces the status array unless the two are equal. Returns true if it did.
-    /// bdr, bds and bdt do the same for the 19-, 255- and 16-char arrays.
+    /// Copies the string into the 33-char status array by CopyToChars; bdr, bds and bdt do the
+    /// same for the 19-, 255- and 16-char arrays. Returns true if it changed the array.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdq(std.ap* text, NORRIRA.Empsl.Runtime.en* target)
     {
-        byte* chars = stackalloc byte[44];
-        *(uint*)(chars + 36) = 0;
-        chars[40] = 4;
-        sbyte* source = StringData(text);
-        uint length = *(uint*)((byte*)text + 16);
-        for (uint i = 0; i < length; i++)
-        {
-            InsertChar33((NORRIRA.Empsl.Runtime.en*)chars, source + i, -1);
-        }
-        if (Chars33Equal((NORRIRA.Empsl.Runtime.en*)chars, target))
-        {
-            return false;
-        }
-        memmove(target, chars, 44u);
-        return true;
+        return CopyToChars(text, (byte*)target, 33u, 36);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdr(std.ap* text, NORRIRA.Empsl.Runtime.eo* target)
     {
-        byte* chars = stackalloc byte[28];
-        *(uint*)(chars + 20) = 0;
-        chars[24] = 4;
-        sbyte* source = StringData(text);
-        uint length = *(uint*)((byte*)text + 16);
-        for (uint i = 0; i < length; i++)
-        {
-            InsertChar19((NORRIRA.Empsl.Runtime.eo*)chars, source + i, -1);
-        }
-        if (Chars19Equal((NORRIRA.Empsl.Runtime.eo*)chars, target))
-        {
-            return false;
-        }
-        memmove(target, chars, 28u);
-        return true;
+        return CopyToChars(text, (byte*)target, 19u, 20);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bds(std.ap* text, NORRIRA.Empsl.Runtime.ep* target)
     {
-        byte* chars = stackalloc byte[264];
-        *(uint*)(chars + 256) = 0;
-        chars[260] = 4;
-        sbyte* source = StringData(text);
-        uint length = *(uint*)((byte*)text + 16);
-        for (uint i = 0; i < length; i++)
-        {
-            InsertChar255((NORRIRA.Empsl.Runtime.ep*)chars, source + i, -1);
-        }
-        if (Chars255Equal((NORRIRA.Empsl.Runtime.ep*)chars, target))
-        {
-            return false;
-        }
-        memmove(target, chars, 264u);
-        return true;
+        return CopyToChars(text, (byte*)target, 255u, 256);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdt(std.ap* text, NORRIRA.Empsl.Runtime.eq* target)
     {
-        byte* chars = stackalloc byte[24];
-        *(uint*)(chars + 16) = 0;
-        chars[20] = 4;
+        return CopyToChars(text, (byte*)target, 16u, 16);
+    }
+
+    /// <summary>
+    /// Copies the string into a status char array of capacity chars, with its count at
+    /// countOffset, its flag 4 bytes later and its size 8 bytes later. The chars are appended one
+    /// by one to a fresh array (count 0, flag 4), so a longer string is cut at capacity, and the
+    /// fresh array, now with flag 2, replaces the status array unless the two are equal. Returns
+    /// true if it did.
+    /// </summary>
+    private static unsafe bool CopyToChars(std.ap* text, byte* target, uint capacity, int countOffset)
+    {
+        byte* chars = stackalloc byte[countOffset + 8];
+        *(uint*)(chars + countOffset) = 0;
+        chars[countOffset + 4] = 4;
         sbyte* source = StringData(text);
         uint length = *(uint*)((byte*)text + 16);
-        for (uint i = 0; i < length; i++)
+        for (uint i = 0; i < length && i < capacity; i++)
         {
-            InsertChar16((NORRIRA.Empsl.Runtime.eq*)chars, source + i, -1);
+            SetCharAt(chars, countOffset, countOffset + 4, capacity, source + i, i);
         }
-        if (Chars16Equal((NORRIRA.Empsl.Runtime.eq*)chars, target))
+        if (FixedCharsEqual(chars, target, countOffset, countOffset + 4))
         {
             return false;
         }
-        memmove(target, chars, 24u);
+        memmove(target, chars, (uint)(countOffset + 8));
         return true;
     }
 
@@ -857,53 +810,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Inserts a copy of one record of size bytes into a list of capacity slots and marks the list
-    /// changed (bits 2 and 4 of the flag give way to 2). Index -1 appends at the count and is
-    /// dropped once the list is full. An explicit index below capacity first takes the count up to
-    /// it with zeroed slots, then raises the count by one while it is below capacity and moves the
-    /// records from the index up one slot; the top slot is capacity - 1, so a full list loses its
-    /// last record. Any other index is dropped and nothing changes.
+    /// Appends a copy of one record of size bytes to a list of capacity slots, at the count, and
+    /// marks the list changed (bits 2 and 4 of the flag give way to 2). An append to a full list is
+    /// dropped and nothing changes.
     /// </summary>
-    private static unsafe void InsertRecord(byte* list, byte* data, int index, int size, uint capacity, int countOffset, int flagsOffset)
+    private static unsafe void InsertRecord(byte* list, byte* data, int size, uint capacity, int countOffset, int flagsOffset)
     {
         uint count = *(uint*)(list + countOffset);
-        if (index == -1)
+        if (count >= capacity)
         {
-            if (count >= capacity)
-            {
-                return;
-            }
-            index = (int)count;
-            *(uint*)(list + countOffset) = count + 1;
+            return;
         }
-        else
-        {
-            if ((uint)index >= capacity)
-            {
-                return;
-            }
-            for (uint slot = count; slot < (uint)index; slot++)
-            {
-                for (int i = 0; i < size; i++)
-                {
-                    list[slot * size + i] = 0;
-                }
-            }
-            if (count < (uint)index)
-            {
-                count = (uint)index;
-            }
-            if (count < capacity)
-            {
-                count++;
-            }
-            *(uint*)(list + countOffset) = count;
-            for (uint slot = count >= capacity - 1 ? capacity - 1 : count; slot > (uint)index; slot--)
-            {
-                System.Buffer.MemoryCopy(list + (slot - 1) * size, list + slot * size, size, size);
-            }
-        }
-        System.Buffer.MemoryCopy(data, list + index * size, size, size);
+        *(uint*)(list + countOffset) = count + 1;
+        System.Buffer.MemoryCopy(data, list + count * size, size, size);
         list[flagsOffset] = (byte)((list[flagsOffset] & 249) | 2);
     }
 

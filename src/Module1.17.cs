@@ -447,13 +447,13 @@ internal partial class Module1
 
 	/// <summary>
 	/// Orders two SignalDataFull entries by the float at the sort parameter (the offset held at 4
-	/// of the functor, its flag byte 4 bytes later), with the rule of OrderBySortValue.
+	/// of the functor, its flag byte 4 bytes later), with the rule of avl.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool OrderSignalDataFull(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.SignalDataFull* left, norrira.lte.decoder.SignalDataFull* right)
 	{
 		int parameter = *(int*)((nint)l + 4);
-		return OrderBySortValue((byte*)left + parameter, (byte*)right + parameter);
+		return avl(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + parameter), (NORRIRA.Empsl.Runtime.al*)((byte*)right + parameter));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -684,57 +684,16 @@ internal partial class Module1
 		}
 	}
 
-	/// <summary>
-	/// Adds the info to the set at tree unless an equal one is there; true when it was added. The
-	/// descent orders by IsLess; the last node where it turned right is the greatest one not above
-	/// the info, so the info is new unless that node is not below it either.
-	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertNoNeighborInfo(std.fj* tree, EventMissingNeighborNoNeighborUniqueInfo* info)
 	{
-		nint head = *(int*)tree;
-		nint parent = head;
-		nint node = *(int*)(head + 4);
-		nint notAbove = 0;
-		bool addLeft = true;
-		while (*(sbyte*)(node + 13) == 0)
-		{
-			parent = node;
-			addLeft = IsLess(info, (EventMissingNeighborNoNeighborUniqueInfo*)(node + 16));
-			if (!addLeft)
-				notAbove = node;
-			node = *(int*)(node + (addLeft ? 0 : 8));
-		}
-		if (notAbove != 0 && !IsLess((EventMissingNeighborNoNeighborUniqueInfo*)(notAbove + 16), info))
-			return false;
-		nint added = (nint)AllocateFu(1u, null);
-		*(EventMissingNeighborNoNeighborUniqueInfo*)(added + 16) = *info;
-		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
-		return true;
+		return InsertUniqueInfo<std.fu>((byte*)tree, (EventMissingNeighborDetectedDefinedUniqueInfo*)info, &AllocateFu) != null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertDetectedDefinedInfo(std.fk* tree, EventMissingNeighborDetectedDefinedUniqueInfo* info)
 	{
-		nint head = *(int*)tree;
-		nint parent = head;
-		nint node = *(int*)(head + 4);
-		nint notAbove = 0;
-		bool addLeft = true;
-		while (*(sbyte*)(node + 13) == 0)
-		{
-			parent = node;
-			addLeft = IsLess(info, (EventMissingNeighborDetectedDefinedUniqueInfo*)(node + 16));
-			if (!addLeft)
-				notAbove = node;
-			node = *(int*)(node + (addLeft ? 0 : 8));
-		}
-		if (notAbove != 0 && !IsLess((EventMissingNeighborDetectedDefinedUniqueInfo*)(notAbove + 16), info))
-			return false;
-		nint added = (nint)AllocateFv(1u, null);
-		*(EventMissingNeighborDetectedDefinedUniqueInfo*)(added + 16) = *info;
-		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
-		return true;
+		return InsertUniqueInfo<std.fv>((byte*)tree, info, &AllocateFv) != null;
 	}
 
 	/// <summary>
@@ -744,6 +703,21 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool InsertDetectedUndefinedInfo(std.fl* tree, EventMissingNeighborDetectedDefinedUniqueInfo* info, uint time)
 	{
+		byte* added = InsertUniqueInfo<std.fw>((byte*)tree, info, &AllocateFw);
+		if (added != null)
+			*(uint*)(added + 32) = time;
+		return added != null;
+	}
+
+	/// <summary>
+	/// Adds the info to the set at tree unless an equal one is there, in a node from allocate
+	/// with the info at 16; returns that node, or null when the info was there. The descent orders
+	/// by IsLess (the no-neighbour infos have the same four ints and order); the last node where
+	/// it turned right is the greatest one not above the info, so the info is new unless that
+	/// node is not below it either.
+	/// </summary>
+	internal static unsafe byte* InsertUniqueInfo<TNode>(byte* tree, EventMissingNeighborDetectedDefinedUniqueInfo* info, delegate*<uint, TNode*, TNode*> allocate) where TNode : unmanaged
+	{
 		nint head = *(int*)tree;
 		nint parent = head;
 		nint node = *(int*)(head + 4);
@@ -758,12 +732,11 @@ internal partial class Module1
 			node = *(int*)(node + (addLeft ? 0 : 8));
 		}
 		if (notAbove != 0 && !IsLess((EventMissingNeighborDetectedDefinedUniqueInfo*)(notAbove + 16), info))
-			return false;
-		nint added = (nint)AllocateFw(1u, null);
+			return null;
+		byte* added = (byte*)allocate(1u, null);
 		*(EventMissingNeighborDetectedDefinedUniqueInfo*)(added + 16) = *info;
-		*(uint*)(added + 32) = time;
-		LinkTreeNode((byte*)tree, (byte*)parent, addLeft, (byte*)added);
-		return true;
+		LinkTreeNode(tree, (byte*)parent, addLeft, added);
+		return added;
 	}
 
 	/// <summary>
@@ -1041,10 +1014,10 @@ internal partial class Module1
 		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
 		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
 		adl((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
-		ResetIntArrayState((NORRIRA.Empsl.Runtime.ew*)((nint)status + 132));
-		ResetPlmnListState((NORRIRA.Empsl.Runtime.ex*)((nint)status + 164));
+		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 132));
+		aeu((NORRIRA.Empsl.Runtime.cm*)((nint)status + 164));
 		ResetPlmnList60State((NORRIRA.Empsl.Runtime.ey*)((nint)status + 252));
-		ResetPlmnList6State((NORRIRA.Empsl.Runtime.ez*)((nint)status + 500));
+		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 500));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.es*)((nint)status + 532));
 		ResetTestCodeListState((NORRIRA.Empsl.Runtime.fa*)((nint)status + 612));
 		// The same array goes through brp and then brq, in that order.
@@ -1055,60 +1028,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// With bit 8 set, the contents are emptied through ClearIntArray and bit 8 is dropped. Bit 2
-	/// stays as ClearIntArray left it. Otherwise only bit 2 is cleared and the count is kept.
-	/// </summary>
-	internal static unsafe void ResetIntArrayState(NORRIRA.Empsl.Runtime.ew* d)
-	{
-		byte* flags = (byte*)d + 28;
-		if ((*flags & 8) != 0)
-		{
-			ClearIntArray(d);
-			*flags &= 247;
-		}
-		else
-		{
-			*flags &= 253;
-		}
-	}
-
-	/// <summary>
-	/// Sets bits 4 and 2 only when bit 4 was clear. The count is reset to 0 in either case, but the
-	/// stored items are not erased.
-	/// </summary>
-	internal static unsafe void ClearIntArray(NORRIRA.Empsl.Runtime.ew* d)
-	{
-		byte* flags = (byte*)d + 28;
-		if ((*flags & 4) == 0) *flags |= 6;
-		*(int*)((byte*)d + 24) = 0;
-	}
-
-	/// <summary>
-	/// Same rule for the list of 20 four-byte items, with the count at 80 and the flags at 84.
-	/// </summary>
-	internal static unsafe void ResetPlmnListState(NORRIRA.Empsl.Runtime.ex* d)
-	{
-		byte* flags = (byte*)d + 84;
-		if ((*flags & 8) != 0)
-		{
-			ClearPlmnList(d);
-			*flags &= 247;
-		}
-		else
-		{
-			*flags &= 253;
-		}
-	}
-
-	internal static unsafe void ClearPlmnList(NORRIRA.Empsl.Runtime.ex* d)
-	{
-		byte* flags = (byte*)d + 84;
-		if ((*flags & 4) == 0) *flags |= 6;
-		*(int*)((byte*)d + 80) = 0;
-	}
-
-	/// <summary>
-	/// Same rule for the list of 60 four-byte items, with the count at 240 and the flags at 244.
+	/// The commit rule of Commit(StatusList32*) and aeu for the list of 60 four-byte items, with the
+	/// count at 240 and the flags at 244: with bit 8 set, the list is emptied through
+	/// ClearPlmnList60 and bit 8 is dropped, bit 2 staying as ClearPlmnList60 left it; otherwise
+	/// only bit 2 is cleared and the count is kept.
 	/// </summary>
 	internal static unsafe void ResetPlmnList60State(NORRIRA.Empsl.Runtime.ey* d)
 	{
@@ -1124,35 +1047,15 @@ internal partial class Module1
 		}
 	}
 
+	/// <summary>
+	/// Sets bits 4 and 2 only when bit 4 was clear. The count is reset to 0 in either case, but the
+	/// stored items are not erased.
+	/// </summary>
 	internal static unsafe void ClearPlmnList60(NORRIRA.Empsl.Runtime.ey* d)
 	{
 		byte* flags = (byte*)d + 244;
 		if ((*flags & 4) == 0) *flags |= 6;
 		*(int*)((byte*)d + 240) = 0;
-	}
-
-	/// <summary>
-	/// Same rule for the list of 6 four-byte items, with the count at 24 and the flags at 28.
-	/// </summary>
-	internal static unsafe void ResetPlmnList6State(NORRIRA.Empsl.Runtime.ez* d)
-	{
-		byte* flags = (byte*)d + 28;
-		if ((*flags & 8) != 0)
-		{
-			ClearPlmnList6(d);
-			*flags &= 247;
-		}
-		else
-		{
-			*flags &= 253;
-		}
-	}
-
-	internal static unsafe void ClearPlmnList6(NORRIRA.Empsl.Runtime.ez* d)
-	{
-		byte* flags = (byte*)d + 28;
-		if ((*flags & 4) == 0) *flags |= 6;
-		*(int*)((byte*)d + 24) = 0;
 	}
 
 	/// <summary>

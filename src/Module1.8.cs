@@ -661,18 +661,21 @@ internal partial class Module1
 
    /// <summary>
    /// Orders three index bytes so that the one whose value orders first (by avl over the
-   /// 8-byte value/flag slots of the array that compare points to) ends up in first and the middle
-   /// one in mid. The bytes are swapped, never the values they index.
+   /// 8-byte value/flag slots of the 64-slot array that compare points to, count at +512, flags at
+   /// +516) ends up in first and the middle one in mid. An index past the count, or any index while
+   /// the flags have bit 4, reads the last slot, +504, as bbd does. The bytes are swapped, never
+   /// the values they index.
    /// </summary>
    internal static unsafe void Median3(byte* first, byte* mid, byte* last, CompareByValuesFromStatusArray compare)
    {
      byte* array = (byte*) *(int*) &compare;
-     if (avl(&compare, (al*) (array + *mid * 8), (al*) (array + *first * 8)))
+     al* Slot(byte* index) => (al*) (*index < *(uint*) (array + 512) && (array[516] & 4) == 0 ? array + *index * 8 : array + 504);
+     if (avl(&compare, Slot(mid), Slot(first)))
        agr(mid, first);
-     if (avl(&compare, (al*) (array + *last * 8), (al*) (array + *mid * 8)))
+     if (avl(&compare, Slot(last), Slot(mid)))
      {
        agr(last, mid);
-       if (avl(&compare, (al*) (array + *mid * 8), (al*) (array + *first * 8)))
+       if (avl(&compare, Slot(mid), Slot(first)))
          agr(mid, first);
      }
    }
@@ -874,8 +877,8 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The list commits below use the routines of Module1.9.cs for the same layouts. Here the
-   /// count is at +48 and the flags at +52.
+   /// The list commits below use the routines of Module1.9.cs (for StatusList80, ado and adp of the
+   /// Utility file) for the same layouts. Here the count is at +48 and the flags at +52.
    /// </summary>
    internal static unsafe void Commit(StatusList56* list)
    {

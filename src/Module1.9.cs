@@ -667,9 +667,8 @@ internal partial class Module1 {
     /// Ordering predicate over two 2-byte indexes into the 1000-entry RssiScanData list whose
     /// address the functor holds in its 4 bytes (count at 24000, flag at 24004). An index that is
     /// out of range, or any index while bit 4 of the list flag is set, reads the slot at 23976, the
-    /// last of 1000, as azw does. An entry whose RSSI (the float at 4, flag byte at 8) has bit 4
-    /// set orders before one without it, as in bbd; otherwise the stronger RSSI orders first.
-    /// Equal entries return false.
+    /// last of 1000, as azw does. The RSSIs (the float at 4, flag byte at 8) are ordered by avl:
+    /// the stronger first, an absent one after every present one.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderChannelsByRssi(norrira.lte.decoder.CompareChannelRssi* l, ushort index1, ushort index2) {
@@ -677,24 +676,7 @@ internal partial class Module1 {
         bool inRange = (*(byte*)((nint)list + 24004) & 4) == 0;
         byte* ptr = index1 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index1 * 24 : (byte*)list + 23976;
         byte* ptr2 = index2 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index2 * 24 : (byte*)list + 23976;
-        return OrderRssiEntries(ptr, ptr2);
-    }
-
-    /// <summary>
-    /// The rule OrderChannelsByRssi and OrderRssiScanData share for two RssiScanData entries: an
-    /// absent RSSI (bit 4 of the flag byte at 8) orders first, then the greater RSSI float at 4.
-    /// </summary>
-    internal static unsafe bool OrderRssiEntries(byte* entry1, byte* entry2) {
-        byte b = (byte)(*(entry1 + 8) & 4);
-
-        if (b != 0 && (*(entry2 + 8) & 4) == 0) {
-            return true;
-        }
-
-        if (b == 0 && (*(entry2 + 8) & 4) != 0) {
-            return false;
-        }
-        return *(float*)(entry1 + 4) > *(float*)(entry2 + 4);
+        return avl(null, (NORRIRA.Empsl.Runtime.al*)(ptr + 4), (NORRIRA.Empsl.Runtime.al*)(ptr2 + 4));
     }
 
     /// <summary>
@@ -741,37 +723,25 @@ internal partial class Module1 {
     internal static unsafe void baq(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
 
         if (OrderRssiScanData(&_Pred, _Mid, _First)) {
-            SwapRssiScanData(_Mid, _First);
+            SwapBytes((byte*)_Mid, (byte*)_First, 24);
         }
 
         if (OrderRssiScanData(&_Pred, _Last, _Mid)) {
-            SwapRssiScanData(_Last, _Mid);
+            SwapBytes((byte*)_Last, (byte*)_Mid, 24);
 
             if (OrderRssiScanData(&_Pred, _Mid, _First)) {
-                SwapRssiScanData(_Mid, _First);
+                SwapBytes((byte*)_Mid, (byte*)_First, 24);
             }
         }
     }
 
     /// <summary>
-    /// Orders two RssiScanData entries by the rule of OrderRssiEntries; the functor's own 4 bytes
-    /// are not read.
+    /// Orders two RssiScanData entries by their RSSIs (float at 4, flag byte at 8) as
+    /// OrderChannelsByRssi does; the functor's own 4 bytes are not read.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderRssiScanData(norrira.lte.decoder.CompareRssiScanData* l, norrira.lte.decoder.RssiScanData* left, norrira.lte.decoder.RssiScanData* right) {
-        return OrderRssiEntries((byte*)left, (byte*)right);
-    }
-
-    /// <summary>
-    /// Swaps two 24-byte RssiScanData entries, six 32-bit words at a time.
-    /// </summary>
-    internal static unsafe void SwapRssiScanData(norrira.lte.decoder.RssiScanData* _Left, norrira.lte.decoder.RssiScanData* _Right) {
-
-        for (int i = 0; i < 24; i += 4) {
-            int num = *(int*)((nint)_Left + i);
-            *(int*)((nint)_Left + i) = *(int*)((nint)_Right + i);
-            *(int*)((nint)_Right + i) = num;
-        }
+        return avl(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + 4), (NORRIRA.Empsl.Runtime.al*)((byte*)right + 4));
     }
 
     internal static unsafe void ban(ushort* _Left, ushort* _Right) {
@@ -956,11 +926,11 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Inserts a copy of the 88-byte SignalData into the list of sixteen slots, with the count at
-    /// 1408 and the flag at 1412, by the rules of InsertRecord. bbh appends (index -1), and an
-    /// append to a full list is dropped.
+    /// Appends a copy of the 88-byte SignalData to the list of sixteen slots, with the count at
+    /// 1408 and the flag at 1412, by the rules of InsertRecord. Its one caller, bbh, passes index
+    /// -1 (append), and an append to a full list is dropped.
     /// </summary>
     internal static unsafe void bbv(NORRIRA.Empsl.Runtime.ei* l, norrira.lte.decoder.SignalData* data, int index) {
-        InsertRecord((byte*)l, (byte*)data, index, 88, 16u, 1408, 1412);
+        InsertRecord((byte*)l, (byte*)data, 88, 16u, 1408, 1412);
     }
 }

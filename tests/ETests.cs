@@ -20,7 +20,7 @@ namespace LteDecoder.Tests
 		readonly LteEventGenerator* generator = (LteEventGenerator*)Marshal.AllocHGlobal(4);
 		readonly LteCellFileHandler* cells = LteCellFileHandler.Parse(new StringReader(CellFile));
 		readonly EventSink* sink = EventSink.Create();
-		readonly byte* main = Zeroed(19092);
+		readonly byte* main = Zeroed(sizeof(MainStatus));
 		readonly byte* scan = Zeroed(74888);
 		readonly TimePosStatus* timePos = (TimePosStatus*)Zeroed(104);
 		Log* log = HostLog.Create(0, null);

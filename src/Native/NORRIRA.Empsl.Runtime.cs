@@ -374,16 +374,12 @@ namespace NORRIRA.Empsl.Runtime
 	internal struct et
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 6)]
 	internal struct eu
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	[StructLayout(LayoutKind.Sequential, Size = 18)]
 	internal struct ev
-	{
-	}
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ew
 	{
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 88)]

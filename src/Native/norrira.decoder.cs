@@ -10,11 +10,11 @@ namespace norrira.decoder
 	internal struct MobileIdStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	[StructLayout(LayoutKind.Sequential, Size = 72)]
 	internal struct SpeechStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 100)]
+	[StructLayout(LayoutKind.Sequential, Size = 104)]
 	internal struct TimePosStatus
 	{
 	}

@@ -133,7 +133,7 @@ namespace norrira.lte.decoder
 	internal struct MacStatus
 	{
 	}
-	[StructLayout(LayoutKind.Explicit, Size = 19092)]
+	[StructLayout(LayoutKind.Explicit, Size = 19136)]
 	internal partial struct MainStatus
 	{
 	}
@@ -145,7 +145,7 @@ namespace norrira.lte.decoder
 		{
 		}
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1844)]
+	[StructLayout(LayoutKind.Sequential, Size = 2048)]
 	internal struct NasStatus
 	{
 	}
@@ -157,7 +157,7 @@ namespace norrira.lte.decoder
 	internal struct PdcpRadioBearer
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 20)]
+	[StructLayout(LayoutKind.Sequential, Size = 624)]
 	internal struct PdcpStatus
 	{
 	}
@@ -173,7 +173,7 @@ namespace norrira.lte.decoder
 	internal struct RandomAccess
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 396)]
+	[StructLayout(LayoutKind.Sequential, Size = 760)]
 	internal struct RlcStatus
 	{
 	}
