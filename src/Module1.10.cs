@@ -470,50 +470,49 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdq(std.ap* text, NORRIRA.Empsl.Runtime.en* target)
     {
-        return CopyToChars(text, (byte*)target, 33u, 36);
+        return CopyToChars(text, target, 44, &InsertChar33, &Chars33Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdr(std.ap* text, NORRIRA.Empsl.Runtime.eo* target)
     {
-        return CopyToChars(text, (byte*)target, 19u, 20);
+        return CopyToChars(text, target, 28, &InsertChar19, &Chars19Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bds(std.ap* text, NORRIRA.Empsl.Runtime.ep* target)
     {
-        return CopyToChars(text, (byte*)target, 255u, 256);
+        return CopyToChars(text, target, 264, &InsertChar255, &Chars255Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool bdt(std.ap* text, NORRIRA.Empsl.Runtime.eq* target)
     {
-        return CopyToChars(text, (byte*)target, 16u, 16);
+        return CopyToChars(text, target, 24, &InsertChar16, &Chars16Equal);
     }
 
     /// <summary>
-    /// Copies the string into a status char array of capacity chars, with its count at
-    /// countOffset, its flag 4 bytes later and its size 8 bytes later. The chars are appended one
-    /// by one to a fresh array (count 0, flag 4), so a longer string is cut at capacity, and the
-    /// fresh array, now with flag 2, replaces the status array unless the two are equal. Returns
-    /// true if it did.
+    /// Copies the string into a status char array of size bytes. The chars are appended one by one
+    /// (insert at -1) to a fresh array (count 0, flag 4), so a longer string is cut at the
+    /// capacity, and the fresh array, now with flag 2, replaces the status array unless the two
+    /// are equal. Returns true if it did.
     /// </summary>
-    private static unsafe bool CopyToChars(std.ap* text, byte* target, uint capacity, int countOffset)
+    private static unsafe bool CopyToChars<T>(std.ap* text, T* target, int size, delegate*<T*, sbyte*, int, bool> insert, delegate*<T*, T*, bool> equal) where T : unmanaged
     {
-        byte* chars = stackalloc byte[countOffset + 8];
-        *(uint*)(chars + countOffset) = 0;
-        chars[countOffset + 4] = 4;
+        byte* chars = stackalloc byte[size];
+        *(uint*)(chars + size - 8) = 0;
+        chars[size - 4] = 4;
         sbyte* source = StringData(text);
         uint length = *(uint*)((byte*)text + 16);
-        for (uint i = 0; i < length && i < capacity; i++)
+        for (uint i = 0; i < length; i++)
         {
-            SetCharAt(chars, countOffset, countOffset + 4, capacity, source + i, i);
+            insert((T*)chars, source + i, -1);
         }
-        if (FixedCharsEqual(chars, target, countOffset, countOffset + 4))
+        if (equal((T*)chars, target))
         {
             return false;
         }
-        memmove(target, chars, (uint)(countOffset + 8));
+        memmove(target, chars, (uint)size);
         return true;
     }
 
