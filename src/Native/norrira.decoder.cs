@@ -22,7 +22,7 @@ namespace norrira.decoder
 	internal partial struct UmtsSharedStatus
 	{
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 48)]
+	[StructLayout(LayoutKind.Sequential, Size = 148)]
 	internal struct UmtsStatus_PdpContext
 	{
 	}
