@@ -827,7 +827,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Reads one cell's 16-bit value by ticket into result: 0 with flag 4 unless FindCellSlot finds
+    /// Reads one cell's 16-bit value by ticket into result: 0 with flag 4 unless FindCellEntry finds
     /// the cell and its slot holds a value, which is then copied with its own flag byte. Serving
     /// cells are the 4-byte slots of list (count at +8, flags at +12), best cells those of table
     /// (count at +256, flags at +260).
@@ -836,24 +836,8 @@ internal unsafe partial class Module1
     {
         *(short*)result = 0;
         *(sbyte*)((byte*)result + 2) = 4;
-        byte* entry = null;
-        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
-        {
-            // A slot is read only below its container's count and while the container's flags
-            // have bit 4 clear; the value itself must have bit 4 clear too.
-            if (!inTable)
-            {
-                if (slot < (uint)(*(int*)((byte*)list + 8)) && (*((byte*)list + 12) & 4) == 0)
-                {
-                    entry = (byte*)list + slot * 4u;
-                }
-            }
-            else if (slot < (uint)(*(int*)((byte*)table + 256)) && (*((byte*)table + 260) & 4) == 0)
-            {
-                entry = (byte*)table + slot * 4u;
-            }
-        }
-        if (entry != null && (*(entry + 2) & 4) == 0)
+        byte* entry = Module1.FindCellEntry(self, ticket, (byte*)list, (byte*)table, 4u);
+        if (entry != null)
         {
             *(short*)result = *(short*)entry;
             *((byte*)result + 2) = *(entry + 2);
@@ -904,6 +888,28 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
+    /// The slot of the cell a ticket names in a list of 2 and a table of 64 slots stride bytes
+    /// apart (count after the last slot, flags 4 bytes later; a value's flag sits at stride / 2),
+    /// or null. A slot is read only below its container's count and while the container's flags
+    /// have bit 4 clear; the value itself must have bit 4 clear too.
+    /// </summary>
+    unsafe internal static byte* FindCellEntry(norrira.lte.decoder.CellStatus* self, norrira.lte.decoder.CellTicket* ticket, byte* list, byte* table, uint stride)
+    {
+        if (!Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
+        {
+            return null;
+        }
+        byte* container = inTable ? table : list;
+        uint capacity = inTable ? 64u : 2u;
+        byte* entry = container + slot * stride;
+        if (slot < (uint)(*(int*)(container + capacity * stride)) && (*(container + capacity * stride + 4) & 4) == 0 && (*(entry + stride / 2) & 4) == 0)
+        {
+            return entry;
+        }
+        return null;
+    }
+
+    /// <summary>
     /// One accessor per list/table pair. list = 52 + 24k and table = 1404 + 520k for k = 0..10,
     /// from avt (k = 0) to awe (k = 10: 292 + 24 = 316, 1404 + 5200 = 6604 + 520 = 7124). result is
     /// caller-owned storage and is returned as given.
@@ -922,24 +928,8 @@ internal unsafe partial class Module1
     {
         *(float*)result = 0;
         *(sbyte*)((byte*)result + 4) = 4;
-        byte* entry = null;
-        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
-        {
-            // A slot is read only below its container's count and while the container's flags
-            // have bit 4 clear; the value itself must have bit 4 clear too.
-            if (!inTable)
-            {
-                if (slot < (uint)(*(int*)((byte*)list + 16)) && (*((byte*)list + 20) & 4) == 0)
-                {
-                    entry = (byte*)list + slot * 8u;
-                }
-            }
-            else if (slot < (uint)(*(int*)((byte*)table + 512)) && (*((byte*)table + 516) & 4) == 0)
-            {
-                entry = (byte*)table + slot * 8u;
-            }
-        }
-        if (entry != null && (*(entry + 4) & 4) == 0)
+        byte* entry = Module1.FindCellEntry(self, ticket, (byte*)list, (byte*)table, 8u);
+        if (entry != null)
         {
             *(float*)result = *(float*)entry;
             *((byte*)result + 4) = *(entry + 4);
@@ -1029,24 +1019,8 @@ internal unsafe partial class Module1
     {
         *(int*)result = 0;
         *(sbyte*)((byte*)result + 4) = 4;
-        byte* entry = null;
-        if (Module1.FindCellSlot(self, ticket, out bool inTable, out uint slot))
-        {
-            // A slot is read only below its container's count and while the container's flags
-            // have bit 4 clear; the value itself must have bit 4 clear too.
-            if (!inTable)
-            {
-                if (slot < (uint)(*(int*)((byte*)list + 16)) && (*((byte*)list + 20) & 4) == 0)
-                {
-                    entry = (byte*)list + slot * 8u;
-                }
-            }
-            else if (slot < (uint)(*(int*)((byte*)table + 512)) && (*((byte*)table + 516) & 4) == 0)
-            {
-                entry = (byte*)table + slot * 8u;
-            }
-        }
-        if (entry != null && (*(entry + 4) & 4) == 0)
+        byte* entry = Module1.FindCellEntry(self, ticket, (byte*)list, (byte*)table, 8u);
+        if (entry != null)
         {
             *(int*)result = *(int*)entry;
             *((byte*)result + 4) = *(entry + 4);
