@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Installs what building and running needs on a fresh Debian machine (run as root), then
 # builds the native stand-in. The program runs only in a 32-bit process: armhf Mono on arm64,
-# i386 Mono on amd64 (see /work/shared/design.md, "Runtime: 32-bit Mono"). Safe to run again.
+# i386 Mono on amd64. Safe to run again.
 set -euo pipefail
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 M="$ROOT/.mono32"
