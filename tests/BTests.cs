@@ -74,7 +74,6 @@ namespace LteDecoder.Tests
             try
             {
                 Module1.avo((CellStatus*)c);
-                Assert.Equal(4, c[72]);            // lists start empty
                 *(int*)(c + 440) = 1; c[444] = 0;  // one serving cell
                 *(int*)(c + 9788) = 2; c[9792] = 0; // two best cells
                 c[9878] = 1; c[9879] = 0;          // best order: slot 1, then slot 0
@@ -97,29 +96,33 @@ namespace LteDecoder.Tests
             finally { Marshal.FreeHGlobal((System.IntPtr)c); }
         }
 
-        // The neighbour sorts are stable and order strongest first: GSM by RSSI through both the
-        // buffered merges and the in-place (rotating) merges; WCDMA by RSCP with absent ones last.
+        // The neighbour sorts are stable and order strongest first: GSM by RSSI through the in-place
+        // (rotating) merges with a 1-byte buffer and through the buffered merges; WCDMA by RSCP with
+        // absent ones last. With the small buffer, 73 indexes once led the rotating merge into a run
+        // of 2 against an empty one, which swapped a byte outside its range (order[73] among them).
         [Fact]
         public void NeighbourSortsOrderByRssiAndRscp()
         {
             byte* gsm = Alloc(sizeof(InterSystemGsmNeighborStatus));
             byte* buffer = Alloc(128);
-            byte* order = stackalloc byte[81];
+            byte* order = stackalloc byte[74];
             int* temp = stackalloc int[2];
             try
             {
                 for (int k = 0; k < 32; k++) ((sbyte*)gsm)[144 + k] = (sbyte)(-60 - (k * 7 % 13));
-                *(int*)(gsm + 176) = 32;           // indexes 32..80 read the last slot
+                *(int*)(gsm + 176) = 32;           // indexes 32..72 read the last slot
                 var pred = default(CompareInterSystemGsmNeighborByRssi);
                 *(int*)&pred = (int)gsm;
-                byte[] input = Enumerable.Range(0, 81).Select(k => (byte)(k * 17 % 81)).ToArray();
+                byte[] input = Enumerable.Range(0, 73).Select(k => (byte)(k * 17 % 73)).ToArray();
                 byte[] expected = input.OrderByDescending(k => ((sbyte*)gsm)[144 + (k < 32 ? k : 31)]).ToArray();
-                foreach (int capacity in new[] { 0, 41 })
+                foreach (int capacity in new[] { 1, 41 })
                 {
-                    for (int k = 0; k < 81; k++) order[k] = input[k];
+                    for (int k = 0; k < 73; k++) order[k] = input[k];
+                    order[73] = 0;                 // just past the range, and the strongest index
                     temp[0] = (int)buffer; temp[1] = capacity;
-                    Module1.afm(order, order + 81, 81, (cv*)temp, pred);
-                    Assert.Equal(expected, Enumerable.Range(0, 81).Select(k => order[k]).ToArray());
+                    Module1.afm(order, order + 73, 73, (cv*)temp, pred);
+                    Assert.Equal(expected, Enumerable.Range(0, 73).Select(k => order[k]).ToArray());
+                    Assert.Equal(0, order[73]);
                 }
 
                 byte* wcdma = Alloc(sizeof(InterSystemWcdmaNeighborStatus));

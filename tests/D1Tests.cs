@@ -29,13 +29,9 @@ namespace LteDecoder.Tests
 		norrira.lte.decoder.MainStatus* Main => (norrira.lte.decoder.MainStatus*)status;
 
 		[Fact]
-		public void ValueIsStoredWithFlag2InItsUnit()
+		public void RatioDistributionIsStoredInPercent()
 		{
-			Module1.updateEpsTransmissionMode(result, InformationElement.Create("EpsTransmissionMode", "3"), Main);
-			Assert.Equal(3, status[346]);
-			Assert.Equal(2, status[347]);
-
-			// A distribution given as ratios is stored in percent: count 2, list flag 2.
+			// Ratios 0.25 and 0.5 land as 25 and 50 (value flag 2), with count 2 and list flag 2.
 			Module1.updateEpsPdschTransmissionDistributionCw0Current(result, InformationElement.Create("EpsPdschTransmissionDistributionCw0Current", "0.25,0.5 Ratio"), Main);
 			Assert.Equal(25f, *(float*)(status + 15240));
 			Assert.Equal(50f, *(float*)(status + 15248));

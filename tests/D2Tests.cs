@@ -120,6 +120,7 @@ namespace LteDecoder.Tests
 			finally { Marshal.FreeHGlobal((IntPtr)status); }
 		}
 
+		/// <summary>All 170 handlers are reachable: each number of the switch has an identity.</summary>
 		[Fact]
 		public void EveryHandlerNumberIsRegistered()
 		{

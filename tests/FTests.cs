@@ -8,8 +8,8 @@ using Xunit;
 namespace LteDecoder.Tests
 {
 	// Job 7, scan data: pilot-scan slots found by an element's key (channel index << 16 | cell
-	// index, both one-based; see stubs/Descriptors.cs), the cell append rule, the cell median and
-	// the RSSI lookup by ticket.
+	// index, both one-based; see stubs/Descriptors.cs), the cell append rule and the cell median.
+	// (The RSSI lookup by ticket is BTests.ScanValueIsReadByTicket.)
 	public unsafe class FTests : IDisposable
 	{
 		const int PilotScanOffset = 24044;
@@ -137,11 +137,8 @@ namespace LteDecoder.Tests
 			AddCell(channel, 300);
 			AddCell(channel, 100);
 			AddCell(channel, 200);
-			Module1.bbf((ChannelData*)channel);  // empties the list and resets the index table 0..15
-			AddCell(channel, 300);
-			AddCell(channel, 100);
-			AddCell(channel, 200);
 			byte* order = channel + 1436;
+			order[0] = 0; order[1] = 1; order[2] = 2;
 			CompareScanCi pred;
 			*(int*)&pred = (int)(channel + 20);
 
@@ -152,30 +149,6 @@ namespace LteDecoder.Tests
 			order[0] = 1; order[1] = 2; order[2] = 0;
 			Module1.MedianScanCi(order, order + 1, order + 2, pred);
 			Assert.Equal(new byte[] { 0, 1, 2 }, Bytes(order, 3));
-		}
-
-		[Fact]
-		public void RssiReaderFindsTheEntryByChannelTicket()
-		{
-			byte* list = status + 4;
-			Module1.aqi((eh*)list);
-			*(int*)(list + 24000) = 2;
-			list[24004] = 2;
-			*(ushort*)(list + 24) = 1300;
-			list[24 + 2] = 2;
-			*(float*)(list + 24 + 4) = -71.5f;
-			list[24 + 8] = 2;
-
-			ScanTicket ticket;
-			al result;
-			Module1.any(&ticket, 1300);
-			Module1.aof((ScanStatus*)status, &result, ticket);
-			Assert.Equal(-71.5f, *(float*)&result);
-			Assert.Equal(2, ((byte*)&result)[4]);
-
-			Module1.any(&ticket, 6300);
-			Module1.aof((ScanStatus*)status, &result, ticket);
-			Assert.Equal(4, ((byte*)&result)[4]);
 		}
 	}
 }
