@@ -795,7 +795,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool CompareWcdmaNeighborRscp([In] CompareInterSystemWcdmaNeighborByRscp* self, byte index1, byte index2)
     {
-        byte* list = (byte*)((nint)(*(int*)self) + 216);
+        return CompareRscpList((byte*)((nint)(*(int*)self) + 216), index1, index2);
+    }
+    /// <summary>
+    /// The RSCP order of the two indexes in a list of 16 float/flag pairs (count at +128, flags at
+    /// +132) that CompareWcdmaNeighborRscp and CompareTdscdmaNeighborRscp describe.
+    /// </summary>
+    internal unsafe static bool CompareRscpList(byte* list, byte index1, byte index2)
+    {
         byte* value1 = (byte*)((nint)list + 120);
         if (index1 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
         {
@@ -866,18 +873,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool CompareTdscdmaNeighborRscp([In] CompareInterSystemTdscdmaNeighborByRscp* self, byte index1, byte index2)
     {
-        byte* list = (byte*)((nint)(*(int*)self) + 336);
-        byte* value1 = (byte*)((nint)list + 120);
-        if (index1 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
-        {
-            value1 = (byte*)((nint)list + index1 * 8);
-        }
-        byte* value2 = (byte*)((nint)list + 120);
-        if (index2 < (uint)*(int*)((nint)list + 128) && (*(byte*)((nint)list + 132) & 4) == 0)
-        {
-            value2 = (byte*)((nint)list + index2 * 8);
-        }
-        return avl(null, (al*)value1, (al*)value2);
+        return CompareRscpList((byte*)((nint)(*(int*)self) + 336), index1, index2);
     }
     /// <summary>
     /// SortNeighborRuns with the TD-SCDMA predicate and agn.
