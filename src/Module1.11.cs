@@ -532,17 +532,7 @@ internal partial class Module1
     /// <summary>
     /// MCS distributions hold 32 two-byte entries with the count at 64 and the flag at 68 (abg).
     /// </summary>
-    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationCodingSchemeDistribution_t* ss, int index, int offset)
-    {
-        putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
-    }
-
-    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationCodingScheme2Distribution_t* ss, int index, int offset)
-    {
-        putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
-    }
-
-    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPuschModulationCodingSchemeDistribution_t* ss, int index, int offset)
+    internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.Distribution32* ss, int index, int offset)
     {
         putDistribution(ie, ss->Entries, 32, &ss->Size, index, offset);
     }
@@ -581,12 +571,7 @@ internal partial class Module1
     /// Modulation distributions hold three two-byte entries (QPSK, 16QAM, 64QAM) with the count at
     /// 8 and the flag at 12 (abi); the second call reads the element from key 3 on.
     /// </summary>
-    internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulationDistribution_t* ss, int index, int offset)
-    {
-        putDistribution(ie, ss->Entries, 3, &ss->Size, index, offset);
-    }
-
-    internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.EpsPdschModulation2Distribution_t* ss, int index, int offset)
+    internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.Distribution3* ss, int index, int offset)
     {
         putDistribution(ie, ss->Entries, 3, &ss->Size, index, offset);
     }

@@ -8,223 +8,105 @@ namespace norrira.lte.decoder
 {
 	internal unsafe partial struct MainStatus
 	{
-		[FieldOffset(36)] public EpsMacBlockErrorRateDownlink_1_t EpsMacBlockErrorRateDownlink_1;
-		[FieldOffset(44)] public EpsMacBlockErrorRateDownlink_2_t EpsMacBlockErrorRateDownlink_2;
+		[FieldOffset(36)] public FloatSlot EpsMacBlockErrorRateDownlink_1;
+		[FieldOffset(44)] public FloatSlot EpsMacBlockErrorRateDownlink_2;
 		[FieldOffset(15720)] public byte EpsPdcchOfdmSymbolUsage;
-		[FieldOffset(400)] public EpsPdcpTotalThroughputDownlink_t EpsPdcpTotalThroughputDownlink;
-		[FieldOffset(408)] public EpsPdcpTotalThroughputUplink_t EpsPdcpTotalThroughputUplink;
-		[FieldOffset(17788)] public EpsPdschModulation2Distribution_t EpsPdschModulation2Distribution;
-		[FieldOffset(17628)] public EpsPdschModulationCodingScheme2Distribution_t EpsPdschModulationCodingScheme2Distribution;
-		[FieldOffset(17556)] public EpsPdschModulationCodingSchemeDistribution_t EpsPdschModulationCodingSchemeDistribution;
-		[FieldOffset(132)] public EpsPdschModulationCodingScheme_1_t EpsPdschModulationCodingScheme_1;
-		[FieldOffset(134)] public EpsPdschModulationCodingScheme_2_t EpsPdschModulationCodingScheme_2;
-		[FieldOffset(17772)] public EpsPdschModulationDistribution_t EpsPdschModulationDistribution;
-		[FieldOffset(136)] public EpsPdschModulation_1_t EpsPdschModulation_1;
-		[FieldOffset(138)] public EpsPdschModulation_2_t EpsPdschModulation_2;
-		[FieldOffset(518)] public EpsPdschResourceBlocks_t EpsPdschResourceBlocks;
-		[FieldOffset(368)] public EpsPdschTransportBlockCount_t EpsPdschTransportBlockCount;
-		[FieldOffset(350)] public EpsPreCodingMatrixIndicator_t EpsPreCodingMatrixIndicator;
-		[FieldOffset(142)] public EpsPuschModulation_t EpsPuschModulation;
-		[FieldOffset(140)] public EpsPuschModulationCodingScheme_t EpsPuschModulationCodingScheme;
-		[FieldOffset(17700)] public EpsPuschModulationCodingSchemeDistribution_t EpsPuschModulationCodingSchemeDistribution;
-		[FieldOffset(520)] public EpsPuschResourceBlocks_t EpsPuschResourceBlocks;
-		[FieldOffset(524)] public EpsPuschResourceBlocksPercentage_t EpsPuschResourceBlocksPercentage;
-		[FieldOffset(360)] public EpsRachCurrentTxPower_t EpsRachCurrentTxPower;
-		[FieldOffset(352)] public EpsRachInitialTxPower_t EpsRachInitialTxPower;
-		[FieldOffset(424)] public EpsRachLatency_t EpsRachLatency;
-		[FieldOffset(420)] public EpsRachMaxPreambles_t EpsRachMaxPreambles;
-		[FieldOffset(416)] public EpsRachNumberOfTransmits_t EpsRachNumberOfTransmits;
+		[FieldOffset(400)] public FloatSlot EpsPdcpTotalThroughputDownlink;
+		[FieldOffset(408)] public FloatSlot EpsPdcpTotalThroughputUplink;
+		[FieldOffset(17788)] public Distribution3 EpsPdschModulation2Distribution;
+		[FieldOffset(17628)] public Distribution32 EpsPdschModulationCodingScheme2Distribution;
+		[FieldOffset(17556)] public Distribution32 EpsPdschModulationCodingSchemeDistribution;
+		[FieldOffset(132)] public SByteSlot EpsPdschModulationCodingScheme_1;
+		[FieldOffset(134)] public SByteSlot EpsPdschModulationCodingScheme_2;
+		[FieldOffset(17772)] public Distribution3 EpsPdschModulationDistribution;
+		[FieldOffset(136)] public SByteSlot EpsPdschModulation_1;
+		[FieldOffset(138)] public SByteSlot EpsPdschModulation_2;
+		[FieldOffset(518)] public ByteSlot EpsPdschResourceBlocks;
+		[FieldOffset(368)] public ByteSlot EpsPdschTransportBlockCount;
+		[FieldOffset(350)] public ByteSlot EpsPreCodingMatrixIndicator;
+		[FieldOffset(142)] public SByteSlot EpsPuschModulation;
+		[FieldOffset(140)] public SByteSlot EpsPuschModulationCodingScheme;
+		[FieldOffset(17700)] public Distribution32 EpsPuschModulationCodingSchemeDistribution;
+		[FieldOffset(520)] public ByteSlot EpsPuschResourceBlocks;
+		[FieldOffset(524)] public FloatSlot EpsPuschResourceBlocksPercentage;
+		[FieldOffset(360)] public FloatSlot EpsRachCurrentTxPower;
+		[FieldOffset(352)] public FloatSlot EpsRachInitialTxPower;
+		[FieldOffset(424)] public ShortSlot EpsRachLatency;
+		[FieldOffset(420)] public ShortSlot EpsRachMaxPreambles;
+		[FieldOffset(416)] public ShortSlot EpsRachNumberOfTransmits;
 		[FieldOffset(336)] public byte EpsRankIndication;
-		[FieldOffset(384)] public EpsRlcTotalThroughputDownlink_t EpsRlcTotalThroughputDownlink;
-		[FieldOffset(392)] public EpsRlcTotalThroughputUplink_t EpsRlcTotalThroughputUplink;
+		[FieldOffset(384)] public FloatSlot EpsRlcTotalThroughputDownlink;
+		[FieldOffset(392)] public FloatSlot EpsRlcTotalThroughputUplink;
 		[FieldOffset(346)] public byte EpsTransmissionMode;
 		[FieldOffset(348)] public byte EpsTransmissionScheme;
-		[FieldOffset(16744)] public FeatureGroupIndicator1_t FeatureGroupIndicator1;
-		[FieldOffset(16752)] public FeatureGroupIndicator2_t FeatureGroupIndicator2;
-		[FieldOffset(16760)] public FeatureGroupIndicator3_t FeatureGroupIndicator3;
-		[FieldOffset(15796)] public M_tmsi_t M_tmsi;
+		[FieldOffset(16744)] public UIntSlot FeatureGroupIndicator1;
+		[FieldOffset(16752)] public UIntSlot FeatureGroupIndicator2;
+		[FieldOffset(16760)] public UIntSlot FeatureGroupIndicator3;
+		[FieldOffset(15796)] public UIntSlot M_tmsi;
 		[FieldOffset(14136)] public broadcast_bch_content_status_t broadcast_bch_content_status;
 		[FieldOffset(14908)] public broadcast_bch_note_status_t broadcast_bch_note_status;
 		[FieldOffset(17124)] public eps_neighbor_cell_measurements_status_t eps_neighbor_cell_measurements_status;
 		[FieldOffset(14944)] public measurement_configuration_status_t measurement_configuration_status;
 		[FieldOffset(14600)] public neighbor_earfcn_list_status_t neighbor_earfcn_list_status;
 		[FieldOffset(14984)] public random_access_config_status_t random_access_config_status;
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsMacBlockErrorRateDownlink_1_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsMacBlockErrorRateDownlink_2_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsPdcpTotalThroughputDownlink_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(float value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsPdcpTotalThroughputUplink_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(float value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
-		internal struct EpsPdschModulation2Distribution_t
-		{
-			[FieldOffset(0)] public fixed ushort Entries[3];
-			[FieldOffset(8)] public int Size;
-			[FieldOffset(12)] public byte State;
-			/// <summary>
-			/// Same rule as Resize(cn*): sizes above 3 and the current size are ignored; growing
-			/// zeroes the new entries; the list is marked changed and present.
-			/// </summary>
-			public void Resize(int size)
-			{
-				if (Size != size && (uint)size <= 3u)
-				{
-					for (int i = Size; i < size; i++) Entries[i] = 0;
-					State = (byte)((State & 0xF9) | 2);
-					Size = size;
-				}
-			}
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 72)]
-		internal struct EpsPdschModulationCodingScheme2Distribution_t
-		{
-			[FieldOffset(0)] public fixed ushort Entries[32];
-			[FieldOffset(64)] public int Size;
-			[FieldOffset(68)] public byte State;
-			/// <summary>
-			/// Same rule as Resize(cn*): sizes above 32 and the current size are ignored; growing
-			/// zeroes the new entries; the list is marked changed and present.
-			/// </summary>
-			public void Resize(int size)
-			{
-				if (Size != size && (uint)size <= 32u)
-				{
-					for (int i = Size; i < size; i++) Entries[i] = 0;
-					State = (byte)((State & 0xF9) | 2);
-					Size = size;
-				}
-			}
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 72)]
-		internal struct EpsPdschModulationCodingSchemeDistribution_t
-		{
-			[FieldOffset(0)] public fixed ushort Entries[32];
-			[FieldOffset(64)] public int Size;
-			[FieldOffset(68)] public byte State;
-			/// <summary>
-			/// Same rule as Resize(cn*): sizes above 32 and the current size are ignored; growing
-			/// zeroes the new entries; the list is marked changed and present.
-			/// </summary>
-			public void Resize(int size)
-			{
-				if (Size != size && (uint)size <= 32u)
-				{
-					for (int i = Size; i < size; i++) Entries[i] = 0;
-					State = (byte)((State & 0xF9) | 2);
-					Size = size;
-				}
-			}
-		}
+		/// <summary>
+		/// A one-byte signed value, then its flag byte.
+		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschModulationCodingScheme_1_t
+		internal struct SByteSlot
 		{
 			[FieldOffset(0)] public sbyte Value;
 			[FieldOffset(1)] public byte State;
 			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
+		/// <summary>
+		/// A one-byte value, then its flag byte.
+		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschModulationCodingScheme_2_t
-		{
-			[FieldOffset(0)] public sbyte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 16)]
-		internal struct EpsPdschModulationDistribution_t
-		{
-			[FieldOffset(0)] public fixed ushort Entries[3];
-			[FieldOffset(8)] public int Size;
-			[FieldOffset(12)] public byte State;
-			/// <summary>
-			/// Same rule as Resize(cn*): sizes above 3 and the current size are ignored; growing
-			/// zeroes the new entries; the list is marked changed and present.
-			/// </summary>
-			public void Resize(int size)
-			{
-				if (Size != size && (uint)size <= 3u)
-				{
-					for (int i = Size; i < size; i++) Entries[i] = 0;
-					State = (byte)((State & 0xF9) | 2);
-					Size = size;
-				}
-			}
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschModulation_1_t
-		{
-			[FieldOffset(0)] public sbyte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschModulation_2_t
-		{
-			[FieldOffset(0)] public sbyte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschResourceBlocks_t
-		{
-			[FieldOffset(0)] public byte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPdschTransportBlockCount_t
-		{
-			[FieldOffset(0)] public byte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPreCodingMatrixIndicator_t
+		internal struct ByteSlot
 		{
 			[FieldOffset(0)] public byte Value;
 			[FieldOffset(1)] public byte State;
 			public void Put(byte value) { Value = value; State = 2; }
 			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPuschModulation_t
+		/// <summary>
+		/// A two-byte value, then its flag byte.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 4)]
+		internal struct ShortSlot
 		{
-			[FieldOffset(0)] public sbyte Value;
-			[FieldOffset(1)] public byte State;
+			[FieldOffset(0)] public short Value;
+			[FieldOffset(2)] public byte State;
 			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPuschModulationCodingScheme_t
+		/// <summary>
+		/// A float value, then its flag byte.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
+		internal struct FloatSlot
 		{
-			[FieldOffset(0)] public sbyte Value;
-			[FieldOffset(1)] public byte State;
+			[FieldOffset(0)] public float Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(float value) { Value = value; State = 2; }
 			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
+		/// <summary>
+		/// A four-byte unsigned value, then its flag byte.
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 8)]
+		internal struct UIntSlot
+		{
+			[FieldOffset(0)] public uint Value;
+			[FieldOffset(4)] public byte State;
+			public void Put(uint value) { Value = value; State = 2; }
+			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
+		}
+		/// <summary>
+		/// An MCS distribution: 32 two-byte entries, the count at 64 and the flag at 68 (abg).
+		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 72)]
-		internal struct EpsPuschModulationCodingSchemeDistribution_t
+		internal struct Distribution32
 		{
 			[FieldOffset(0)] public fixed ushort Entries[32];
 			[FieldOffset(64)] public int Size;
@@ -243,101 +125,29 @@ namespace norrira.lte.decoder
 				}
 			}
 		}
-		[StructLayout(LayoutKind.Explicit, Size = 2)]
-		internal struct EpsPuschResourceBlocks_t
+		/// <summary>
+		/// A modulation distribution: three two-byte entries (QPSK, 16QAM, 64QAM), the count at 8
+		/// and the flag at 12 (abi).
+		/// </summary>
+		[StructLayout(LayoutKind.Explicit, Size = 16)]
+		internal struct Distribution3
 		{
-			[FieldOffset(0)] public byte Value;
-			[FieldOffset(1)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsPuschResourceBlocksPercentage_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsRachCurrentTxPower_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsRachInitialTxPower_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 4)]
-		internal struct EpsRachLatency_t
-		{
-			[FieldOffset(0)] public short Value;
-			[FieldOffset(2)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 4)]
-		internal struct EpsRachMaxPreambles_t
-		{
-			[FieldOffset(0)] public short Value;
-			[FieldOffset(2)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 4)]
-		internal struct EpsRachNumberOfTransmits_t
-		{
-			[FieldOffset(0)] public short Value;
-			[FieldOffset(2)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsRlcTotalThroughputDownlink_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(float value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct EpsRlcTotalThroughputUplink_t
-		{
-			[FieldOffset(0)] public float Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(float value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct FeatureGroupIndicator1_t
-		{
-			[FieldOffset(0)] public uint Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(uint value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct FeatureGroupIndicator2_t
-		{
-			[FieldOffset(0)] public uint Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(uint value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct FeatureGroupIndicator3_t
-		{
-			[FieldOffset(0)] public uint Value;
-			[FieldOffset(4)] public byte State;
-			public void Put(uint value) { Value = value; State = 2; }
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
-		}
-		[StructLayout(LayoutKind.Explicit, Size = 8)]
-		internal struct M_tmsi_t
-		{
-			[FieldOffset(0)] public uint Value;
-			[FieldOffset(4)] public byte State;
-			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
+			[FieldOffset(0)] public fixed ushort Entries[3];
+			[FieldOffset(8)] public int Size;
+			[FieldOffset(12)] public byte State;
+			/// <summary>
+			/// Same rule as Resize(cn*): sizes above 3 and the current size are ignored; growing
+			/// zeroes the new entries; the list is marked changed and present.
+			/// </summary>
+			public void Resize(int size)
+			{
+				if (Size != size && (uint)size <= 3u)
+				{
+					for (int i = Size; i < size; i++) Entries[i] = 0;
+					State = (byte)((State & 0xF9) | 2);
+					Size = size;
+				}
+			}
 		}
 		/// <summary>
 		/// Byte slots of NetworkParameters (at 14048): 88, 90 and 92, then 856 and 858.
