@@ -1016,10 +1016,10 @@ internal partial class Module1
 		adl((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
 		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 132));
 		aeu((NORRIRA.Empsl.Runtime.cm*)((nint)status + 164));
-		ResetPlmnList60State((NORRIRA.Empsl.Runtime.ey*)((nint)status + 252));
+		CommitCountedList((byte*)((nint)status + 252), 240);
 		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 500));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.es*)((nint)status + 532));
-		ResetTestCodeListState((NORRIRA.Empsl.Runtime.fa*)((nint)status + 612));
+		CommitCountedList((byte*)((nint)status + 612), 2560);
 		// The same array goes through brp and then brq, in that order.
 		NORRIRA.Empsl.Runtime.fb* lastArray = (NORRIRA.Empsl.Runtime.fb*)((nint)status + 3180);
 		brp(lastArray);
@@ -1028,58 +1028,25 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The commit rule of Commit(StatusList32*) and aeu for the list of 60 four-byte items, with the
-	/// count at 240 and the flags at 244: with bit 8 set, the list is emptied through
-	/// ClearPlmnList60 and bit 8 is dropped, bit 2 staying as ClearPlmnList60 left it; otherwise
-	/// only bit 2 is cleared and the count is kept.
+	/// The commit rule of Commit(StatusList32*) and aeu for a list whose count sits at countOffset
+	/// and its flags 4 bytes later: with bit 8 set, the list is emptied (flags |= 6 unless bit 4 is
+	/// set, count 0, the items are not erased) and bit 8 is dropped; otherwise only bit 2 is
+	/// cleared and the count is kept. ClearUmtsSharedStatus uses it for the list of 60 four-byte
+	/// items (count at 240) and the 32 test-code entries of 80 bytes (count at 2560).
 	/// </summary>
-	internal static unsafe void ResetPlmnList60State(NORRIRA.Empsl.Runtime.ey* d)
+	internal static unsafe void CommitCountedList(byte* list, int countOffset)
 	{
-		byte* flags = (byte*)d + 244;
+		byte* flags = list + countOffset + 4;
 		if ((*flags & 8) != 0)
 		{
-			ClearPlmnList60(d);
+			if ((*flags & 4) == 0) *flags |= 6;
+			*(int*)(list + countOffset) = 0;
 			*flags &= 247;
 		}
 		else
 		{
 			*flags &= 253;
 		}
-	}
-
-	/// <summary>
-	/// Sets bits 4 and 2 only when bit 4 was clear. The count is reset to 0 in either case, but the
-	/// stored items are not erased.
-	/// </summary>
-	internal static unsafe void ClearPlmnList60(NORRIRA.Empsl.Runtime.ey* d)
-	{
-		byte* flags = (byte*)d + 244;
-		if ((*flags & 4) == 0) *flags |= 6;
-		*(int*)((byte*)d + 240) = 0;
-	}
-
-	/// <summary>
-	/// Same rule for the 32 entries of 80 bytes, with the count at 2560 and the flags at 2564.
-	/// </summary>
-	internal static unsafe void ResetTestCodeListState(NORRIRA.Empsl.Runtime.fa* d)
-	{
-		byte* flags = (byte*)d + 2564;
-		if ((*flags & 8) != 0)
-		{
-			ClearTestCodeList(d);
-			*flags &= 247;
-		}
-		else
-		{
-			*flags &= 253;
-		}
-	}
-
-	internal static unsafe void ClearTestCodeList(NORRIRA.Empsl.Runtime.fa* d)
-	{
-		byte* flags = (byte*)d + 2564;
-		if ((*flags & 4) == 0) *flags |= 6;
-		*(int*)((byte*)d + 2560) = 0;
 	}
 
 	/// <summary>
