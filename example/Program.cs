@@ -1,14 +1,16 @@
 // The host's part: builds the status record, the status updater and the event generator, gives
 // the updater the device's identity, feeds both the messages of a file one by one, prints the
 // events raised and, at each report, the status values that changed (read through the program's
-// own readers, as the host's views do) before committing the changes. At the end it destroys
+// own readers, as the host's views do) before committing the changes. The updater reports the
+// first message that changes something in each 500 ms window; later ones in that window report
+// only on a changed value (the first result byte), so the other changes wait for the next report. At the end it destroys
 // both and prints the mobile identity the status holds.
 //
 //     Example [--scanner] <message file> [<cell file>]
 //
 // One message per line: "<time of day in ms> Name=value ...", where Name is an information
 // element and value is "v[,v...][ Unit]" or "invalid" (a word without '=' continues the value
-// before it). Blank lines and lines starting with # are skipped. The cell file defaults to
+// before it, a blank separates values like a comma, and only a unit's name is a unit). Blank lines and lines starting with # are skipped. The cell file defaults to
 // cells.txt beside the message file. --scanner marks the device as a scanner and also prints the
 // scan values (ScanStatus readers) at each report.
 using System;
@@ -132,7 +134,12 @@ internal static unsafe class Program
             Log* log = HostLog.Create(timeOfDayMs, elements);
             int seen = EventSink.GetEvents(sink).Count;
             bool report = Module1.atz(&updater, status, log, sink);
-            Module1.InitializeLteEventGenerator(generator, main, scan, (norrira.decoder.TimePosStatus*)((byte*)status + 368), log, cells, sink);
+            // The host's time-and-position part gives the status the message's time of day (the
+            // int at +88 of TimePosStatus, flag 2 at +92: present, changed); the events carry it.
+            byte* timePos = (byte*)status + 368;
+            *(uint*)(timePos + 88) = timeOfDayMs;
+            timePos[92] = 2;
+            Module1.InitializeLteEventGenerator(generator, main, scan, (norrira.decoder.TimePosStatus*)timePos, log, cells, sink);
             HostLog.Free(log);
             Console.WriteLine("{0,10} ms  {1}", timeOfDayMs, report ? "report" : "-");
             List<EventSink.Event> events = EventSink.GetEvents(sink);

@@ -271,17 +271,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void putByteValue(NORRIRA.Domain.Refinement.InformationElement ie, byte* value)
     {
-        Nullable<Int32> ieValue = ie.ToInt32();
-
-        if (ieValue.HasValue)
-        {
-            *value = (byte)((Int32)ieValue);
-            *(value + 1) = 2;
-        }
-        else
-        {
-            acn((NORRIRA.Empsl.Runtime.ak*)value);
-        }
+        process_InformationElementIntValue(ie, (NORRIRA.Empsl.Runtime.ak*)value);
     }
 
     /// <summary>

@@ -25,16 +25,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void bhr(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.aw* field)
 	{
-		int? value = ie.ToInt32();
-		if (value.HasValue)
-		{
-			*(ushort*) field = (ushort) value.Value;
-			*((sbyte*) field + 2) = 2;
-		}
-		else
-		{
-			ack(field);
-		}
+		process_InformationElementUintValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPmchDecodingSuccessRate(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -51,16 +42,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void bhp(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.al* field)
 	{
-		double? value = ie.ToDouble();
-		if (value.HasValue)
-		{
-			*(float*) field = (float) value.Value;
-			*((sbyte*) field + 4) = 2;
-		}
-		else
-		{
-			acq(field);
-		}
+		process_InformationElementFloatValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschP0Nominal(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
@@ -538,16 +520,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void bhi(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ak* field)
 	{
-		int? value = ie.ToInt32();
-		if (value.HasValue)
-		{
-			*(byte*) field = (byte) value.Value;
-			*((sbyte*) field + 1) = 2;
-		}
-		else
-		{
-			acn(field);
-		}
+		process_InformationElementIntValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)

@@ -1119,7 +1119,7 @@ internal partial class Module1
 	/// updater at 4 holds its 8-byte implementation (null if new gives null, as in
 	/// ConstructMobileIdStatusUpdater), whose slot at 4 gets a GC handle to the identity-to-handler
 	/// map. The mobile-identity updater sits at 8 and the live-reporting checker at 12: throttling
-	/// off (byte 0), -1 at 4 and 16 (no window yet), an empty map at 8 (a 24-byte head node linked
+	/// on (byte 1), -1 at 4 and 16 (no window yet), an empty map at 8 (a 24-byte head node linked
 	/// to itself, with the color and nil bytes at 12 and 13 set, and size 0) and nothing reported
 	/// in the window (byte 20).
 	/// </summary>
@@ -1136,7 +1136,7 @@ internal partial class Module1
 		*(int*)((IntPtr)l + 4) = (int)refinement;
 		ConstructMobileIdStatusUpdater((MobileIdStatusUpdater*)((IntPtr)l + 8));
 		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
-		*((sbyte*)ptr) = 0;
+		*((sbyte*)ptr) = 1;
 		*(int*)((IntPtr)ptr + 4) = -1;
 		InitTreeHead((byte*)((IntPtr)ptr + 8), (byte*)aul(1u, null));
 		*(int*)((IntPtr)ptr + 16) = -1;

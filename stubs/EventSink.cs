@@ -1,8 +1,9 @@
 // Stand-in for the host's event sink, which receives the events that the component raises.
 // The host hands the component an EventSink*; this one keeps, in its 4-byte slot, a GC handle
 // to the list of events it was given, in order, each with its name, values and time (ms of
-// day, from TimePosStatus). The host (the example, the tests) creates it, reads the list and
-// destroys it.
+// day, from TimePosStatus: the int at +88, flag at +92, which the host's time-and-position part
+// fills; the example, playing the host, writes each message's time there). The host (the
+// example, the tests) creates it, reads the list and destroys it.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -112,8 +112,8 @@ namespace NORRIRA.Domain.Refinement
 
 		/// <summary>
 		/// Builds element class NORRIRA.InformationElement.{name} (a plain element where the code
-		/// casts to no class of that name) from "[k:]v[,v...][ Unit]", whose values have the keys
-		/// k, k+1 … (k is 0 when left out), or an element out of context from "invalid". The
+		/// casts to no class of that name) from "[k:]v[,v...][ Unit]" (a blank also separates values;
+		/// only a unit's name is a unit), whose values have the keys k, k+1 … (k is 0 when left out), or an element out of context from "invalid". The
 		/// class's Value field, if any, is filled from its type: a number, bool, enum name, band
 		/// number, a quantity in the given unit, or an enhanced power scan "minimum Hz,step Hz,
 		/// points".
@@ -131,7 +131,7 @@ namespace NORRIRA.Domain.Refinement
 			string text = value.Trim();
 			int blank = text.LastIndexOf(' ');
 			NORRIRA.DataModel.Unit unit;
-			if (blank > 0 && System.Enum.TryParse(text.Substring(blank + 1), out unit))
+			if (blank > 0 && System.Enum.IsDefined(typeof(NORRIRA.DataModel.Unit), text.Substring(blank + 1)) && System.Enum.TryParse(text.Substring(blank + 1), out unit))
 			{
 				ie.ValueUnit = unit;
 				text = text.Substring(0, blank);
@@ -142,7 +142,7 @@ namespace NORRIRA.Domain.Refinement
 				ie.FirstKey = int.Parse(text.Substring(0, colon));
 				text = text.Substring(colon + 1);
 			}
-			string[] items = text.Split(',');
+			string[] items = System.Text.RegularExpressions.Regex.Split(text, @"\s*,\s*|\s+");
 			ie.Values = new double?[items.Length];
 			for (int i = 0; i < items.Length; i++)
 			{

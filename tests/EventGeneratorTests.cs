@@ -11,7 +11,7 @@ using Xunit;
 
 namespace LteDecoder.Tests
 {
-	public unsafe class ETests : IDisposable
+	public unsafe class EventGeneratorTests : IDisposable
 	{
 		// A (100/1) has the neighbour B only; C is defined but no neighbour of A; D (300/5) has none.
 		const string CellFile = "100 1 A B\n100 2 B A\n100 3 C\n300 5 D\n";
@@ -25,7 +25,7 @@ namespace LteDecoder.Tests
 		readonly TimePosStatus* timePos = (TimePosStatus*)Zeroed(104);
 		Log* log = HostLog.Create(0, null);
 
-		public ETests()
+		public EventGeneratorTests()
 		{
 			Module1.ConstructLteEventGenerator(generator);
 			Module1.ConstructTimePosStatus(timePos);

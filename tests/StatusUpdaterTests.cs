@@ -7,7 +7,7 @@ using Xunit;
 
 // Jobs 1 and 2: the status updater as the host drives it (construct, identity, atz per message,
 // clean-up, destroy), and the live-reporting window each update passes through.
-public unsafe class CTests
+public unsafe class StatusUpdaterTests
 {
     private static LteEmpslStatus* NewStatus()
     {
@@ -76,9 +76,6 @@ public unsafe class CTests
         Module1.ConstructLteStatusUpdater(&updater, null);
         Set(&Module1.SetName, &updater, "Phone");
         LiveReportingChecker* checker = (LiveReportingChecker*)(*(int*)&updater + 12);
-        // The code builds the checker with throttling off and never turns it on; the test does.
-        Assert.Equal(0, *(byte*)checker);
-        *(byte*)checker = 1;
         StatusUpdaterReturnValue value;
         byte* bytes = (byte*)&value;
 
@@ -92,9 +89,10 @@ public unsafe class CTests
         bytes[0] = 0; bytes[1] = 1;
         Assert.True(Module1.ShouldReport(checker, 1600, &value));
         Assert.False(Module1.ShouldReport(checker, 1700, &value));
-        // Clean-up restarts the window and leaves the updater usable.
+        // Clean-up restarts the window and leaves it on and the updater usable.
         Module1.CleanUpLteStatusUpdater(&updater);
         Assert.True(Module1.ShouldReport(checker, 1800, &value));
+        Assert.False(Module1.ShouldReport(checker, 1900, &value));
 
         Module1.DestroyLteStatusUpdater(&updater);
         Marshal.FreeHGlobal((IntPtr)status);

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LteDecoder.Tests
 {
-    public unsafe class BTests
+    public unsafe class StatusReadingTests
     {
         static byte* Alloc(int size)
         {

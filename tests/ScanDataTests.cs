@@ -9,14 +9,14 @@ namespace LteDecoder.Tests
 {
 	// Job 7, scan data: pilot-scan slots found by an element's key (channel index << 16 | cell
 	// index, both one-based; see stubs/Descriptors.cs), the cell append rule and the cell median.
-	// (The RSSI lookup by ticket is BTests.ScanValueIsReadByTicket.)
-	public unsafe class FTests : IDisposable
+	// (The RSSI lookup by ticket is StatusReadingTests.ScanValueIsReadByTicket.)
+	public unsafe class ScanDataTests : IDisposable
 	{
 		const int PilotScanOffset = 24044;
 		readonly byte* status;
 		readonly List<IntPtr> blocks = new List<IntPtr>();
 
-		public FTests()
+		public ScanDataTests()
 		{
 			status = Alloc(74888);
 		}

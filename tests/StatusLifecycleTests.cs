@@ -5,15 +5,16 @@ using norrira.lte.decoder;
 using Xunit;
 
 // Job 4: reset for a new log file, commit after a report, scanner mode.
-public unsafe class ATests
+public unsafe class StatusLifecycleTests
 {
     // LteEmpslStatus: MainStatus at 5376, ScanStatus at 24512.
     private const int Main = 5376, Scan = 24512;
 
     private static int Size => Scan + sizeof(ScanStatus);
 
-    // A zeroed record after one reset and one commit: every value slot is absent (flag 4), the
-    // scan slots stay 6 because scanner mode is off.
+    // A zeroed record after one reset and one commit: the value slots that wr resets are absent
+    // (flag 4); the blocks it does not reset (the PSS/SSS lists, MCS distributions and neighbour
+    // records among them) keep value 0 with flag 0; the scan slots stay 6 because scanner mode is off.
     private static LteEmpslStatus* NewStatus()
     {
         byte* s = (byte*)Marshal.AllocHGlobal(Size);

@@ -13,7 +13,7 @@ namespace LteDecoder.Tests
 	/// Job 3: the refined elements of a message reach their handlers through the identity map of
 	/// InitializeDataRefinementUpdaterImpl and UpdateDataRefinement.
 	/// </summary>
-	public unsafe class D2Tests
+	public unsafe class RefinementDispatchTests
 	{
 		const int StatusSize = 24512 + 74888;
 

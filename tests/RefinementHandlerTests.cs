@@ -10,12 +10,12 @@ namespace LteDecoder.Tests
 	/// Job 3 (refinement): the update handlers of Module1.11, 12 and 14 write refined elements into
 	/// a zeroed MainStatus-sized block.
 	/// </summary>
-	public unsafe class D1Tests : IDisposable
+	public unsafe class RefinementHandlerTests : IDisposable
 	{
 		readonly byte* status = (byte*)Marshal.AllocHGlobal(19200);
 		readonly empslutil.StatusUpdaterReturnValue* result = (empslutil.StatusUpdaterReturnValue*)Marshal.AllocHGlobal(8);
 
-		public D1Tests()
+		public RefinementHandlerTests()
 		{
 			for (int i = 0; i < 19200; i++) status[i] = 0;
 		}
