@@ -3,14 +3,15 @@
 // events raised and, at each report, the status values that changed (read through the program's
 // own readers, as the host's views do) before committing the changes. The updater reports the
 // first message that changes something in each 500 ms window; later ones in that window report
-// only on a changed value (the first result byte), so the other changes wait for the next report. At the end it destroys
-// both and prints the mobile identity the status holds.
+// only on a changed value (the first result byte), so the other changes wait for the next
+// report. At the end it destroys both and prints the mobile identity the status holds.
 //
 //     Example [--scanner] <message file> [<cell file>]
 //
 // One message per line: "<time of day in ms> Name=value ...", where Name is an information
 // element and value is "v[,v...][ Unit]" or "invalid" (a word without '=' continues the value
-// before it, a blank separates values like a comma, and only a unit's name is a unit). Blank lines and lines starting with # are skipped. The cell file defaults to
+// before it, a blank separates values like a comma, and only a unit's name is a unit). Blank
+// lines and lines starting with # are skipped. The cell file defaults to
 // cells.txt beside the message file. --scanner marks the device as a scanner and also prints the
 // scan values (ScanStatus readers) at each report.
 using System;

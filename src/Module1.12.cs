@@ -377,13 +377,7 @@ partial class Module1{
   /// A float slot: the element's value with flag 2, or acq when it gives none.
   /// </summary>
   internal static unsafe void process_InformationElementFloatValue(NORRIRA.Domain.Refinement.InformationElement ie,al* value){
-    double? number = ie.ToDouble(0,Unit.None);
-    if(number.HasValue){
-   *(float*)value = (float)number.Value;
-   *(sbyte*)((byte*)value + 4)= 2;
-    }
-    else{
- acq(value);}
+    storeFloatSlot((byte*)value,0,ie.ToDouble(0,Unit.None),0.0);
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschBlerTb1(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -543,13 +537,7 @@ partial class Module1{
   /// A byte slot: the element's integer narrowed to byte with flag 2, or acn when it gives none.
   /// </summary>
   internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,ak* value){
-    int? number = ie.ToInt32();
-    if(number.HasValue){
-   *(byte*)value = (byte)number.Value;
-   *(sbyte*)((byte*)value + 1)= 2;
-    }
-    else{
- acn(value);}
+    storeByteSlot((byte*)value,0,ie.ToInt32(),0.0);
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschResourceBlockStart(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){

@@ -113,10 +113,10 @@ namespace NORRIRA.Domain.Refinement
 		/// <summary>
 		/// Builds element class NORRIRA.InformationElement.{name} (a plain element where the code
 		/// casts to no class of that name) from "[k:]v[,v...][ Unit]" (a blank also separates values;
-		/// only a unit's name is a unit), whose values have the keys k, k+1 … (k is 0 when left out), or an element out of context from "invalid". The
-		/// class's Value field, if any, is filled from its type: a number, bool, enum name, band
-		/// number, a quantity in the given unit, or an enhanced power scan "minimum Hz,step Hz,
-		/// points".
+		/// only a unit's name is a unit), whose values have the keys k, k+1 … (k is 0 when left
+		/// out), or an element out of context from "invalid". The class's Value field, if any, is
+		/// filled from its type: a number, bool, enum name, band number, a quantity in the given
+		/// unit, or an enhanced power scan "minimum Hz,step Hz,points".
 		/// </summary>
 		public static InformationElement Create(string name, string value)
 		{
