@@ -253,12 +253,12 @@ internal unsafe partial class Module1
         byte* first = (byte*)_First;
         byte* mid = (byte*)_Mid;
         byte* last = (byte*)_Last;
-        int count = (int)(last - first);
-        // Same threshold and sampling as MedianScanCi, with the distance taken between the byte
-        // addresses.
+        int count = (int)(_Last - _First);
+        // Same threshold and sampling as MedianScanCi, counted in 4-byte entries and stepped in
+        // bytes.
         if (40 < count)
         {
-            int step = (int)(uint)((count + 1) / 8);
+            int step = (int)(uint)((count + 1) / 8) * 4;
             bcv(_First, (norrira.lte.decoder.FreqArgIxPair*)(first + step), (norrira.lte.decoder.FreqArgIxPair*)(first + step * 2), _Pred);
             bcv((norrira.lte.decoder.FreqArgIxPair*)(mid - step), _Mid, (norrira.lte.decoder.FreqArgIxPair*)(mid + step), _Pred);
             norrira.lte.decoder.FreqArgIxPair* lastMinusStep = (norrira.lte.decoder.FreqArgIxPair*)(last - step);

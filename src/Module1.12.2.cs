@@ -36,7 +36,7 @@ internal static partial class Module1
 							changed = SetRsrp((FloatValue*)((byte*)cell + 40), subpacket.OptionalServingCellMeasRes.RawInstRsrpRx0) || changed;
 							changed = SetRsrp((FloatValue*)((byte*)cell + 72), subpacket.OptionalServingCellMeasRes.RawInstRsrpRx1) || changed;
 							changed = UpdateRsrq((FloatValue*)((byte*)cell + 56), subpacket.OptionalServingCellMeasRes.RawInstRsrqRx0) || changed;
-							changed = UpdateRsrq((FloatValue*)((byte*)cell + 72), subpacket.OptionalServingCellMeasRes.RawInstRsrqRx1) || changed;
+							changed = UpdateRsrq((FloatValue*)((byte*)cell + 88), subpacket.OptionalServingCellMeasRes.RawInstRsrqRx1) || changed;
 						}
 					}
 				}

@@ -720,7 +720,7 @@ internal partial class Module1
       ++(*i);
     } while (*i < 9);
 
-    return idIsFree;
+    return *i < 9;
   }
 
   /// <summary>

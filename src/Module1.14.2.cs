@@ -30,9 +30,9 @@ internal partial class Module1
 		{
 			return leftValue < rightValue;
 		}
-		if (*(uint*)((byte*)left + 8) < *(uint*)((byte*)right + 8))
+		if (*(uint*)((byte*)left + 8) != *(uint*)((byte*)right + 8))
 		{
-			return true;
+			return *(uint*)((byte*)left + 8) < *(uint*)((byte*)right + 8);
 		}
 		return *(uint*)((byte*)left + 12) < *(uint*)((byte*)right + 12);
 	}
@@ -55,9 +55,9 @@ internal partial class Module1
 		{
 			return leftValue < rightValue;
 		}
-		if (*(uint*)((byte*)left + 8) < *(uint*)((byte*)right + 8))
+		if (*(uint*)((byte*)left + 8) != *(uint*)((byte*)right + 8))
 		{
-			return true;
+			return *(uint*)((byte*)left + 8) < *(uint*)((byte*)right + 8);
 		}
 		return *(uint*)((byte*)left + 12) < *(uint*)((byte*)right + 12);
 	}

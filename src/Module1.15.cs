@@ -1698,9 +1698,10 @@ internal partial class Module1{
 		if ((uint)channelIndex <= 3u)
 		{
 			ChannelDataExtended* channel = (ChannelDataExtended*)((long)pilotScanStatus + channelIndex * 2504L + 17424L);
-			// The entry index is read as an unsigned 16-bit value, so the >= 0 test always holds
-			// and only the upper bound matters.
-			int entryIndex = *(ushort*)((long)GetSignalData(pilotScanStatus, key, descriptor) + 4L);
+			// The entry index is read as an unsigned 16-bit value, so the >= 0 test fails only for
+			// a cell that is not found.
+			SignalData* signal = GetSignalData(pilotScanStatus, key, descriptor);
+			int entryIndex = signal == null ? -1 : *(ushort*)((long)signal + 4L);
 			if (entryIndex >= 0 && entryIndex < *(int*)((long)channel + 2496L))
 			{
 				return GetSignalDataExtendedAt((ha*)channel, (uint)entryIndex);

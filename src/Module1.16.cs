@@ -7,8 +7,8 @@ internal partial class Module1
 {
 	/// <summary>
 	/// Looks up the plain signal record first and takes the ushort at offset 4 of it as the index
-	/// into the extended channel's list. Returns null when the channel or that index is out of
-	/// range.
+	/// into the extended channel's list. Returns null when the channel or the cell is not found or
+	/// that index is out of range.
 	/// </summary>
 	internal static unsafe SignalDataExtended* GetSignalDataExtended(PilotScan* pilotScanStatus, int key, EpsScannedRsrqDiversityDescriptor descriptor)
 	{
@@ -18,7 +18,8 @@ internal partial class Module1
 			// Extended channel records start right after the twelve plain ones (12 * 1452 = 17424)
 			// and are 2504 bytes each, so index 2 sits at 17424 + 5008 = 22432.
 			ChannelDataExtended* channel = (ChannelDataExtended*)((byte*)pilotScanStatus + 17424 + channelIndex * 2504);
-			int signalIndex = *(ushort*)((byte*)GetSignalData(pilotScanStatus, key, descriptor) + 4);
+			SignalData* signal = GetSignalData(pilotScanStatus, key, descriptor);
+			int signalIndex = signal == null ? -1 : *(ushort*)((byte*)signal + 4);
 			// The index is checked against the extended channel's own count at offset 2496, not
 			// against the plain channel's count.
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 2496))
@@ -478,8 +479,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Takes the EARFCN from key component 0 and scans all twelve channel records for it in their
-	/// ushort at offset 4, stepping 1452 bytes each time. Returns -1 when none match. The other
-	/// FindChannelIndex overloads differ only in the descriptor type.
+	/// ushort at offset 4, stepping 1452 bytes each time. Returns the position (0 to 11) of the
+	/// record that holds it, or -1 when none match. The other FindChannelIndex overloads differ
+	/// only in the descriptor type.
 	/// </summary>
 	internal static unsafe int FindChannelIndex(PilotScan* pilotScanStatus, int key, EpsScannedRsrpDiversityDescriptor descriptor)
 	{
@@ -493,7 +495,7 @@ internal partial class Module1
 		{
 			if (*(ushort*)entry == wanted)
 			{
-				return channel;
+				return count;
 			}
 			count++;
 			entry += 1452;
@@ -529,7 +531,7 @@ internal partial class Module1
 		{
 			if (*(ushort*)entry == wanted)
 			{
-				return channel;
+				return count;
 			}
 			count++;
 			entry += 1452;
@@ -565,7 +567,7 @@ internal partial class Module1
 		{
 			if (*(ushort*)entry == wanted)
 			{
-				return channel;
+				return count;
 			}
 			count++;
 			entry += 1452;
@@ -576,7 +578,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Key component 1 is reduced by one before it is compared with the ushort at offset 4 of each
-	/// signal record.
+	/// signal record; the position of the first record that matches is returned.
 	/// </summary>
 	internal static unsafe int FindSignalIndex(ChannelData* channelData, int key, EpsMimoScannedNoOfTransmitAntennasDescriptor descriptor)
 	{
@@ -604,7 +606,7 @@ internal partial class Module1
 				}
 				if (*(ushort*)((byte*)signal + 4) == cellKey)
 				{
-					return cellKey;
+					return position;
 				}
 				position++;
 			}

@@ -103,7 +103,7 @@ internal partial class Module1
 	internal static unsafe int FindDiversityIndex(norrira.lte.decoder.ChannelData* channelData, int key, NORRIRA.InformationElement.EpsScannedRsrpDiversityDescriptor descriptor)
 	{
 		// Key component 1 is one-based. The zero-based value is what each signal is compared
-		// against, and it is returned as is, not as the signal's position. -1 means no signal
+		// against, and the position of the signal that carries it is returned. -1 means no signal
 		// carries it.
 		int diversityIndex = descriptor.CalculateKeyComponentFromMultidimensionalKey(key, 1) - 1;
 		uint signalCount = (uint)(*(int*)((nint)channelData + 1428));
@@ -114,7 +114,7 @@ internal partial class Module1
 			// at offset 1320 (15 entries of 88 bytes in) instead of entry i.
 			nint signal = (*(byte*)(signals + 1412) & 4) == 0 ? signals + i * 88 : signals + 1320;
 			if (*(ushort*)(signal + 4) == diversityIndex)
-				return diversityIndex;
+				return i;
 		}
 		return -1;
 	}
@@ -128,7 +128,7 @@ internal partial class Module1
 		{
 			nint signal = (*(byte*)(signals + 1412) & 4) == 0 ? signals + i * 88 : signals + 1320;
 			if (*(ushort*)(signal + 4) == diversityIndex)
-				return diversityIndex;
+				return i;
 		}
 		return -1;
 	}

@@ -672,7 +672,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// When the flag at 780 has bit 0x04 set, the output flag is 0 rather than 4.
+	/// When the flag at 780 has bit 0x04 set, the output stays 0 with flag 4 (absent).
 	/// </summary>
 	internal unsafe static FlagsOnly* GetServingStatus(LteEmpslStatus* ptr, FlagsOnly* ptr2)
 	{
@@ -687,7 +687,7 @@ internal partial class Module1
 		else
 		{
 			*(byte*)ptr2 = 0;
-			((byte*)ptr2)[1] = 0;
+			((byte*)ptr2)[1] = 4;
 		}
 		return ptr2;
 	}

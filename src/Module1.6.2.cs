@@ -456,11 +456,11 @@ internal partial class Module1
 
 	internal unsafe static void SortFreqArgPairsWithPivots(FreqArgIxPair* _First, FreqArgIxPair* _Mid, FreqArgIxPair* _Last, CompareBasedOnSortParameter _Pred)
 	{
-		int num = (int)((nint)_Last - (nint)_First);
+		int num = (int)(_Last - _First);
 		if (40 < num)
 		{
-			uint num2 = (uint)((num + 1) / 8);
-			// The step is added in bytes, not in elements, because of the byte* casts.
+			uint num2 = (uint)((num + 1) / 8 * sizeof(FreqArgIxPair));
+			// The step is counted in elements and added in bytes, because of the byte* casts.
 			FreqArgIxPair* ptr = (FreqArgIxPair*)((byte*)_First + num2);
 			FreqArgIxPair* ptr2 = (FreqArgIxPair*)((byte*)ptr + num2);
 			avx(_First, ptr, ptr2, _Pred);

@@ -4,12 +4,13 @@
 // Key packing (this stand-in's own, plain choice): a multidimensional key holds two one-based
 // components of 16 bits each, component 0 in the high half and component 1 in the low half:
 //     key = (component0 << 16) | component1
-// Component 0 is the channel's one-based index in the pilot scan (the value a channel record
-// keeps at offset 4, plus one); component 1 is the one-based index of the cell (signal) within
-// that channel, or of its diversity entry (the value a signal record keeps at offset 4, plus one).
-// Example: channel index 2, cell index 0 -> key (3 << 16) | 1 = 196609.
-// ConvertKey turns a one-based key (component) into the zero-based index the status stores, so
-// EpsScannedEarfcnDescriptor.Instance.ConvertKey(3) gives channel index 2.
+// Component 0 is the channel's EARFCN plus one (the value a channel record keeps at offset 4);
+// component 1 is the id of the cell (signal) within that channel, or of its diversity entry, plus
+// one (the value a signal record keeps at offset 4). The lookups return the positions of the
+// records that hold these values.
+// Example: EARFCN 2, cell id 0 -> key (3 << 16) | 1 = 196609.
+// ConvertKey turns a one-based key (component) into the zero-based value the status stores, so
+// EpsScannedEarfcnDescriptor.Instance.ConvertKey(3) gives EARFCN 2.
 namespace NORRIRA.Refinement.InformationElement
 {
 	internal class ConcreteInformationElementDescriptor<T>
