@@ -1,9 +1,10 @@
 using System.Runtime.InteropServices;
 
-// Named views of native records that Module1.11.cs and Module1.14.cs reach by field name. Each
-// offset agrees with the raw offsets that the resets (wr/ws, aze/azf, azm/azn, wi/wj, wd/we,
-// ResetUmtsSharedStatus), the readers (abg, abh, abi) and the other handlers use for the same
-// slot. A value slot is the value followed by its flag byte (State): 4 = absent, 2 = changed.
+// Named views of native records that Module1.ModulationAndThroughputUpdaters.cs and
+// Module1.NeighborAndCellConfigUpdaters.cs reach by field name. Each offset agrees with the raw
+// offsets that the resets (wr/ws, aze/azf, azm/azn, wi/wj, wd/we, ResetUmtsSharedStatus), the
+// readers (abg, abh, abi) and the other handlers use for the same slot. A value slot is the value
+// followed by its flag byte (State): 4 = absent, 2 = changed.
 namespace norrira.lte.decoder
 {
 	internal unsafe partial struct MainStatus

@@ -449,7 +449,7 @@ internal partial class Module1{
 		// is the only number the code gives; 12 is read as the protocol version handler, the one
 		// that stores the UE's protocol revision (at 16100 of MainStatus), which also registers
 		// under the element it casts to. The others are numbered in the order they stand in
-		// Module1.11.cs to Module1.15.cs, each under the element it reads.
+		// the updater files, each under the element it reads.
 		Dictionary<InformationElementIdentity, int> handlers = GetHandleTarget((ht*)handle);
 		handlers.Add(InformationElementIdentity.Mode, 0);
 		handlers.Add(InformationElementIdentity.EpsMtmsi, 1);

@@ -877,8 +877,9 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The list commits below use the routines of Module1.9.cs (for StatusList80, ado and adp of the
-   /// Utility file) for the same layouts. Here the count is at +48 and the flags at +52.
+   /// The list commits below use the routines of Module1.ScanAndNetworkParameterResets.cs (for
+   /// StatusList80, ado and adp of Module1.ValueSlotsAndListReaders.cs) for the same layouts. Here
+   /// the count is at +48 and the flags at +52.
    /// </summary>
    internal static unsafe void Commit(StatusList56* list)
    {
