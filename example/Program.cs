@@ -51,29 +51,29 @@ internal static unsafe class Program
     // The readers of the slots that the handlers of the sample elements write (MainStatus).
     private static readonly Row[] MainRows =
     {
-        new Row("PSS peak positions", 's', 0, i => (IntPtr)Module1.abd(main, (aw*)result, i)),        // EpsPssPeakPosition
-        new Row("PSS peak powers (dB)", 'f', 0, i => (IntPtr)Module1.abe(main, (al*)result, i)),      // EpsPssPeakPower
-        new Row("SSS detected cells", 'b', -1, i => (IntPtr)Module1.abm(main, (ak*)result)),         // EpsSssDetectedCellEarfcn
-        new Row("SSS EARFCNs", 's', 0, i => (IntPtr)Module1.abj(main, (aw*)result, i)),               // EpsSssDetectedCellEarfcn
-        new Row("SSS cell identities", 's', 0, i => (IntPtr)Module1.abk(main, (aw*)result, i)),       // EpsSssDetectedCellIdentity
-        new Row("SSS powers (dB)", 'f', 0, i => (IntPtr)Module1.abl(main, (al*)result, i)),           // EpsSssDetectedCellPower
-        new Row("PDSCH MCS distribution cw0", 's', 0, i => (IntPtr)Module1.abg(main, (aw*)result, 0, i)), // EpsPdschModulationCodingSchemeDistribution
-        new Row("PDSCH MCS distribution cw1", 's', 0, i => (IntPtr)Module1.abg(main, (aw*)result, 1, i)),
-        new Row("PDSCH QPSK/16QAM/64QAM cw0", 's', 0, i => (IntPtr)Module1.abi(main, (aw*)result, 0, i)), // EpsPdschModulationDistribution
-        new Row("PDSCH QPSK/16QAM/64QAM cw1", 's', 0, i => (IntPtr)Module1.abi(main, (aw*)result, 1, i)),
-        new Row("GERAN ARFCNs", 'i', 0, i => (IntPtr)Module1.amw(main, (az*)result, i)),              // EpsCellGeranArfcn
+        new Row("PSS peak positions", 's', 0, i => (IntPtr)Module1.GetPssPeakPosition(main, (aw*)result, i)),        // EpsPssPeakPosition
+        new Row("PSS peak powers (dB)", 'f', 0, i => (IntPtr)Module1.GetPssPeakPower(main, (al*)result, i)),      // EpsPssPeakPower
+        new Row("SSS detected cells", 'b', -1, i => (IntPtr)Module1.GetSssDetectedCellCount(main, (ak*)result)),         // EpsSssDetectedCellEarfcn
+        new Row("SSS EARFCNs", 's', 0, i => (IntPtr)Module1.GetSssDetectedCellEarfcn(main, (aw*)result, i)),               // EpsSssDetectedCellEarfcn
+        new Row("SSS cell identities", 's', 0, i => (IntPtr)Module1.GetSssDetectedCellIdentity(main, (aw*)result, i)),       // EpsSssDetectedCellIdentity
+        new Row("SSS powers (dB)", 'f', 0, i => (IntPtr)Module1.GetSssDetectedCellPower(main, (al*)result, i)),           // EpsSssDetectedCellPower
+        new Row("PDSCH MCS distribution cw0", 's', 0, i => (IntPtr)Module1.GetPdschModulationCodingSchemeDistribution(main, (aw*)result, 0, i)), // EpsPdschModulationCodingSchemeDistribution
+        new Row("PDSCH MCS distribution cw1", 's', 0, i => (IntPtr)Module1.GetPdschModulationCodingSchemeDistribution(main, (aw*)result, 1, i)),
+        new Row("PDSCH QPSK/16QAM/64QAM cw0", 's', 0, i => (IntPtr)Module1.GetPdschModulationDistribution(main, (aw*)result, 0, i)), // EpsPdschModulationDistribution
+        new Row("PDSCH QPSK/16QAM/64QAM cw1", 's', 0, i => (IntPtr)Module1.GetPdschModulationDistribution(main, (aw*)result, 1, i)),
+        new Row("GERAN ARFCNs", 'i', 0, i => (IntPtr)Module1.GetGeranArfcn(main, (az*)result, i)),              // EpsCellGeranArfcn
     };
 
     // The ScanStatus readers (scanner mode); the RSSI rows are added per channel of the cell file.
     private static readonly List<Row> ScanRows = new List<Row>
     {
-        new Row("spectrum levels", 's', -1, i => (IntPtr)Module1.apz(scan, (aw*)result)),                  // EpsSpectrumScanSignalStrength
-        new Row("spectrum levels (dBuV)", 'f', 1, i => (IntPtr)Module1.apy(scan, (al*)result, i)),
-        new Row("spectrum frequencies (kHz)", 'd', 1, i => (IntPtr)Module1.aqa(scan, (at*)result, i)),     // EpsSpectrumScanFrequencies
-        new Row("enhanced power scan points", 's', -1, i => (IntPtr)Module1.aqc(scan, (aw*)result)),       // EpsEnhancedPowerScan
-        new Row("enhanced power scan (dBm)", 'f', 1, i => (IntPtr)Module1.aqb(scan, (al*)result, i)),
-        new Row("enhanced power scan frequencies (kHz)", 'f', 1, i => (IntPtr)Module1.aqd(scan, (al*)result, i)),
-        new Row("pilot-scan cells", 's', -1, i => (IntPtr)Module1.aou(scan, (aw*)result)),                 // the pilot scan (EpsMimoScannedNoOfTransmitAntennas)
+        new Row("spectrum levels", 's', -1, i => (IntPtr)Module1.GetSpectrumLevelCount(scan, (aw*)result)),                  // EpsSpectrumScanSignalStrength
+        new Row("spectrum levels (dBuV)", 'f', 1, i => (IntPtr)Module1.GetSpectrumLevel(scan, (al*)result, i)),
+        new Row("spectrum frequencies (kHz)", 'd', 1, i => (IntPtr)Module1.GetSpectrumFrequency(scan, (at*)result, i)),     // EpsSpectrumScanFrequencies
+        new Row("enhanced power scan points", 's', -1, i => (IntPtr)Module1.GetEnhancedPowerCount(scan, (aw*)result)),       // EpsEnhancedPowerScan
+        new Row("enhanced power scan (dBm)", 'f', 1, i => (IntPtr)Module1.GetEnhancedPowerValue(scan, (al*)result, i)),
+        new Row("enhanced power scan frequencies (kHz)", 'f', 1, i => (IntPtr)Module1.GetEnhancedPowerFrequency(scan, (al*)result, i)),
+        new Row("pilot-scan cells", 's', -1, i => (IntPtr)Module1.GetPilotScanCellCount(scan, (aw*)result)),                 // the pilot scan (EpsMimoScannedNoOfTransmitAntennas)
     };
 
     private static readonly HashSet<string> shown = new HashSet<string>();
@@ -110,7 +110,7 @@ internal static unsafe class Program
         if (scanner)
             Module1.SetIsScanner(status, true);
         foreach (ushort earfcn in LteCellFileHandler.GetCells(cells).Select(c => c.Earfcn).Distinct())
-            ScanRows.Add(new Row("RSSI of EARFCN " + earfcn, 'f', -1, i => { ScanTicket t; return (IntPtr)Module1.aof(scan, (al*)result, *Module1.any(&t, earfcn)); }));
+            ScanRows.Add(new Row("RSSI of EARFCN " + earfcn, 'f', -1, i => { ScanTicket t; return (IntPtr)Module1.GetRssiScanValue(scan, (al*)result, *Module1.InitScanTicketByChannel(&t, earfcn)); }));
 
         bool reported = false;
         for (int n = 0; n < lines.Length; n++)
@@ -134,7 +134,7 @@ internal static unsafe class Program
             }
             Log* log = HostLog.Create(timeOfDayMs, elements);
             int seen = EventSink.GetEvents(sink).Count;
-            bool report = Module1.atz(&updater, status, log, sink);
+            bool report = Module1.UpdateLteEmpslStatus(&updater, status, log, sink);
             // The host's time-and-position part gives the status the message's time of day (the
             // int at +88 of TimePosStatus, flag 2 at +92: present, changed); the events carry it.
             byte* timePos = (byte*)status + 368;

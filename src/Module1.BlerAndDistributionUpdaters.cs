@@ -25,7 +25,7 @@ partial class Module1{
     }
     else{
  // An invalid element is passed to the shared invalidation helper; the marker is not written here.
- acn((ak*)((byte*)status + 15784));}
+ Invalidate((ak*)((byte*)status + 15784));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     // The reply is 0 then 1 on both branches, so an invalidation is reported to the caller exactly
@@ -47,7 +47,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 52 + 4)= 2;
     }
     else{
- acq((al*)((byte*)status + 52));}
+ Invalidate((al*)((byte*)status + 52));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -61,7 +61,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 60 + 4)= 2;
     }
     else{
- acq((al*)((byte*)status + 60));}
+ Invalidate((al*)((byte*)status + 60));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -185,7 +185,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 512 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 512));}
+ Invalidate((ak*)((byte*)status + 512));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -198,7 +198,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 514 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 514));}
+ Invalidate((ak*)((byte*)status + 514));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -211,7 +211,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 516 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 516));}
+ Invalidate((ak*)((byte*)status + 516));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -228,7 +228,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 430 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 430));}
+ Invalidate((ak*)((byte*)status + 430));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -241,7 +241,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 428 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 428));}
+ Invalidate((ak*)((byte*)status + 428));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -258,7 +258,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 532 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 532));}
+ Invalidate((ak*)((byte*)status + 532));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -271,7 +271,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 534 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 534));}
+ Invalidate((ak*)((byte*)status + 534));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -284,7 +284,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 536 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 536));}
+ Invalidate((ak*)((byte*)status + 536));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -299,7 +299,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 538 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 538));}
+ Invalidate((ak*)((byte*)status + 538));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -312,7 +312,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 540 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 540));}
+ Invalidate((ak*)((byte*)status + 540));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -330,7 +330,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 542 + 2)= 2;
     }
     else{
- ack((aw*)((byte*)status + 542));}
+ Invalidate((aw*)((byte*)status + 542));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -343,7 +343,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 546 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 546));}
+ Invalidate((ak*)((byte*)status + 546));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -356,7 +356,7 @@ partial class Module1{
    *(sbyte*)((byte*)status + 548 + 1)= 2;
     }
     else{
- acn((ak*)((byte*)status + 548));}
+ Invalidate((ak*)((byte*)status + 548));}
     *(sbyte*)l=0;
     *((sbyte*)l + 1)=1;
     return l;
@@ -374,7 +374,7 @@ partial class Module1{
   }
 
   /// <summary>
-  /// A float slot: the element's value with flag 2, or acq when it gives none.
+  /// A float slot: the element's value with flag 2, or Invalidate(al*) when it gives none.
   /// </summary>
   internal static unsafe void process_InformationElementFloatValue(NORRIRA.Domain.Refinement.InformationElement ie,al* value){
     storeFloatSlot((byte*)value,0,ie.ToDouble(0,Unit.None),0.0);
@@ -395,7 +395,8 @@ partial class Module1{
   }
 
   /// <summary>
-  /// A short slot: the element's integer narrowed to short with flag 2, or acw when it gives none.
+  /// A short slot: the element's integer narrowed to short with flag 2, or Invalidate(au*) when it
+  /// gives none.
   /// </summary>
   internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,au* value){
     int? number = ie.ToInt32();
@@ -404,7 +405,7 @@ partial class Module1{
    *(sbyte*)((byte*)value + 2)= 2;
     }
     else{
- acw(value);}
+ Invalidate(value);}
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsPdschBlerTb0NackCount(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -439,8 +440,8 @@ partial class Module1{
   }
 
   /// <summary>
-  /// An unsigned short slot: the element's integer narrowed to ushort with flag 2, or ack when it
-  /// gives none.
+  /// An unsigned short slot: the element's integer narrowed to ushort with flag 2, or
+  /// Invalidate(aw*) when it gives none.
   /// </summary>
   internal static unsafe void process_InformationElementUintValue(NORRIRA.Domain.Refinement.InformationElement ie,aw* value){
     int? number = ie.ToInt32();
@@ -449,7 +450,7 @@ partial class Module1{
    *(sbyte*)((byte*)value + 2)= 2;
     }
     else{
- ack(value);}
+ Invalidate(value);}
   }
 
   internal static unsafe StatusUpdaterReturnValue* updateEpsRankIndication2Count(StatusUpdaterReturnValue* l,NORRIRA.Domain.Refinement.InformationElement ie,MainStatus* status){
@@ -534,7 +535,8 @@ partial class Module1{
   }
 
   /// <summary>
-  /// A byte slot: the element's integer narrowed to byte with flag 2, or acn when it gives none.
+  /// A byte slot: the element's integer narrowed to byte with flag 2, or Invalidate(ak*) when it
+  /// gives none.
   /// </summary>
   internal static unsafe void process_InformationElementIntValue(NORRIRA.Domain.Refinement.InformationElement ie,ak* value){
     storeByteSlot((byte*)value,0,ie.ToInt32(),0.0);

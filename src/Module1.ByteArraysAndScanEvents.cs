@@ -145,15 +145,15 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			box(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
-		// An index past the current count first goes through bmu. The count is raised by one only
-		// while it is below Capacity.
+		// An index past the current count first goes through Resize(cg*). The count is raised by
+		// one only while it is below Capacity.
 		if ((uint)index > (uint)*count)
-			bmu(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
@@ -163,20 +163,20 @@ internal partial class Module1
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		box(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
 	/// <summary>
 	/// Writes elem at index of the 10-byte array (count at 12, flag at 16) and marks the array
-	/// changed. An index at or past the count first grows the count to index + 1 through bmu, which
-	/// is how InsertAt appends. The other element setters below follow the same rule with their own
-	/// capacity and offsets.
+	/// changed. An index at or past the count first grows the count to index + 1 through
+	/// Resize(cg*), which is how InsertAt appends. The other element setters below follow the same
+	/// rule with their own capacity and offsets.
 	/// </summary>
-	internal static unsafe void box(NORRIRA.Empsl.Runtime.cg* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.cg* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 12)))
-			bmu(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 16);
 	}
 
@@ -185,7 +185,7 @@ internal partial class Module1
 	/// capacity of 10 and the current size are ignored, growing zeroes the new slots, and a change
 	/// marks the array changed. The other growers below differ only in capacity and offsets.
 	/// </summary>
-	internal static unsafe void bmu(NORRIRA.Empsl.Runtime.cg* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.cg* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 10u, 12, 16);
 	}
@@ -217,31 +217,31 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpa(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bnb(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpa(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpa(NORRIRA.Empsl.Runtime.ci* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.ci* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 32)))
-			bnb(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 36);
 	}
 
-	internal static unsafe void bnb(NORRIRA.Empsl.Runtime.ci* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.ci* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 30u, 32, 36);
 	}
@@ -256,31 +256,31 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpc(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bnd(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpc(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpc(NORRIRA.Empsl.Runtime.ck* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.ck* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 16)))
-			bnd(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 20);
 	}
 
-	internal static unsafe void bnd(NORRIRA.Empsl.Runtime.ck* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.ck* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 15u, 16, 20);
 	}
@@ -295,31 +295,31 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpe(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bnf(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpe(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpe(NORRIRA.Empsl.Runtime.cl* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.cl* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 8)))
-			bnf(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 12);
 	}
 
-	internal static unsafe void bnf(NORRIRA.Empsl.Runtime.cl* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.cl* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 5u, 8, 12);
 	}
@@ -334,31 +334,31 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpg(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bnh(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpg(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpg(NORRIRA.Empsl.Runtime.cm* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.cm* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 80)))
-			bnh(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 84);
 	}
 
-	internal static unsafe void bnh(NORRIRA.Empsl.Runtime.cm* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.cm* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 80u, 80, 84);
 	}
@@ -373,39 +373,39 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpi(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bnj(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpi(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpi(NORRIRA.Empsl.Runtime.cp* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.cp* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 8)))
-			bnj(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 12);
 	}
 
-	internal static unsafe void bnj(NORRIRA.Empsl.Runtime.cp* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.cp* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 8u, 8, 12);
 	}
 
 	internal static unsafe void GuessMedian(norrira.lte.decoder.SignalDataFull* _First, norrira.lte.decoder.SignalDataFull* _Mid, norrira.lte.decoder.SignalDataFull* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
 	{
-		// _Last is itself passed to bpk as a candidate, and the count is the distance to it in
-		// 244-byte elements.
+		// _Last is itself passed to Median3(SignalDataFull*) as a candidate, and the count is the
+		// distance to it in 244-byte elements.
 		int count = (int)(((nint)_Last - (nint)_First) / 244);
 		if (40 < count)
 		{
@@ -414,17 +414,17 @@ internal partial class Module1
 			uint step = (uint)((count + 1) / 8);
 			int twoStepBytes = (int)step * 488;
 			int stepBytes = (int)step * 244;
-			bpk(_First, (norrira.lte.decoder.SignalDataFull*)((nint)_First + stepBytes), (norrira.lte.decoder.SignalDataFull*)((nint)_First + twoStepBytes), _Pred);
-			bpk((norrira.lte.decoder.SignalDataFull*)((nint)_Mid - stepBytes), _Mid, (norrira.lte.decoder.SignalDataFull*)((nint)_Mid + stepBytes), _Pred);
+			Median3(_First, (norrira.lte.decoder.SignalDataFull*)((nint)_First + stepBytes), (norrira.lte.decoder.SignalDataFull*)((nint)_First + twoStepBytes), _Pred);
+			Median3((norrira.lte.decoder.SignalDataFull*)((nint)_Mid - stepBytes), _Mid, (norrira.lte.decoder.SignalDataFull*)((nint)_Mid + stepBytes), _Pred);
 			norrira.lte.decoder.SignalDataFull* lastMinusStep = (norrira.lte.decoder.SignalDataFull*)((nint)_Last - stepBytes);
-			bpk((norrira.lte.decoder.SignalDataFull*)((nint)_Last - twoStepBytes), lastMinusStep, _Last, _Pred);
+			Median3((norrira.lte.decoder.SignalDataFull*)((nint)_Last - twoStepBytes), lastMinusStep, _Last, _Pred);
 			// This call works on the middles of the three triples just ordered, so it has to run
 			// after them.
-			bpk((norrira.lte.decoder.SignalDataFull*)((nint)_First + stepBytes), _Mid, lastMinusStep, _Pred);
+			Median3((norrira.lte.decoder.SignalDataFull*)((nint)_First + stepBytes), _Mid, lastMinusStep, _Pred);
 		}
 		else
 		{
-			bpk(_First, _Mid, _Last, _Pred);
+			Median3(_First, _Mid, _Last, _Pred);
 		}
 	}
 
@@ -433,7 +433,7 @@ internal partial class Module1
 	/// when _Mid orders first, then _Last and _Mid when _Last orders first, and after that _Mid and
 	/// _First once more. Entries are swapped whole.
 	/// </summary>
-	internal static unsafe void bpk(norrira.lte.decoder.SignalDataFull* _First, norrira.lte.decoder.SignalDataFull* _Mid, norrira.lte.decoder.SignalDataFull* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
+	internal static unsafe void Median3(norrira.lte.decoder.SignalDataFull* _First, norrira.lte.decoder.SignalDataFull* _Mid, norrira.lte.decoder.SignalDataFull* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
 	{
 		if (OrderSignalDataFull(&_Pred, _Mid, _First))
 			SwapBytes((byte*)_Mid, (byte*)_First, 244);
@@ -447,13 +447,13 @@ internal partial class Module1
 
 	/// <summary>
 	/// Orders two SignalDataFull entries by the float at the sort parameter (the offset held at 4
-	/// of the functor, its flag byte 4 bytes later), with the rule of avl.
+	/// of the functor, its flag byte 4 bytes later), with the rule of CompareStatusArrayValues.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool OrderSignalDataFull(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.SignalDataFull* left, norrira.lte.decoder.SignalDataFull* right)
 	{
 		int parameter = *(int*)((nint)l + 4);
-		return avl(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + parameter), (NORRIRA.Empsl.Runtime.al*)((byte*)right + parameter));
+		return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + parameter), (NORRIRA.Empsl.Runtime.al*)((byte*)right + parameter));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -466,31 +466,31 @@ internal partial class Module1
 			uint size = (uint)*count;
 			if (size >= Capacity)
 				return false;
-			bpn(array, elem, size);
+			SetElementAt(array, elem, size);
 			return true;
 		}
 		if (index >= Capacity)
 			return false;
 		if ((uint)index > (uint)*count)
-			bob(array, (uint)index);
+			Resize(array, (uint)index);
 		if ((uint)*count < Capacity)
 			*count = *count + 1;
 		uint newSize = (uint)*count;
 		uint last = newSize >= Capacity - 1 ? Capacity - 1 : newSize;
 		for (uint i = last; i > (uint)index; i--)
 			*(sbyte*)((nint)array + (int)i) = *(sbyte*)((nint)array + (int)i - 1);
-		bpn(array, elem, (uint)index);
+		SetElementAt(array, elem, (uint)index);
 		return true;
 	}
 
-	internal static unsafe void bpn(NORRIRA.Empsl.Runtime.cj* array, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(NORRIRA.Empsl.Runtime.cj* array, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((nint)array + 112)))
-			bob(array, index + 1);
+			Resize(array, index + 1);
 		SetByteElement((byte*)array, elem, index, 116);
 	}
 
-	internal static unsafe void bob(NORRIRA.Empsl.Runtime.cj* array, uint size)
+	internal static unsafe void Resize(NORRIRA.Empsl.Runtime.cj* array, uint size)
 	{
 		ResizeBytes((byte*)array, size, 110u, 112, 116);
 	}
@@ -543,30 +543,30 @@ internal partial class Module1
 	internal static unsafe void ResetMisc(LteEventGeneratorImpl_Misc* misc)
 	{
 		// The three members at offsets 0, 8 and 16 are reset in that order.
-		asm((std.fj*)misc);
-		asn((std.fk*)((nint)misc + 8));
-		aso((std.fl*)((nint)misc + 16));
+		ClearNoNeighborInfos((std.fj*)misc);
+		ClearDetectedDefinedInfos((std.fk*)((nint)misc + 8));
+		ClearDetectedUndefinedInfos((std.fl*)((nint)misc + 16));
 	}
 
 	/// <summary>
 	/// Empties the set of no-neighbour infos: every node is freed and the head is linked to itself
-	/// again as in aru.
+	/// again as in ConstructEventGeneratorMisc.
 	/// </summary>
-	internal static unsafe void asm(std.fj* tree)
+	internal static unsafe void ClearNoNeighborInfos(std.fj* tree)
 	{
 		nint head = *(int*)tree;
 		EraseFuTree(tree, (std.fu*)(*(int*)(head + 4)));
 		ClearTreeHead((byte*)tree);
 	}
 
-	internal static unsafe void asn(std.fk* tree)
+	internal static unsafe void ClearDetectedDefinedInfos(std.fk* tree)
 	{
 		nint head = *(int*)tree;
 		EraseFvTree(tree, (std.fv*)(*(int*)(head + 4)));
 		ClearTreeHead((byte*)tree);
 	}
 
-	internal static unsafe void aso(std.fl* tree)
+	internal static unsafe void ClearDetectedUndefinedInfos(std.fl* tree)
 	{
 		nint head = *(int*)tree;
 		EraseFwTree(tree, (std.fw*)(*(int*)(head + 4)));
@@ -574,7 +574,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// After the nodes are freed: root, leftmost and rightmost are the head again and the count is 0.
+	/// After the nodes are freed: root, leftmost and rightmost are the head again and the count is
+	/// 0.
 	/// </summary>
 	internal static unsafe void ClearTreeHead(byte* tree)
 	{
@@ -596,11 +597,12 @@ internal partial class Module1
 			if ((*(byte*)(entry - 1430) & 4) == 0 && (*(byte*)entry & 4) == 0)
 			{
 				ushort channel = *(ushort*)(entry - 1432);
-				int channelIndex = bps(misc, channel, scanStatus);
-				// A result of -1 from bps raises no event for that channel. Any other result is
-				// narrowed to byte before bpv gets it.
+				int channelIndex = FindPilotScanChannelIndex(misc, channel, scanStatus);
+				// A result of -1 from FindPilotScanChannelIndex raises no event for that channel.
+				// Any other result is narrowed to byte before GenerateMissingNeighborEvents gets
+				// it.
 				if (channelIndex != -1)
-					bpv(misc, timePosStatus, scanStatus, mainStatus, cellFileHandler, rEventSink, (byte)channelIndex);
+					GenerateMissingNeighborEvents(misc, timePosStatus, scanStatus, mainStatus, cellFileHandler, rEventSink, (byte)channelIndex);
 			}
 			entry += 1452;
 		}
@@ -610,7 +612,7 @@ internal partial class Module1
 	/// The slot (0 to 11) of the pilot scan whose channel, the ushort at 0 of its 1452-byte record
 	/// with its flag byte at 2, is the given one, or -1. The first matching slot wins.
 	/// </summary>
-	internal static unsafe int bps(LteEventGeneratorImpl_Misc* misc, ushort channel, norrira.lte.decoder.ScanStatus* scanStatus)
+	internal static unsafe int FindPilotScanChannelIndex(LteEventGeneratorImpl_Misc* misc, ushort channel, norrira.lte.decoder.ScanStatus* scanStatus)
 	{
 		nint entry = (nint)scanStatus + 24044;
 		for (int slot = 0; slot < 12; slot++)
@@ -637,7 +639,7 @@ internal partial class Module1
 	/// Every event carries EARFCN, serving PCI and detected PCI, and the time of TimePosStatus (the
 	/// int at 88, flag at 92), 0 when absent.
 	/// </summary>
-	internal static unsafe void bpv(LteEventGeneratorImpl_Misc* misc, norrira.decoder.TimePosStatus* timePosStatus, norrira.lte.decoder.ScanStatus* scanStatus, norrira.lte.decoder.MainStatus* mainStatus, LteCellFileHandler* cellFileHandler, NORRIRA.Empsl.Runtime.EventSink* rEventSink, byte channelIndex)
+	internal static unsafe void GenerateMissingNeighborEvents(LteEventGeneratorImpl_Misc* misc, norrira.decoder.TimePosStatus* timePosStatus, norrira.lte.decoder.ScanStatus* scanStatus, norrira.lte.decoder.MainStatus* mainStatus, LteCellFileHandler* cellFileHandler, NORRIRA.Empsl.Runtime.EventSink* rEventSink, byte channelIndex)
 	{
 		nint channel = (nint)scanStatus + 24044 + channelIndex * 1452;
 		ushort earfcn = *(ushort*)channel;
@@ -878,10 +880,10 @@ internal partial class Module1
 
 	internal static unsafe void ClearSpeechStatus(norrira.decoder.SpeechStatus* status)
 	{
-		acm((NORRIRA.Empsl.Runtime.ak*)status);
-		ach((NORRIRA.Empsl.Runtime.ax*)((nint)status + 2));
-		acp((NORRIRA.Empsl.Runtime.al*)((nint)status + 4));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
+		Commit((NORRIRA.Empsl.Runtime.ak*)status);
+		Commit((NORRIRA.Empsl.Runtime.ax*)((nint)status + 2));
+		Commit((NORRIRA.Empsl.Runtime.al*)((nint)status + 4));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.er*)((nint)status + 16));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.er*)((nint)status + 44));
 	}
@@ -889,12 +891,12 @@ internal partial class Module1
 	internal static unsafe void ClearPdpContext(norrira.decoder.UmtsStatus_PdpContext* context)
 	{
 		ClearOptionalValue((NORRIRA.Empsl.Runtime.et*)context);
-		brg((NORRIRA.Empsl.Runtime.eu*)((nint)context + 18));
-		bri((NORRIRA.Empsl.Runtime.ev*)((nint)context + 24));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)context + 42));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)context + 44));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)context + 46));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)context + 44));
+		Commit((NORRIRA.Empsl.Runtime.eu*)((nint)context + 18));
+		Commit((NORRIRA.Empsl.Runtime.ev*)((nint)context + 24));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)context + 42));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)context + 44));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)context + 46));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)context + 44));
 	}
 
 	/// <summary>
@@ -902,7 +904,7 @@ internal partial class Module1
 	/// marked absent (bits 4 and 2, unless bit 4 is already set) and bit 8 is dropped. Bit 2 is
 	/// dropped on both paths, as in ClearOptionalValue.
 	/// </summary>
-	internal static unsafe void brg(NORRIRA.Empsl.Runtime.eu* value)
+	internal static unsafe void Commit(NORRIRA.Empsl.Runtime.eu* value)
 	{
 		byte* flags = (byte*)((nint)value + 4);
 		if ((*flags & 8) != 0)
@@ -915,9 +917,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same commit as brg for the 16-byte IPv6 address, with its flag at 16.
+	/// Same commit as Commit(eu*) for the 16-byte IPv6 address, with its flag at 16.
 	/// </summary>
-	internal static unsafe void bri(NORRIRA.Empsl.Runtime.ev* value)
+	internal static unsafe void Commit(NORRIRA.Empsl.Runtime.ev* value)
 	{
 		byte* flags = (byte*)((nint)value + 16);
 		if ((*flags & 8) != 0)
@@ -931,25 +933,25 @@ internal partial class Module1
 
 	internal static unsafe void ResetUmtsSharedStatus(norrira.decoder.UmtsSharedStatus* status)
 	{
-		acn((NORRIRA.Empsl.Runtime.ak*)status);
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 2));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 4));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 6));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 8));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 10));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 14));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 16));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 18));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 20));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 22));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 24));
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 26));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)status);
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 2));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 4));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 6));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 8));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 10));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 14));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 16));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 18));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 20));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 22));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 24));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 26));
 		SetByteValue((NORRIRA.Empsl.Runtime.ak*)((nint)status + 72), 0);
-		acn((NORRIRA.Empsl.Runtime.ak*)((nint)status + 74));
-		acw((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
-		acw((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
-		adm((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
+		Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)status + 74));
+		Invalidate((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
+		Invalidate((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
+		Invalidate((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
 
 		// Each block below handles one array. When bit 4 is clear, bits 2 and 4 are both set, and
 		// the count four bytes before the flag byte is zeroed either way. Bit 8 is neither checked
@@ -995,44 +997,44 @@ internal partial class Module1
 
 	internal static unsafe void ClearUmtsSharedStatus(norrira.decoder.UmtsSharedStatus* status)
 	{
-		acm((NORRIRA.Empsl.Runtime.ak*)status);
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 2));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 4));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 6));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 8));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 10));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 14));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 16));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 18));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 20));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 22));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 24));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 26));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 72));
-		acm((NORRIRA.Empsl.Runtime.ak*)((nint)status + 74));
-		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
-		acv((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
-		adl((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
+		Commit((NORRIRA.Empsl.Runtime.ak*)status);
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 2));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 4));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 6));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 8));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 10));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 12));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 14));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 16));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 18));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 20));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 22));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 24));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 26));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 72));
+		Commit((NORRIRA.Empsl.Runtime.ak*)((nint)status + 74));
+		Commit((NORRIRA.Empsl.Runtime.au*)((nint)status + 116));
+		Commit((NORRIRA.Empsl.Runtime.au*)((nint)status + 120));
+		Commit((NORRIRA.Empsl.Runtime.am*)((nint)status + 124));
 		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 132));
-		aeu((NORRIRA.Empsl.Runtime.cm*)((nint)status + 164));
+		Commit((NORRIRA.Empsl.Runtime.cm*)((nint)status + 164));
 		CommitCountedList((byte*)((nint)status + 252), 240);
 		Commit((NORRIRA.Empsl.Runtime.StatusList32*)((nint)status + 500));
 		ClearOptionalArray((NORRIRA.Empsl.Runtime.es*)((nint)status + 532));
 		CommitCountedList((byte*)((nint)status + 612), 2560);
-		// The same array goes through brp and then brq, in that order.
+		// The same array goes through CommitElements(fb*) and then Commit(fb*), in that order.
 		NORRIRA.Empsl.Runtime.fb* lastArray = (NORRIRA.Empsl.Runtime.fb*)((nint)status + 3180);
-		brp(lastArray);
-		brq(lastArray);
+		CommitElements(lastArray);
+		Commit(lastArray);
 		ClearSpeechStatus((norrira.decoder.SpeechStatus*)((nint)status + 4816));
 	}
 
 	/// <summary>
-	/// The commit rule of Commit(StatusList32*) and aeu for a list whose count sits at countOffset
-	/// and its flags 4 bytes later: with bit 8 set, the list is emptied (flags |= 6 unless bit 4 is
-	/// set, count 0, the items are not erased) and bit 8 is dropped; otherwise only bit 2 is
-	/// cleared and the count is kept. ClearUmtsSharedStatus uses it for the list of 60 four-byte
-	/// items (count at 240) and the 32 test-code entries of 80 bytes (count at 2560).
+	/// The commit rule of Commit(StatusList32*) and Commit(cm*) for a list whose count sits at
+	/// countOffset and its flags 4 bytes later: with bit 8 set, the list is emptied (flags |= 6
+	/// unless bit 4 is set, count 0, the items are not erased) and bit 8 is dropped; otherwise only
+	/// bit 2 is cleared and the count is kept. ClearUmtsSharedStatus uses it for the list of 60
+	/// four-byte items (count at 240) and the 32 test-code entries of 80 bytes (count at 2560).
 	/// </summary>
 	internal static unsafe void CommitCountedList(byte* list, int countOffset)
 	{
@@ -1051,9 +1053,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Commits each of the first count PDP contexts (148 bytes apart) through ClearPdpContext. The
-	/// count at 1628 is reread on every pass; the list flags are left to brq.
+	/// count at 1628 is reread on every pass; the list flags are left to Commit(fb*).
 	/// </summary>
-	internal static unsafe void brp(NORRIRA.Empsl.Runtime.fb* array)
+	internal static unsafe void CommitElements(NORRIRA.Empsl.Runtime.fb* array)
 	{
 		uint index = 0;
 		byte* context = (byte*)array;
@@ -1069,7 +1071,7 @@ internal partial class Module1
 	/// Commit of the PDP context list itself, the rule of ClearOptionalArray with the count at 1628
 	/// and the flags at 1632.
 	/// </summary>
-	internal static unsafe void brq(NORRIRA.Empsl.Runtime.fb* array)
+	internal static unsafe void Commit(NORRIRA.Empsl.Runtime.fb* array)
 	{
 		byte* flags = (byte*)((nint)array + 1632);
 		if ((*flags & 8) != 0)
@@ -1088,17 +1090,17 @@ internal partial class Module1
 	internal static unsafe void GetPlmn(norrira.decoder.UmtsSharedStatus* status, std.ap* plmn)
 	{
 		// The PLMN is read from the cp array at offset 100, which InsertAt limits to 8 elements.
-		bky(plmn, (NORRIRA.Empsl.Runtime.cp*)((nint)status + 100));
+		AssignCharArray(plmn, (NORRIRA.Empsl.Runtime.cp*)((nint)status + 100));
 	}
 
 	/// <summary>
-	/// Assigns the array's count chars to the string through ahu. An array with bit 4 of its flag
-	/// at 12 is absent and gives an empty string.
+	/// Assigns the array's count chars to the string through AssignChars. An array with bit 4 of
+	/// its flag at 12 is absent and gives an empty string.
 	/// </summary>
-	internal static unsafe void bky(std.ap* plmn, NORRIRA.Empsl.Runtime.cp* array)
+	internal static unsafe void AssignCharArray(std.ap* plmn, NORRIRA.Empsl.Runtime.cp* array)
 	{
 		uint count = (*(byte*)((nint)array + 12) & 4) != 0 ? 0u : (uint)(*(int*)((nint)array + 8));
-		ahu(plmn, (sbyte*)array, count);
+		AssignChars(plmn, (sbyte*)array, count);
 	}
 
 	internal static unsafe void ClearOptionalArray(NORRIRA.Empsl.Runtime.er* array)

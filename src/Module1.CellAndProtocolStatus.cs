@@ -5,23 +5,24 @@ using NORRIRA.Empsl.Runtime;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Only the first int of the updater is passed on to atq; the result comes back unchanged.
+    /// Only the first int of the updater is passed on to UpdateLteEmpslStatusImpl; the result comes
+    /// back unchanged.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool atz(norrira.lte.decoder.LteStatusUpdater* self, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Empsl.Runtime.Log* log, NORRIRA.Empsl.Runtime.EventSink* eventSink)
+    unsafe internal static bool UpdateLteEmpslStatus(norrira.lte.decoder.LteStatusUpdater* self, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Empsl.Runtime.Log* log, NORRIRA.Empsl.Runtime.EventSink* eventSink)
     {
-        bool result = Module1.atq(*(int*)self, status, log, eventSink);
+        bool result = Module1.UpdateLteEmpslStatusImpl(*(int*)self, status, log, eventSink);
         return result;
     }
 
     /// <summary>
     /// One update from one message. The data-refinement updater at 4 and the mobile-identity
-    /// updater at 8 both run, and their results are merged (aum, sticky): a copied identity sets
-    /// the first byte. The live-reporting checker at 12 then decides, with the message's own time
-    /// of day in milliseconds.
+    /// updater at 8 both run, and their results are merged (MergeReturnValue, sticky): a copied
+    /// identity sets the first byte. The live-reporting checker at 12 then decides, with the
+    /// message's own time of day in milliseconds.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool atq(int self, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Empsl.Runtime.Log* log, NORRIRA.Empsl.Runtime.EventSink* eventSink)
+    unsafe internal static bool UpdateLteEmpslStatusImpl(int self, norrira.lte.decoder.LteEmpslStatus* status, NORRIRA.Empsl.Runtime.Log* log, NORRIRA.Empsl.Runtime.EventSink* eventSink)
     {
         empslutil.StatusUpdaterReturnValue result;
         *(sbyte*)&result = 0;
@@ -30,22 +31,22 @@ internal unsafe partial class Module1
         empslutil.StatusUpdaterReturnValue refinement;
         *(sbyte*)&refinement = 0;
         *((sbyte*)&refinement + 1) = 0;
-        Module1.aum(&result, Module1.UpdateDataRefinement((norrira.lte.decoder.DataRefinementUpdater*)(self + 4), &refinement, status, log, eventSink));
-        Module1.aum(&result, Module1.UpdateMobileIdStatus((norrira.lte.decoder.MobileIdStatusUpdater*)(self + 8), status, decodedMessage));
+        Module1.MergeReturnValue(&result, Module1.UpdateDataRefinement((norrira.lte.decoder.DataRefinementUpdater*)(self + 4), &refinement, status, log, eventSink));
+        Module1.MergeReturnValue(&result, Module1.UpdateMobileIdStatus((norrira.lte.decoder.MobileIdStatusUpdater*)(self + 8), status, decodedMessage));
         uint msgTime = (uint)((NORRIRA.DataModel.Message)(object)decodedMessage).ConvertedTime.TimeOfDay.TotalMilliseconds;
         return Module1.ShouldReport((norrira.lte.decoder.LiveReportingChecker*)(self + 12), msgTime, &result);
     }
 
     /// <summary>
-    /// A null Impl pointer is skipped. Otherwise aud runs on it first and delete second, so aud
-    /// still sees live memory.
+    /// A null Impl pointer is skipped. Otherwise DestroyLteStatusUpdaterImplMembers runs on it
+    /// first and delete second, so DestroyLteStatusUpdaterImplMembers still sees live memory.
     /// </summary>
-    unsafe internal static void aua(std.ge* self)
+    unsafe internal static void DeleteLteStatusUpdaterImpl(std.ge* self)
     {
         norrira.lte.decoder.LteStatusUpdater.Impl* impl = *(norrira.lte.decoder.LteStatusUpdater.Impl**)self;
         if (impl != null)
         {
-            Module1.aud(impl);
+            Module1.DestroyLteStatusUpdaterImplMembers(impl);
             Module1.delete(impl);
         }
     }
@@ -56,16 +57,16 @@ internal unsafe partial class Module1
     /// at 8 and the data-refinement updater at 4 are destroyed. The block itself is freed by the
     /// caller.
     /// </summary>
-    unsafe internal static void aud(norrira.lte.decoder.LteStatusUpdater.Impl* self)
+    unsafe internal static void DestroyLteStatusUpdaterImplMembers(norrira.lte.decoder.LteStatusUpdater.Impl* self)
     {
         std.gf* map = (std.gf*)((byte*)self + 12 + 8);
-        Module1.aub(map);
-        Module1.auc((std.gh*)map);
+        Module1.ClearLiveReportingCheckerMap(map);
+        Module1.DeleteGh((std.gh*)map);
         Module1.DestroyMobileIdStatusUpdater((norrira.lte.decoder.MobileIdStatusUpdater*)((byte*)self + 8));
         Module1.DestroyDataRefinementUpdater((norrira.lte.decoder.DataRefinementUpdater*)((byte*)self + 4));
     }
 
-    unsafe internal static void auc(std.gh* self)
+    unsafe internal static void DeleteGh(std.gh* self)
     {
         Module1.delete(*(void**)self);
     }
@@ -76,14 +77,14 @@ internal unsafe partial class Module1
     /// recursion, while the chain at offset 0 is walked in a loop, so recursion depth only follows
     /// offset-8 links.
     /// </summary>
-    unsafe internal static void aue(std.gf* self, std.gi* _Rootnode)
+    unsafe internal static void EraseGiTree(std.gf* self, std.gi* _Rootnode)
     {
         std.gi* rootNode = _Rootnode;
         if (*(sbyte*)((byte*)_Rootnode + 13) == 0)
         {
             do
             {
-                Module1.aue(self, *(std.gi**)((byte*)rootNode + 8));
+                Module1.EraseGiTree(self, *(std.gi**)((byte*)rootNode + 8));
                 // The next pointer is read before the node is deleted, because the node cannot be
                 // read after delete.
                 rootNode = *(std.gi**)rootNode;
@@ -94,7 +95,7 @@ internal unsafe partial class Module1
         }
     }
 
-    unsafe internal static std.gi* aul(uint _Count, std.gi* unusedNode)
+    unsafe internal static std.gi* AllocateGi(uint _Count, std.gi* unusedNode)
     {
         void* node = null;
         // The bound 178956970 is the largest count whose 24-byte product fits in a uint: 178956970
@@ -104,8 +105,8 @@ internal unsafe partial class Module1
         {
             return (std.gi*)node;
         }
-        // Reached only when the count is over the bound or new gave null; RaiseBadAlloc runs before null is
-        // returned. unusedNode is never read.
+        // Reached only when the count is over the bound or new gave null; RaiseBadAlloc runs before
+        // null is returned. unusedNode is never read.
         Module1.RaiseBadAlloc();
         return null;
     }
@@ -114,7 +115,7 @@ internal unsafe partial class Module1
     /// Sticky merge: the first flag byte can be set to 1 here but never cleared, so once a step
     /// reports true the combined value stays true.
     /// </summary>
-    unsafe internal static empslutil.StatusUpdaterReturnValue* aum(empslutil.StatusUpdaterReturnValue* self, [MarshalAs(UnmanagedType.U1)] bool val)
+    unsafe internal static empslutil.StatusUpdaterReturnValue* MergeReturnValue(empslutil.StatusUpdaterReturnValue* self, [MarshalAs(UnmanagedType.U1)] bool val)
     {
         if (val)
         {
@@ -127,7 +128,7 @@ internal unsafe partial class Module1
     /// Merges both flag bytes of val into self the same sticky way. A zero byte in val leaves the
     /// matching byte in self as it was.
     /// </summary>
-    unsafe internal static empslutil.StatusUpdaterReturnValue* aum(empslutil.StatusUpdaterReturnValue* self, empslutil.StatusUpdaterReturnValue* val)
+    unsafe internal static empslutil.StatusUpdaterReturnValue* MergeReturnValue(empslutil.StatusUpdaterReturnValue* self, empslutil.StatusUpdaterReturnValue* val)
     {
         if ((*(byte*)val) != 0)
         {
@@ -140,41 +141,41 @@ internal unsafe partial class Module1
         return self;
     }
 
-    unsafe internal static void aup(norrira.lte.decoder.RrcStatus* self)
+    unsafe internal static void Invalidate(norrira.lte.decoder.RrcStatus* self)
     {
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)self);
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 6));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)self);
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 6));
     }
 
-    unsafe internal static void auq(norrira.lte.decoder.RrcStatus* self)
+    unsafe internal static void Commit(norrira.lte.decoder.RrcStatus* self)
     {
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)self);
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 6));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)self);
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 6));
     }
 
-    unsafe internal static void aur(norrira.lte.decoder.RadioBearer* self)
+    unsafe internal static void Commit(norrira.lte.decoder.RadioBearer* self)
     {
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)self);
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)self + 4));
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 12));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)self);
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)self + 4));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 12));
     }
 
     /// <summary>
     /// Both bearer lists end with bits 2 and 4 set in their flag byte (unless bit 4 was already
-    /// set) and with count 0. Unlike auw, this does not depend on bit 8.
+    /// set) and with count 0. Unlike CommitRadioBearerList, this does not depend on bit 8.
     /// </summary>
-    unsafe internal static void aus(norrira.lte.decoder.RlcStatus* self)
+    unsafe internal static void Invalidate(norrira.lte.decoder.RlcStatus* self)
     {
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)self);
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
-        Module1.acq((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
-        Module1.acq((NORRIRA.Empsl.Runtime.al*)((byte*)self + 16));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)self);
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)self + 16));
         byte firstFlags = *((byte*)self + 24 + 364);
         if ((firstFlags & 4) == 0)
         {
@@ -190,19 +191,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// For each of the two bearer lists (at +24 and +392, 368 bytes apart), auw runs before the
-    /// entries are walked. When auw empties a list, its count is 0 and none of its entries are
-    /// visited.
+    /// For each of the two bearer lists (at +24 and +392, 368 bytes apart), CommitRadioBearerList
+    /// runs before the entries are walked. When CommitRadioBearerList empties a list, its count is
+    /// 0 and none of its entries are visited.
     /// </summary>
-    unsafe internal static void aut(norrira.lte.decoder.RlcStatus* self)
+    unsafe internal static void Commit(norrira.lte.decoder.RlcStatus* self)
     {
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)self);
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)self + 16));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)self);
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 2));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 4));
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)self + 16));
         norrira.lte.decoder.RlcStatus* firstBearers = (norrira.lte.decoder.RlcStatus*)((byte*)self + 24);
-        Module1.auw((NORRIRA.Empsl.Runtime.bg*)firstBearers);
+        Module1.CommitRadioBearerList((NORRIRA.Empsl.Runtime.bg*)firstBearers);
         uint firstIndex = 0;
         if (firstIndex < (uint)(*(int*)((byte*)firstBearers + 360)))
         {
@@ -211,21 +212,21 @@ internal unsafe partial class Module1
             {
                 // Entries are 24 bytes apart from the start of the list, and its count sits at
                 // +360 of that list.
-                Module1.aur((norrira.lte.decoder.RadioBearer*)bearer);
+                Module1.Commit((norrira.lte.decoder.RadioBearer*)bearer);
                 ++firstIndex;
                 bearer = (norrira.lte.decoder.RlcStatus*)((byte*)bearer + 24);
             }
             while (firstIndex < (uint)(*(int*)((byte*)firstBearers + 360)));
         }
         norrira.lte.decoder.RlcStatus* secondBearers = (norrira.lte.decoder.RlcStatus*)((byte*)self + 392);
-        Module1.auw((NORRIRA.Empsl.Runtime.bg*)secondBearers);
+        Module1.CommitRadioBearerList((NORRIRA.Empsl.Runtime.bg*)secondBearers);
         uint secondIndex = 0;
         if (secondIndex < (uint)(*(int*)((byte*)secondBearers + 360)))
         {
             norrira.lte.decoder.RlcStatus* bearer = secondBearers;
             do
             {
-                Module1.aur((norrira.lte.decoder.RadioBearer*)bearer);
+                Module1.Commit((norrira.lte.decoder.RadioBearer*)bearer);
                 ++secondIndex;
                 bearer = (norrira.lte.decoder.RlcStatus*)((byte*)bearer + 24);
             }
@@ -238,7 +239,7 @@ internal unsafe partial class Module1
     /// unless bit 4 already was, the count goes to 0, and bit 8 is cleared (247 masks out 8). If
     /// bit 8 is clear, only bit 2 is cleared (253 masks out 2), and the count and entries stay.
     /// </summary>
-    unsafe internal static void auw(NORRIRA.Empsl.Runtime.bg* self)
+    unsafe internal static void CommitRadioBearerList(NORRIRA.Empsl.Runtime.bg* self)
     {
         byte flags = *((byte*)self + 364);
         if ((flags & 8) != 0)
@@ -258,12 +259,12 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The PDCP bearer list starts at +16. Its flag byte is at +16+604 and its count at +16+600,
-    /// and it is emptied the same way as the lists in aus.
+    /// and it is emptied the same way as the lists in Invalidate(RlcStatus*).
     /// </summary>
-    unsafe internal static void aux(norrira.lte.decoder.PdcpStatus* self)
+    unsafe internal static void Invalidate(norrira.lte.decoder.PdcpStatus* self)
     {
-        Module1.acq((NORRIRA.Empsl.Runtime.al*)self);
-        Module1.acq((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.al*)self);
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
         byte flags = *((byte*)self + 16 + 604);
         if ((flags & 4) == 0)
         {
@@ -272,14 +273,16 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 16 + 600) = 0;
     }
 
-    unsafe internal static void auy(norrira.lte.decoder.PdcpStatus* self)
+    unsafe internal static void Commit(norrira.lte.decoder.PdcpStatus* self)
     {
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)self);
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)self);
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)self + 8));
         norrira.lte.decoder.PdcpStatus* bearers = (norrira.lte.decoder.PdcpStatus*)((byte*)self + 16);
-        // avc must run before avd. If avc empties the list, avd visits no entries.
-        Module1.avc((NORRIRA.Empsl.Runtime.bq*)bearers);
-        Module1.avd((NORRIRA.Empsl.Runtime.bq*)bearers);
+        // CommitPdcpRadioBearerList must run before CommitPdcpRadioBearerListElements. If
+        // CommitPdcpRadioBearerList empties the list, CommitPdcpRadioBearerListElements visits no
+        // entries.
+        Module1.CommitPdcpRadioBearerList((NORRIRA.Empsl.Runtime.bq*)bearers);
+        Module1.CommitPdcpRadioBearerListElements((NORRIRA.Empsl.Runtime.bq*)bearers);
     }
 
     /// <summary>
@@ -287,7 +290,7 @@ internal unsafe partial class Module1
     /// is clear. In that case bit 2 is set and bit 4 stays clear (249 masks out 2 and 4 before 2 is
     /// set again).
     /// </summary>
-    unsafe internal static norrira.lte.decoder.PdcpRadioBearer* avb(NORRIRA.Empsl.Runtime.bq* self, uint index)
+    unsafe internal static norrira.lte.decoder.PdcpRadioBearer* GetPdcpRadioBearerAt(NORRIRA.Empsl.Runtime.bq* self, uint index)
     {
         if (index < (uint)(*(int*)((byte*)self + 600)))
         {
@@ -305,10 +308,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same rule as auw for the 40-byte-entry list, with its flag byte at +604 and its count at
-    /// +600.
+    /// Same rule as CommitRadioBearerList for the 40-byte-entry list, with its flag byte at +604
+    /// and its count at +600.
     /// </summary>
-    unsafe internal static void avc(NORRIRA.Empsl.Runtime.bq* self)
+    unsafe internal static void CommitPdcpRadioBearerList(NORRIRA.Empsl.Runtime.bq* self)
     {
         byte flags = *((byte*)self + 604);
         if ((flags & 8) != 0)
@@ -329,7 +332,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The count at +600 is read again on every pass. The loop runs zero times when the count is 0.
     /// </summary>
-    unsafe internal static void avd(NORRIRA.Empsl.Runtime.bq* self)
+    unsafe internal static void CommitPdcpRadioBearerListElements(NORRIRA.Empsl.Runtime.bq* self)
     {
         uint index = 0;
         if (index < (uint)(*(int*)((byte*)self + 600)))
@@ -337,8 +340,8 @@ internal unsafe partial class Module1
             NORRIRA.Empsl.Runtime.bq* bearer = self;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)bearer);
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)bearer + 8));
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)bearer);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)bearer + 8));
                 ++index;
                 bearer = (NORRIRA.Empsl.Runtime.bq*)((byte*)bearer + 40);
             }
@@ -349,7 +352,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores 0x80, only the top bit of the first byte. Nothing else in the value is written.
     /// </summary>
-    unsafe internal static NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit* avg(NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit* self)
+    unsafe internal static NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit* ConstructEmpslStatusDataDense6Bit(NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit* self)
     {
         *(sbyte*)self = unchecked((sbyte)128);
         return self;
@@ -360,7 +363,7 @@ internal unsafe partial class Module1
     /// All other bits are dropped. For example 3 gives 6, 2 gives 4, and 0 gives 0. The 2 and 4 are
     /// the same bits that are set with "| 6" when a list is emptied.
     /// </summary>
-    internal static byte avh(byte denseFlags)
+    internal static byte ConvertDense6BitFlags(byte denseFlags)
     {
         byte statusFlags = 0;
         byte validFlag;
@@ -383,16 +386,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores 0x8000, only the top bit of the 16-bit value.
     /// </summary>
-    unsafe internal static NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit* avi(NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit* self)
+    unsafe internal static NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit* ConstructEmpslStatusDataDenseUnsigned14Bit(NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit* self)
     {
         *(short*)self = unchecked((short)0x8000);
         return self;
     }
 
     /// <summary>
-    /// Same mapping as avh: 1 becomes 2 and 2 becomes 4, so 3 gives 6.
+    /// Same mapping as ConvertDense6BitFlags: 1 becomes 2 and 2 becomes 4, so 3 gives 6.
     /// </summary>
-    internal static byte avj(byte denseFlags)
+    internal static byte ConvertDense14BitFlags(byte denseFlags)
     {
         byte statusFlags = 0;
         byte validFlag;
@@ -419,7 +422,7 @@ internal unsafe partial class Module1
     /// makes "&gt;" false either way, so NaN ties with every value.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool avl(norrira.lte.decoder.CompareByValuesFromStatusArray* self, NORRIRA.Empsl.Runtime.al* value1, NORRIRA.Empsl.Runtime.al* value2)
+    unsafe internal static bool CompareStatusArrayValues(norrira.lte.decoder.CompareByValuesFromStatusArray* self, NORRIRA.Empsl.Runtime.al* value1, NORRIRA.Empsl.Runtime.al* value2)
     {
         byte isLocalVariable_value1 = (byte)(*((byte*)value1 + 4) & 4);
         byte isLocalVariable_value2 = (byte)(*((byte*)value2 + 4) & 4);
@@ -434,28 +437,28 @@ internal unsafe partial class Module1
         return isLocalVariable_value1 == 0;
     }
 
-    unsafe internal static void avo(norrira.lte.decoder.CellStatus* self)
+    unsafe internal static void ConstructCellStatus(norrira.lte.decoder.CellStatus* self)
     {
-        Module1.awm(self);
+        Module1.InitializeCellStatus(self);
     }
 
     /// <summary>
     /// Puts the whole cell status in its start state: every value 0 with flag 4, every list and
     /// table empty (count 0, flag 4) with its slots cleared the same way, and the order bytes at
-    /// +9878 back to 0..63. The layout is the one avq walks.
+    /// +9878 back to 0..63. The layout is the one Commit(CellStatus*) walks.
     /// </summary>
-    unsafe internal static void awm(norrira.lte.decoder.CellStatus* self)
+    unsafe internal static void InitializeCellStatus(norrira.lte.decoder.CellStatus* self)
     {
         byte* status = (byte*)self;
         int offset;
         // The block at the start: two 4-byte slots, count at +8, flags at +12.
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)status);
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 4));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)status);
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 4));
         *(int*)(status + 8) = 0;
         *(status + 12) = 4;
         // Two dense 14-bit slots at +16 (0x8000 each), count at +20, flags at +24.
-        Module1.avi((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 16));
-        Module1.avi((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 18));
+        Module1.ConstructEmpslStatusDataDenseUnsigned14Bit((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 16));
+        Module1.ConstructEmpslStatusDataDenseUnsigned14Bit((NORRIRA.Empsl.Runtime.EmpslStatusDataDenseUnsigned14Bit*)(status + 18));
         *(int*)(status + 20) = 0;
         *(status + 24) = 4;
         // The 24-byte lists from +28 to +412: two 8-byte slots, count at +16, flags at +20. Those
@@ -464,12 +467,12 @@ internal unsafe partial class Module1
         {
             if (52 <= offset && offset <= 316)
             {
-                Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + offset));
+                Module1.Initialize((NORRIRA.Empsl.Runtime.bh*)(status + offset));
             }
             else
             {
-                Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + offset));
-                Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + offset + 8));
+                Module1.Initialize((NORRIRA.Empsl.Runtime.az*)(status + offset));
+                Module1.Initialize((NORRIRA.Empsl.Runtime.az*)(status + offset + 8));
                 *(int*)(status + offset + 16) = 0;
                 *(status + offset + 20) = 4;
             }
@@ -477,20 +480,20 @@ internal unsafe partial class Module1
         // Four dense 6-bit slots at +436 (0x80 each), count at +440, flags at +444.
         for (offset = 436; offset < 440; offset++)
         {
-            Module1.avg((NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit*)(status + offset));
+            Module1.ConstructEmpslStatusDataDense6Bit((NORRIRA.Empsl.Runtime.EmpslStatusDataDense6Bit*)(status + offset));
         }
         *(int*)(status + 440) = 0;
         *(status + 444) = 4;
-        Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + 448));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.bh*)(status + 448));
         // Two one-byte slots at +472, count at +476, flags at +480.
-        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 472));
-        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 474));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.ak*)(status + 472));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.ak*)(status + 474));
         *(int*)(status + 476) = 0;
         *(status + 480) = 4;
         // 64 four-byte slots at +484, count at +740, flags at +744.
         for (offset = 484; offset < 740; offset += 4)
         {
-            Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + offset));
+            Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + offset));
         }
         *(int*)(status + 740) = 0;
         *(status + 744) = 4;
@@ -507,18 +510,19 @@ internal unsafe partial class Module1
             Module1.Initialize((NORRIRA.Empsl.Runtime.StatusArray32Bit64*)(status + offset));
         }
         Module1.Initialize((NORRIRA.Empsl.Runtime.DenseArray6Bit64*)(status + 9724));
-        // The single values that avp invalidates, and the list at +9848 that avq commits.
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9796));
-        Module1.acl((NORRIRA.Empsl.Runtime.ak*)(status + 9800));
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9802));
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9806));
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9810));
-        Module1.acx((NORRIRA.Empsl.Runtime.az*)(status + 9816));
+        // The single values that Invalidate(CellStatus*) invalidates, and the list at +9848 that
+        // Commit(CellStatus*) commits.
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 9796));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.ak*)(status + 9800));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 9802));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 9806));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 9810));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.az*)(status + 9816));
         *(long*)(status + 9824) = 0;
         *(status + 9832) = 4;
-        Module1.aco((NORRIRA.Empsl.Runtime.al*)(status + 9840));
-        Module1.adc((NORRIRA.Empsl.Runtime.bh*)(status + 9848));
-        Module1.aci((NORRIRA.Empsl.Runtime.aw*)(status + 9872));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.al*)(status + 9840));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.bh*)(status + 9848));
+        Module1.Initialize((NORRIRA.Empsl.Runtime.aw*)(status + 9872));
         byte index = 0;
         do
         {
@@ -528,17 +532,17 @@ internal unsafe partial class Module1
         while (index < 64u);
     }
 
-    unsafe internal static void avp(norrira.lte.decoder.CellStatus* self)
+    unsafe internal static void Invalidate(norrira.lte.decoder.CellStatus* self)
     {
-        Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9796));
-        Module1.acn((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 9800));
-        Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9802));
-        Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
-        Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
-        Module1.acz((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9796));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 9800));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9802));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
         Module1.Invalidate((NORRIRA.Empsl.Runtime.StatusStructure*)((byte*)self + 9824));
-        Module1.acq((NORRIRA.Empsl.Runtime.al*)((byte*)self + 9840));
-        Module1.ack((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9872));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)self + 9840));
+        Module1.Invalidate((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9872));
         // Writes the identity sequence 0..63 into the 64 bytes at +9878, so byte k holds k. A byte
         // counter is enough, since 64 fits in a byte.
         byte index = 0;
@@ -555,14 +559,14 @@ internal unsafe partial class Module1
     /// at the list start. The count is re-read on every pass, and an empty list is skipped. Each
     /// list's items are visited before the list call that follows them.
     /// </summary>
-    unsafe internal static void avq(norrira.lte.decoder.CellStatus* self)
+    unsafe internal static void Commit(norrira.lte.decoder.CellStatus* self)
     {
-        Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9796));
-        Module1.acm((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 9800));
-        Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9802));
-        Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
-        Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
-        Module1.acy((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
+        Module1.Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9796));
+        Module1.Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)self + 9800));
+        Module1.Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9802));
+        Module1.Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9806));
+        Module1.Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9810));
+        Module1.Commit((NORRIRA.Empsl.Runtime.az*)((byte*)self + 9816));
         Module1.Commit((NORRIRA.Empsl.Runtime.StatusStructure*)((byte*)self + 9824));
         norrira.lte.decoder.CellStatus* list;
         norrira.lte.decoder.CellStatus* item;
@@ -574,15 +578,15 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.acp((NORRIRA.Empsl.Runtime.al*)((byte*)self + 9840));
-        Module1.acj((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9872));
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.al*)((byte*)self + 9840));
+        Module1.Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)self + 9872));
         index = 0;
         // This block has 4-byte items from the start of self and its count at +8.
         if (index < (uint)(*(int*)((byte*)self + 8)))
@@ -590,7 +594,7 @@ internal unsafe partial class Module1
             item = self;
             do
             {
-                Module1.acj((NORRIRA.Empsl.Runtime.aw*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.aw*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 4);
             }
@@ -607,7 +611,7 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acy((NORRIRA.Empsl.Runtime.az*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.az*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
@@ -621,13 +625,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 76);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -635,13 +639,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 100);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -649,13 +653,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 124);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -663,13 +667,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 148);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -677,13 +681,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 172);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -691,13 +695,13 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 196);
         index = 0;
         if (index < (uint)(*(int*)((byte*)list + 16)))
@@ -705,30 +709,30 @@ internal unsafe partial class Module1
             item = list;
             do
             {
-                Module1.acp((NORRIRA.Empsl.Runtime.al*)item);
+                Module1.Commit((NORRIRA.Empsl.Runtime.al*)item);
                 ++index;
                 item = (norrira.lte.decoder.CellStatus*)((byte*)item + 8);
             }
             while (index < (uint)(*(int*)((byte*)list + 16)));
         }
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         // The lists from +220 to +316 are 24 bytes apart, like those from +52 to +196, but they
-        // are handled by adf then ade, with no walk over their items.
+        // are handled by CommitElements(bh*) then Commit(bh*), with no walk over their items.
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 220);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 244);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 268);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 292);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 316);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 340);
         Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
         Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray32Bit2*)list);
@@ -745,11 +749,11 @@ internal unsafe partial class Module1
         Module1.CommitElements((NORRIRA.Empsl.Runtime.DenseArray6Bit4*)list);
         Module1.Commit((NORRIRA.Empsl.Runtime.DenseArray6Bit4*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 448);
-        Module1.adf((NORRIRA.Empsl.Runtime.bh*)list);
-        Module1.ade((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bh*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bh*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 472);
-        Module1.adi((NORRIRA.Empsl.Runtime.bi*)list);
-        Module1.adh((NORRIRA.Empsl.Runtime.bi*)list);
+        Module1.CommitElements((NORRIRA.Empsl.Runtime.bi*)list);
+        Module1.Commit((NORRIRA.Empsl.Runtime.bi*)list);
         list = (norrira.lte.decoder.CellStatus*)((byte*)self + 484);
         Module1.CommitElements((NORRIRA.Empsl.Runtime.StatusArray16Bit64*)list);
         Module1.Commit((NORRIRA.Empsl.Runtime.StatusArray16Bit64*)list);
@@ -822,17 +826,17 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static NORRIRA.Empsl.Runtime.aw* avr(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.aw* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axv(self, result, ticket, (NORRIRA.Empsl.Runtime.gn*)self, (NORRIRA.Empsl.Runtime.gr*)((byte*)self + 484));
+        Module1.GetCellData16Bit(self, result, ticket, (NORRIRA.Empsl.Runtime.gn*)self, (NORRIRA.Empsl.Runtime.gr*)((byte*)self + 484));
         return result;
     }
 
     /// <summary>
-    /// Reads one cell's 16-bit value by ticket into result: 0 with flag 4 unless FindCellEntry finds
-    /// the cell and its slot holds a value, which is then copied with its own flag byte. Serving
-    /// cells are the 4-byte slots of list (count at +8, flags at +12), best cells those of table
-    /// (count at +256, flags at +260).
+    /// Reads one cell's 16-bit value by ticket into result: 0 with flag 4 unless FindCellEntry
+    /// finds the cell and its slot holds a value, which is then copied with its own flag byte.
+    /// Serving cells are the 4-byte slots of list (count at +8, flags at +12), best cells those of
+    /// table (count at +256, flags at +260).
     /// </summary>
-    unsafe internal static void axv(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.aw* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gn* list, NORRIRA.Empsl.Runtime.gr* table)
+    unsafe internal static void GetCellData16Bit(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.aw* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gn* list, NORRIRA.Empsl.Runtime.gr* table)
     {
         *(short*)result = 0;
         *(sbyte*)((byte*)result + 2) = 4;
@@ -916,15 +920,15 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static NORRIRA.Empsl.Runtime.al* avt(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 52), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 1404));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 52), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 1404));
         return result;
     }
 
     /// <summary>
-    /// Same lookup as axv for float values: list slots are 8 bytes with the count at +16 and the
-    /// flags at +20, table slots 8 bytes with the count at +512 and the flags at +516.
+    /// Same lookup as GetCellData16Bit for float values: list slots are 8 bytes with the count at
+    /// +16 and the flags at +20, table slots 8 bytes with the count at +512 and the flags at +516.
     /// </summary>
-    unsafe internal static void axy(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.bh* list, NORRIRA.Empsl.Runtime.gm* table)
+    unsafe internal static void GetCellDataFloat(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.bh* list, NORRIRA.Empsl.Runtime.gm* table)
     {
         *(float*)result = 0;
         *(sbyte*)((byte*)result + 4) = 4;
@@ -938,67 +942,67 @@ internal unsafe partial class Module1
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avu(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 76), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 1924));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 76), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 1924));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avv(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 100), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 2444));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 100), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 2444));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avw(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 124), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 2964));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 124), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 2964));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avx(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 148), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 3484));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 148), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 3484));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avy(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 172), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 4004));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 172), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 4004));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* avz(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 196), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 4524));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 196), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 4524));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* awa(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 220), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 5044));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 220), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 5044));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* awb(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 244), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 5564));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 244), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 5564));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* awc(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 268), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 6084));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 268), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 6084));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* awd(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 292), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 6604));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 292), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 6604));
         return result;
     }
 
     unsafe internal static NORRIRA.Empsl.Runtime.al* awe(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.al* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axy(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 316), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 7124));
+        Module1.GetCellDataFloat(self, result, ticket, (NORRIRA.Empsl.Runtime.bh*)((byte*)self + 316), (NORRIRA.Empsl.Runtime.gm*)((byte*)self + 7124));
         return result;
     }
 
@@ -1008,14 +1012,14 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe internal static NORRIRA.Empsl.Runtime.az* awf(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axz(self, result, ticket, (NORRIRA.Empsl.Runtime.gp*)((byte*)self + 340), (NORRIRA.Empsl.Runtime.gt*)((byte*)self + 7644));
+        Module1.GetCellData32Bit(self, result, ticket, (NORRIRA.Empsl.Runtime.gp*)((byte*)self + 340), (NORRIRA.Empsl.Runtime.gt*)((byte*)self + 7644));
         return result;
     }
 
     /// <summary>
-    /// Same lookup as axy for 32-bit int values, with the same list and table layout.
+    /// Same lookup as GetCellDataFloat for 32-bit int values, with the same list and table layout.
     /// </summary>
-    unsafe internal static void axz(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gp* list, NORRIRA.Empsl.Runtime.gt* table)
+    unsafe internal static void GetCellData32Bit(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket, NORRIRA.Empsl.Runtime.gp* list, NORRIRA.Empsl.Runtime.gt* table)
     {
         *(int*)result = 0;
         *(sbyte*)((byte*)result + 4) = 4;
@@ -1029,7 +1033,7 @@ internal unsafe partial class Module1
 
     unsafe internal static NORRIRA.Empsl.Runtime.az* awg(norrira.lte.decoder.CellStatus* self, NORRIRA.Empsl.Runtime.az* result, norrira.lte.decoder.CellTicket* ticket)
     {
-        Module1.axz(self, result, ticket, (NORRIRA.Empsl.Runtime.gp*)((byte*)self + 364), (NORRIRA.Empsl.Runtime.gt*)((byte*)self + 8164));
+        Module1.GetCellData32Bit(self, result, ticket, (NORRIRA.Empsl.Runtime.gp*)((byte*)self + 364), (NORRIRA.Empsl.Runtime.gt*)((byte*)self + 8164));
         return result;
     }
 }

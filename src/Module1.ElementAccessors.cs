@@ -338,7 +338,7 @@ internal partial class Module1
 		}
 		else
 		{
-			act(l);
+			Invalidate(l);
 		}
 		return l;
 	}
@@ -640,17 +640,18 @@ internal partial class Module1
 			uint count = (uint)(*(int*)((byte*)l + 100));
 			if (count < 100u)
 			{
-				boh(l, elem, count);
+				SetElementAt(l, elem, count);
 				return true;
 			}
 			return false;
 		}
 		if (index < 100)
 		{
-			// An index beyond the count goes to bjo with that index before the count is raised.
+			// An index beyond the count goes to Resize(cu*) with that index before the count is
+			// raised.
 			if ((uint)index > (uint)(*(int*)((byte*)l + 100)))
 			{
-				bjo(l, (uint)index);
+				Resize(l, (uint)index);
 			}
 			uint count = (uint)(*(int*)((byte*)l + 100));
 			// At 100 elements the count stays at 100, so an insert pushes the element at position
@@ -671,7 +672,7 @@ internal partial class Module1
 			{
 				*((sbyte*)l + position) = *((sbyte*)l + position - 1);
 			}
-			boh(l, elem, (uint)index);
+			SetElementAt(l, elem, (uint)index);
 			return true;
 		}
 		return false;
@@ -679,28 +680,29 @@ internal partial class Module1
 
 	/// <summary>
 	/// Writes elem at index of the 100-byte list and marks the list changed, growing the count to
-	/// index + 1 through bjo first when the index is at or past it, as box does for its array.
+	/// index + 1 through Resize(cu*) first when the index is at or past it, as SetElementAt(cg*)
+	/// does for its array.
 	/// </summary>
-	internal static unsafe void boh(global::NORRIRA.Empsl.Runtime.cu* l, sbyte* elem, uint index)
+	internal static unsafe void SetElementAt(global::NORRIRA.Empsl.Runtime.cu* l, sbyte* elem, uint index)
 	{
 		if (index >= (uint)(*(int*)((byte*)l + 100)))
 		{
-			bjo(l, index + 1);
+			Resize(l, index + 1);
 		}
 		SetByteElement((byte*)l, elem, index, 104);
 	}
 
 	/// <summary>
-	/// Sets the count to size, zeroing new slots, as bmu does; sizes above 100 are ignored.
+	/// Sets the count to size, zeroing new slots, as Resize(cg*) does; sizes above 100 are ignored.
 	/// </summary>
-	internal static unsafe void bjo(global::NORRIRA.Empsl.Runtime.cu* l, uint size)
+	internal static unsafe void Resize(global::NORRIRA.Empsl.Runtime.cu* l, uint size)
 	{
 		ResizeBytes((byte*)l, size, 100u, 100, 104);
 	}
 
 	/// <summary>
-	/// Same pattern as AssignDouble: zero with tag 4 first, then the value with tag 2, or adm when
-	/// the element gives no value.
+	/// Same pattern as AssignDouble: zero with tag 4 first, then the value with tag 2, or
+	/// Invalidate(am*) when the element gives no value.
 	/// </summary>
 	internal static unsafe global::NORRIRA.Empsl.Runtime.am* AssignInt32(global::NORRIRA.Empsl.Runtime.am* l, NORRIRA.Domain.Refinement.InformationElement ie, int key, NORRIRA.DataModel.Unit unit)
 	{
@@ -714,7 +716,7 @@ internal partial class Module1
 		}
 		else
 		{
-			adm(l);
+			Invalidate(l);
 		}
 		return l;
 	}

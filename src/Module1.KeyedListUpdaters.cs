@@ -13,7 +13,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsMacHarqMaximumNumberOfTransmissions(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 11972));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 11972));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -21,16 +21,16 @@ internal partial class Module1
 
 	/// <summary>
 	/// The element's integer is narrowed to the ushort at the field with 2 in the flag byte at +2.
-	/// An element without a value marks the field absent through ack.
+	/// An element without a value marks the field absent through Invalidate(aw*).
 	/// </summary>
-	internal static unsafe void bhr(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.aw* field)
+	internal static unsafe void SetUShortFromElement(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.aw* field)
 	{
 		process_InformationElementUintValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPmchDecodingSuccessRate(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 17400));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 17400));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -38,16 +38,16 @@ internal partial class Module1
 
 	/// <summary>
 	/// The element's value is narrowed to the float at the field with 2 in the flag byte at +4.
-	/// An element without a value marks the field absent through acq.
+	/// An element without a value marks the field absent through Invalidate(al*).
 	/// </summary>
-	internal static unsafe void bhp(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.al* field)
+	internal static unsafe void SetFloatFromElement(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.al* field)
 	{
 		process_InformationElementFloatValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschP0Nominal(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhw(ie, (Runtime.ax*) ((byte*) status + 17432));
+		SetSByteFromElement(ie, (Runtime.ax*) ((byte*) status + 17432));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -55,9 +55,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// The element's integer is narrowed to the signed byte at the field with 2 in the flag byte at
-	/// +1. An element without a value marks the field absent through afi.
+	/// +1. An element without a value marks the field absent through Invalidate(ax*).
 	/// </summary>
-	internal static unsafe void bhw(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ax* field)
+	internal static unsafe void SetSByteFromElement(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ax* field)
 	{
 		int? value = ie.ToInt32();
 		if (value.HasValue)
@@ -67,13 +67,13 @@ internal partial class Module1
 		}
 		else
 		{
-			afi(field);
+			Invalidate(field);
 		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPuschAlpha(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 17436));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 17436));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -81,7 +81,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPssPeakPosition(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhx(ie, (Runtime.bt*) ((byte*) status + 17444), 0, 1, DataModel.Unit.TimeSlotIndex);
+		FillUShortList15(ie, (Runtime.bt*) ((byte*) status + 17444), 0, 1, DataModel.Unit.TimeSlotIndex);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -90,15 +90,15 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for up to 15 ushorts (count at 32, flag at 36).
 	/// </summary>
-	internal static unsafe void bhx(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bt* list, int missing, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillUShortList15(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bt* list, int missing, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 15, (int*) ((byte*) list + 32), firstKey, unit, true, missing, &storeUShort);
 	}
 
 	/// <summary>
-	/// The one rule of the keyed list fillers. Entry i takes the element's value at key firstKey + i,
-	/// read through ToInt32(key, unit) when integral is set, else through ToDouble(key, unit), for
-	/// at most capacity entries. The count runs to the last key that has a value, the list flag
+	/// The one rule of the keyed list fillers. Entry i takes the element's value at key firstKey +
+	/// i, read through ToInt32(key, unit) when integral is set, else through ToDouble(key, unit),
+	/// for at most capacity entries. The count runs to the last key that has a value, the list flag
 	/// (the byte 4 past the count) becomes changed and present, and store writes each entry up to
 	/// the count, with missing for a key without a value. An element out of context marks the list
 	/// absent (flag | 6 unless bit 4 is set) and sets the count to 0.
@@ -145,8 +145,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Entry i of a list of slots (a byte, float, int or double followed by its flag byte; slots 2,
-	/// 8, 8 and 16 bytes apart) takes the value with flag 2, or is marked absent through acn, acq or
-	/// act.
+	/// 8, 8 and 16 bytes apart) takes the value with flag 2, or is marked absent through
+	/// Invalidate(ak*), Invalidate(al*) or Invalidate(at*).
 	/// </summary>
 	internal static unsafe void storeByteSlot(byte* list, int i, double? value, double missing)
 	{
@@ -158,7 +158,7 @@ internal partial class Module1
 		}
 		else
 		{
-			acn((Runtime.ak*) slot);
+			Invalidate((Runtime.ak*) slot);
 		}
 	}
 
@@ -172,7 +172,7 @@ internal partial class Module1
 		}
 		else
 		{
-			acq((Runtime.al*) slot);
+			Invalidate((Runtime.al*) slot);
 		}
 	}
 
@@ -186,7 +186,7 @@ internal partial class Module1
 		}
 		else
 		{
-			acq((Runtime.al*) slot);
+			Invalidate((Runtime.al*) slot);
 		}
 	}
 
@@ -200,13 +200,13 @@ internal partial class Module1
 		}
 		else
 		{
-			act((Runtime.at*) slot);
+			Invalidate((Runtime.at*) slot);
 		}
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPssPeakPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhy(ie, (Runtime.cn*) ((byte*) status + 17484), 0.0, 1, DataModel.Unit.Decibel);
+		FillFloatList15(ie, (Runtime.cn*) ((byte*) status + 17484), 0.0, 1, DataModel.Unit.Decibel);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -215,14 +215,14 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for up to 15 floats (count at 64, flag at 68).
 	/// </summary>
-	internal static unsafe void bhy(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cn* list, double missing, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillFloatList15(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cn* list, double missing, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 15, (int*) ((byte*) list + 64), firstKey, unit, false, missing, &storeFloat);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhx(ie, (Runtime.bt*) ((byte*) status + 17804), 0, 1, DataModel.Unit.Integer);
+		FillUShortList15(ie, (Runtime.bt*) ((byte*) status + 17804), 0, 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -230,7 +230,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhx(ie, (Runtime.bt*) ((byte*) status + 17844), 0, 1, DataModel.Unit.Integer);
+		FillUShortList15(ie, (Runtime.bt*) ((byte*) status + 17844), 0, 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -238,7 +238,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSssDetectedCellPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhy(ie, (Runtime.cn*) ((byte*) status + 17884), 0.0, 1, DataModel.Unit.Decibel);
+		FillFloatList15(ie, (Runtime.cn*) ((byte*) status + 17884), 0.0, 1, DataModel.Unit.Decibel);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -248,7 +248,7 @@ internal partial class Module1
 	{
 		// The CQI fields are 12 bytes apart, from 144 to 204. A new field in this run has to keep
 		// that spacing.
-		bhz(ie, (Runtime.bi*) ((byte*) status + 144), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 144), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -257,14 +257,14 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for one byte slot (count at 4, flag at 8).
 	/// </summary>
-	internal static unsafe void bhz(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bi* list, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillByteSlotList1(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bi* list, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 4), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorCodeword1Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhz(ie, (Runtime.bi*) ((byte*) status + 156), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 156), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -272,7 +272,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank1CodeWord0(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhz(ie, (Runtime.bi*) ((byte*) status + 168), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 168), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -280,7 +280,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank2CodeWord0(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhz(ie, (Runtime.bi*) ((byte*) status + 180), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 180), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -288,7 +288,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank1CodeWord0Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhz(ie, (Runtime.bi*) ((byte*) status + 192), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 192), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -296,7 +296,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateChannelQualityIndicatorRank2CodeWord0Average(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhz(ie, (Runtime.bi*) ((byte*) status + 204), 1, DataModel.Unit.Integer);
+		FillByteSlotList1(ie, (Runtime.bi*) ((byte*) status + 204), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -304,7 +304,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSignalToNoiseRatioRank1(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 552));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 552));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -312,8 +312,9 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsSignalToNoiseRatioRank2(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		// Unlike rank 1, which goes through bhp, rank 2 goes through bhg with 0 and Decibel.
-		bhg(ie, (Runtime.bh*) ((byte*) status + 560), 0, DataModel.Unit.Decibel);
+		// Unlike rank 1, which goes through SetFloatFromElement, rank 2 goes through
+		// FillFloatSlotList1 with 0 and Decibel.
+		FillFloatSlotList1(ie, (Runtime.bh*) ((byte*) status + 560), 0, DataModel.Unit.Decibel);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -322,14 +323,14 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for one float slot (count at 16, flag at 20).
 	/// </summary>
-	internal static unsafe void bhg(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bh* list, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillFloatSlotList1(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bh* list, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 16), firstKey, unit, false, 0.0, &storeFloatSlot);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUeAverageTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 4));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 4));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -337,7 +338,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUePucchTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 12));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 12));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -345,7 +346,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsUePuschTransmitPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 20));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 20));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -353,7 +354,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellTotalRsPower(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 28));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 28));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -361,7 +362,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellSinrDrs(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhp(ie, (Runtime.al*) ((byte*) status + 16716));
+		SetFloatFromElement(ie, (Runtime.al*) ((byte*) status + 16716));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -369,16 +370,16 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrIntrafrequencyLteActivated(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bid(ie, (Runtime.ck*) ((byte*) status + 17148));
+		FillCharList15(ie, (Runtime.ck*) ((byte*) status + 17148));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
 	}
 
 	/// <summary>
-	/// As bic, for a list of up to 15 characters (count at 16, flag at 20).
+	/// As FillCharList30, for a list of up to 15 characters (count at 16, flag at 20).
 	/// </summary>
-	internal static unsafe void bid(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ck* list)
+	internal static unsafe void FillCharList15(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ck* list)
 	{
 		if (ie.InContext)
 		{
@@ -403,16 +404,16 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrLteConfigured(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bie(ie, (Runtime.cl*) ((byte*) status + 17172));
+		FillCharList5(ie, (Runtime.cl*) ((byte*) status + 17172));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
 	}
 
 	/// <summary>
-	/// As bic, for a list of up to 5 characters (count at 8, flag at 12).
+	/// As FillCharList30, for a list of up to 5 characters (count at 8, flag at 12).
 	/// </summary>
-	internal static unsafe void bie(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cl* list)
+	internal static unsafe void FillCharList5(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cl* list)
 	{
 		if (ie.InContext)
 		{
@@ -437,7 +438,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCell(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bic(ie, (Runtime.ci*) ((byte*) status + 17188));
+		FillCharList30(ie, (Runtime.ci*) ((byte*) status + 17188));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -446,10 +447,10 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the element's text into a character list of up to 30 (count at 32, flag at 36),
 	/// one character at a time through InsertAt, which drops what does not fit. An element out of
-	/// context marks the list absent and empties it. bid, bie, bif and big do the same for their
-	/// lists.
+	/// context marks the list absent and empties it. FillCharList15, FillCharList5, FillCharList80
+	/// and FillCharList8 do the same for their lists.
 	/// </summary>
-	internal static unsafe void bic(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ci* list)
+	internal static unsafe void FillCharList30(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ci* list)
 	{
 		if (ie.InContext)
 		{
@@ -474,16 +475,16 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsAnrReportedCgi(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bif(ie, (Runtime.cm*) ((byte*) status + 17228));
+		FillCharList80(ie, (Runtime.cm*) ((byte*) status + 17228));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
 	}
 
 	/// <summary>
-	/// As bic, for a list of up to 80 characters (count at 80, flag at 84).
+	/// As FillCharList30, for a list of up to 80 characters (count at 80, flag at 84).
 	/// </summary>
-	internal static unsafe void bif(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cm* list)
+	internal static unsafe void FillCharList80(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cm* list)
 	{
 		if (ie.InContext)
 		{
@@ -508,7 +509,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellCount(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhi(ie, (Runtime.ak*) ((byte*) status + 15840));
+		SetByteFromElement(ie, (Runtime.ak*) ((byte*) status + 15840));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -516,16 +517,16 @@ internal partial class Module1
 
 	/// <summary>
 	/// The element's integer is narrowed to the byte at the field with 2 in the flag byte at +1.
-	/// An element without a value marks the field absent through acn.
+	/// An element without a value marks the field absent through Invalidate(ak*).
 	/// </summary>
-	internal static unsafe void bhi(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ak* field)
+	internal static unsafe void SetByteFromElement(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.ak* field)
 	{
 		process_InformationElementIntValue(ie, field);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredCellIdentity(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 19060));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 19060));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -533,7 +534,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 19064));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 19064));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -541,16 +542,16 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsCellBarredIndicator(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		big(ie, (Runtime.cp*) ((byte*) status + 19068));
+		FillCharList8(ie, (Runtime.cp*) ((byte*) status + 19068));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
 	}
 
 	/// <summary>
-	/// As bic, for a list of up to 8 characters (count at 8, flag at 12).
+	/// As FillCharList30, for a list of up to 8 characters (count at 8, flag at 12).
 	/// </summary>
-	internal static unsafe void big(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cp* list)
+	internal static unsafe void FillCharList8(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cp* list)
 	{
 		if (ie.InContext)
 		{
@@ -575,8 +576,8 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsPdschSignalToNoiseRatio(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		// PDSCH SNR is the only field here written through bih and cq, at 19088.
-		bih(ie, (Runtime.cq*) ((byte*) status + 19088), 1, DataModel.Unit.Decibel);
+		// PDSCH SNR is the only field here written through FillDoubleSlotList1 and cq, at 19088.
+		FillDoubleSlotList1(ie, (Runtime.cq*) ((byte*) status + 19088), 1, DataModel.Unit.Decibel);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -585,7 +586,7 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for one double slot (count at 32, flag at 36).
 	/// </summary>
-	internal static unsafe void bih(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cq* list, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillDoubleSlotList1(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.cq* list, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 32), firstKey, unit, false, 0.0, &storeDoubleSlot);
 	}
@@ -692,7 +693,7 @@ internal partial class Module1
 	{
 		// These identity fields sit at 10412, 10418, 10422 and 10426. Their offset order does not
 		// follow the order of the methods: MNC comes before MCC.
-		bhr(ie, (Runtime.aw*) ((byte*) status + 10422));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 10422));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -700,7 +701,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateServingMobileNetworkCode(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 10418));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 10418));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -708,7 +709,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellTrackingAreaCode(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 10426));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 10426));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -716,7 +717,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellUplinkEarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhr(ie, (Runtime.aw*) ((byte*) status + 10412));
+		SetUShortFromElement(ie, (Runtime.aw*) ((byte*) status + 10412));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -732,8 +733,8 @@ internal partial class Module1
 		if (((NORRIRA.Domain.Refinement.InformationElement) frequencyBand).IsValid())
 		{
 			Band band = updateFrequencyBand(frequencyBand.Value);
-			// A band that is valid but has no mapping writes nothing and does not call Invalidate. The
-			// field at 10440 keeps its earlier contents.
+			// A band that is valid but has no mapping writes nothing and does not call Invalidate.
+			// The field at 10440 keeps its earlier contents.
 			if (band != Band.Invalid)
 			{
 				*(long*) ((byte*) status + 10440) = (int) band;
@@ -751,7 +752,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellDownlinkFrequency(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhg(ie, (Runtime.bh*) ((byte*) status + 10464), 1, DataModel.Unit.MegaHertz);
+		FillFloatSlotList1(ie, (Runtime.bh*) ((byte*) status + 10464), 1, DataModel.Unit.MegaHertz);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -759,7 +760,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsServingCellType(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bio(ie, (Runtime.gq*) ((byte*) status + 1052), 1, DataModel.Unit.Integer);
+		FillByteList1(ie, (Runtime.gq*) ((byte*) status + 1052), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -768,7 +769,7 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for one plain byte (count at 4, flag at 8).
 	/// </summary>
-	internal static unsafe void bio(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.gq* list, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillByteList1(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.gq* list, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 1, (int*) ((byte*) list + 4), firstKey, unit, true, 0.0, &storeByte);
 	}
@@ -777,7 +778,7 @@ internal partial class Module1
 	{
 		// The ak fields here take two bytes each: a value byte and a marker byte, as the RRC state
 		// updater shows. That is why MCCH configured and area type sit at 17388 and 17390.
-		bhi(ie, (Runtime.ak*) ((byte*) status + 17388));
+		SetByteFromElement(ie, (Runtime.ak*) ((byte*) status + 17388));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -785,7 +786,7 @@ internal partial class Module1
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsEmbmsAreaType(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus* status)
 	{
-		bhi(ie, (Runtime.ak*) ((byte*) status + 17390));
+		SetByteFromElement(ie, (Runtime.ak*) ((byte*) status + 17390));
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -793,7 +794,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The state is written as one signed byte at 10560, with 2 in the marker byte at 10561. An
-	/// invalid element passes the same two-byte field to acn.
+	/// invalid element passes the same two-byte field to Invalidate(ak*).
 	/// </summary>
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateEpsRrcState(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement _ie, norrira.lte.decoder.MainStatus* status)
 	{
@@ -806,7 +807,7 @@ internal partial class Module1
 		}
 		else
 		{
-			acn((Runtime.ak*) ((byte*) status + 10560));
+			Invalidate((Runtime.ak*) ((byte*) status + 10560));
 		}
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
@@ -827,7 +828,7 @@ internal partial class Module1
 		}
 		else
 		{
-			acn((Runtime.ak*) ((byte*) status + 14040));
+			Invalidate((Runtime.ak*) ((byte*) status + 14040));
 		}
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
@@ -848,9 +849,10 @@ internal partial class Module1
 		if (((NORRIRA.Domain.Refinement.InformationElement) epsEnhancedPowerScan).InContext)
 		{
 			ptr = (norrira.lte.decoder.ScanStatus*) ((byte*) status + 69740);
-			// baz runs on the block before any field is written, in both branches. Any later write
-			// therefore lands on top of whatever baz leaves.
-			baz((norrira.lte.decoder.EnhancedPowerScan*) ptr);
+			// ResetEnhancedPowerScan runs on the block before any field is written, in both
+			// branches. Any later write therefore lands on top of whatever ResetEnhancedPowerScan
+			// leaves.
+			ResetEnhancedPowerScan((norrira.lte.decoder.EnhancedPowerScan*) ptr);
 			// Hertz arrives as a long but is stored as a float, which holds only 24 significant
 			// bits. For example, 2,110,000,001 Hz is stored as a multiple of 128 Hz, within 64 Hz
 			// of the input.
@@ -862,9 +864,9 @@ internal partial class Module1
 			long value2 = epsEnhancedPowerScan.Value.FrequencyStep.Hertz.Value;
 			*(float*) ((byte*) status + 69748) = (float) value2;
 			*((sbyte*) status + 69752) = 2;
-			// The point array at 69756 gets its size from Count before the loop. Each later GetElementAt
-			// index i is below that Count.
-			bhc((Runtime.em*) ((byte*) status + 69756), (uint) epsEnhancedPowerScan.Value.DataPoints.Count);
+			// The point array at 69756 gets its size from Count before the loop. Each later
+			// GetElementAt index i is below that Count.
+			ResizeEnhancedPowerScanPoints((Runtime.em*) ((byte*) status + 69756), (uint) epsEnhancedPowerScan.Value.DataPoints.Count);
 			for (int i = 0; i < epsEnhancedPowerScan.Value.DataPoints.Count; i++)
 			{
 				// An invalid point is written as -15000, which reads as -150.00 dBm on the same
@@ -888,10 +890,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// When the element is out of context, only baz is run on the block. The frequencies,
-			// the step and the points are not written.
+			// When the element is out of context, only ResetEnhancedPowerScan is run on the block.
+			// The frequencies, the step and the points are not written.
 			ptr = (norrira.lte.decoder.ScanStatus*) ((byte*) status + 69740);
-			baz((norrira.lte.decoder.EnhancedPowerScan*) ptr);
+			ResetEnhancedPowerScan((norrira.lte.decoder.EnhancedPowerScan*) ptr);
 		}
 		*(sbyte*) l = 1;
 		*((sbyte*) l + 1) = 0;
@@ -904,7 +906,7 @@ internal partial class Module1
 	/// equal to the current count is ignored, growing zeroes the new points, and the flag loses 4
 	/// and gains 2.
 	/// </summary>
-	internal static unsafe void bhc(Runtime.em* list, uint size)
+	internal static unsafe void ResizeEnhancedPowerScanPoints(Runtime.em* list, uint size)
 	{
 		uint count = (uint) (*(int*) ((byte*) list + 5120));
 		if (count != size && size <= 2560u)
@@ -924,7 +926,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborArfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
 	{
-		bhj(ie, (Runtime.bs*) status, -1, 1, DataModel.Unit.Integer);
+		FillUShortList31(ie, (Runtime.bs*) status, -1, 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -933,14 +935,14 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for up to 31 ushorts (count at 64, flag at 68).
 	/// </summary>
-	internal static unsafe void bhj(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bs* list, int missing, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillUShortList31(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.bs* list, int missing, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 64), firstKey, unit, true, missing, &storeUShort);
 	}
 
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborBsic(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
 	{
-		bir(ie, (Runtime.br*) ((byte*) status + 72), 1, DataModel.Unit.Integer);
+		FillByteSlotList31(ie, (Runtime.br*) ((byte*) status + 72), 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -949,7 +951,7 @@ internal partial class Module1
 	/// <summary>
 	/// List filler for up to 31 byte slots (count at 64, flag at 68).
 	/// </summary>
-	internal static unsafe void bir(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.br* list, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillByteSlotList31(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.br* list, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 64), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
@@ -957,10 +959,10 @@ internal partial class Module1
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemGsmNeighborSignalStrength(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemGsmNeighborStatus* status)
 	{
 		// The signal strength is written at 144 with -127.0 dBm passed alongside it.
-		bis(ie, (Runtime.av*) ((byte*) status + 144), -127.0, 1, DataModel.Unit.DeciBelmW);
-		// wb runs after the signal strength has been written. Moving the call above bis would make
-		// it run before the new value is in place.
-		wb(status);
+		FillSByteList31(ie, (Runtime.av*) ((byte*) status + 144), -127.0, 1, DataModel.Unit.DeciBelmW);
+		// SortInterSystemGsmNeighborsByRssi runs after the signal strength has been written. Moving
+		// the call above FillSByteList31 would make it run before the new value is in place.
+		SortInterSystemGsmNeighborsByRssi(status);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;
@@ -969,11 +971,12 @@ internal partial class Module1
 	/// <summary>
 	/// Orders the GSM neighbours by signal strength. The index bytes at 184 (one per neighbour,
 	/// after the signal strength list, which ends at 181) get 0 to count - 1 for the count of the
-	/// signal strength list at 144, and are then stable-sorted by afm with the RSSI comparer, which
-	/// holds the record's address. With at most 31 neighbours afm never reaches the temporary
-	/// buffer, so it stays empty and afp has nothing to free.
+	/// signal strength list at 144, and are then stable-sorted by StableSortGsmNeighborsByRssi with
+	/// the RSSI comparer, which holds the record's address. With at most 31 neighbours
+	/// StableSortGsmNeighborsByRssi never reaches the temporary buffer, so it stays empty and
+	/// DestroyTempBuffer has nothing to free.
 	/// </summary>
-	internal static unsafe void wb(InterSystemGsmNeighborStatus* status)
+	internal static unsafe void SortInterSystemGsmNeighborsByRssi(InterSystemGsmNeighborStatus* status)
 	{
 		byte* order = (byte*) status + 184;
 		uint count = (uint) (*(int*) ((byte*) status + 144 + 32));
@@ -984,14 +987,14 @@ internal partial class Module1
 		norrira.lte.decoder.CompareInterSystemGsmNeighborByRssi pred;
 		*(InterSystemGsmNeighborStatus**) &pred = status;
 		Runtime.cv tempbuf = default(Runtime.cv);
-		afm(order, order + count, (int) count, &tempbuf, pred);
-		afp(&tempbuf);
+		StableSortGsmNeighborsByRssi(order, order + count, (int) count, &tempbuf, pred);
+		DestroyTempBuffer(&tempbuf);
 	}
 
 	/// <summary>
 	/// List filler for up to 31 signed bytes (count at 32, flag at 36).
 	/// </summary>
-	internal static unsafe void bis(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.av* list, double missing, int firstKey, DataModel.Unit unit)
+	internal static unsafe void FillSByteList31(NORRIRA.Domain.Refinement.InformationElement ie, Runtime.av* list, double missing, int firstKey, DataModel.Unit unit)
 	{
 		fillKeyedList(ie, (byte*) list, 31, (int*) ((byte*) list + 32), firstKey, unit, false, missing, &storeSByte);
 	}
@@ -999,7 +1002,7 @@ internal partial class Module1
 	internal static unsafe empslutil.StatusUpdaterReturnValue* updateIntersystemTdscdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue* l, NORRIRA.Domain.Refinement.InformationElement ie, InterSystemTdscdmaNeighborStatus* status)
 	{
 		// The UARFCN sits at offset 0 of the TD-SCDMA neighbour record and is passed -1.
-		bhx(ie, (Runtime.bt*) status, -1, 1, DataModel.Unit.Integer);
+		FillUShortList15(ie, (Runtime.bt*) status, -1, 1, DataModel.Unit.Integer);
 		*(sbyte*) l = 0;
 		*((sbyte*) l + 1) = 1;
 		return l;

@@ -91,22 +91,22 @@ internal partial class Module1
 
 	internal static unsafe void ResetGpsData(GpsData* l)
 	{
-		act((at*)l);
-		act((at*)((IntPtr)l + 16));
-		act((at*)((IntPtr)l + 32));
-		act((at*)((IntPtr)l + 48));
-		act((at*)((IntPtr)l + 64));
-		acw((au*)((IntPtr)l + 80));
+		Invalidate((at*)l);
+		Invalidate((at*)((IntPtr)l + 16));
+		Invalidate((at*)((IntPtr)l + 32));
+		Invalidate((at*)((IntPtr)l + 48));
+		Invalidate((at*)((IntPtr)l + 64));
+		Invalidate((au*)((IntPtr)l + 80));
 	}
 
 	internal static unsafe void ClearGpsDataChanges(GpsData* l)
 	{
-		acs((at*)l);
-		acs((at*)((IntPtr)l + 16));
-		acs((at*)((IntPtr)l + 32));
-		acs((at*)((IntPtr)l + 48));
-		acs((at*)((IntPtr)l + 64));
-		acv((au*)((IntPtr)l + 80));
+		Commit((at*)l);
+		Commit((at*)((IntPtr)l + 16));
+		Commit((at*)((IntPtr)l + 32));
+		Commit((at*)((IntPtr)l + 48));
+		Commit((at*)((IntPtr)l + 64));
+		Commit((au*)((IntPtr)l + 80));
 	}
 
 	internal static unsafe SpeechStatus* ConstructSpeechStatus(SpeechStatus* l)
@@ -131,10 +131,10 @@ internal partial class Module1
 
 	internal static unsafe void ResetSpeechStatus(SpeechStatus* l)
 	{
-		acn((ak*)l);
-		afi((ax*)((IntPtr)l + 2));
-		acq((al*)((IntPtr)l + 4));
-		acn((ak*)((IntPtr)l + 12));
+		Invalidate((ak*)l);
+		Invalidate((ax*)((IntPtr)l + 2));
+		Invalidate((al*)((IntPtr)l + 4));
+		Invalidate((ak*)((IntPtr)l + 12));
 		sbyte flags = *((sbyte*)((IntPtr)l + 16 + 24));
 		byte validBit = (byte)(flags & 4);
 		if (validBit == 0)
@@ -190,7 +190,7 @@ internal partial class Module1
 		*((sbyte*)((IntPtr)l + 45)) = 4;
 		*((sbyte*)((IntPtr)l + 46)) = 0;
 		*((sbyte*)((IntPtr)l + 47)) = 4;
-		bqr(l);
+		ResetPdpContext(l);
 		return l;
 	}
 
@@ -199,10 +199,11 @@ internal partial class Module1
 	/// are set where bit 4 is clear. On a context just constructed every flag is already 4, so
 	/// nothing changes, as with ResetSpeechStatus in ConstructSpeechStatus.
 	/// </summary>
-	internal static unsafe void bqr(UmtsStatus_PdpContext* l)
+	internal static unsafe void ResetPdpContext(UmtsStatus_PdpContext* l)
 	{
 		SetNull((et*)l);
-		// The four address bytes at 18 have their flag at 22, the IPv6 address at 24 its flag at 40.
+		// The four address bytes at 18 have their flag at 22, the IPv6 address at 24 its flag at
+		// 40.
 		sbyte flags = *((sbyte*)((IntPtr)l + 18 + 4));
 		byte validBit = (byte)(flags & 4);
 		if (validBit == 0)
@@ -215,9 +216,9 @@ internal partial class Module1
 		{
 			*((sbyte*)((IntPtr)l + 24 + 16)) = (sbyte)(secondFlags | 6);
 		}
-		acn((ak*)((IntPtr)l + 42));
-		acn((ak*)((IntPtr)l + 44));
-		acn((ak*)((IntPtr)l + 46));
+		Invalidate((ak*)((IntPtr)l + 42));
+		Invalidate((ak*)((IntPtr)l + 44));
+		Invalidate((ak*)((IntPtr)l + 46));
 	}
 
 	/// <summary>
@@ -230,8 +231,8 @@ internal partial class Module1
 		ResetMobileIdStatus((MobileIdStatus*)l);
 		CommonDecoderStatus* ptr = (CommonDecoderStatus*)((IntPtr)l + 368);
 		ResetGpsData((GpsData*)ptr);
-		acz((az*)((IntPtr)ptr + 88));
-		acz((az*)((IntPtr)ptr + 96));
+		Invalidate((az*)((IntPtr)ptr + 88));
+		Invalidate((az*)((IntPtr)ptr + 96));
 		ResetUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
 	}
 
@@ -240,8 +241,8 @@ internal partial class Module1
 		ClearMobileIdStatusChanges((MobileIdStatus*)l);
 		CommonDecoderStatus* ptr = (CommonDecoderStatus*)((IntPtr)l + 368);
 		ClearGpsDataChanges((GpsData*)ptr);
-		acy((az*)((IntPtr)ptr + 88));
-		acy((az*)((IntPtr)ptr + 96));
+		Commit((az*)((IntPtr)ptr + 88));
+		Commit((az*)((IntPtr)ptr + 96));
 		ClearUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
 	}
 
@@ -369,8 +370,9 @@ internal partial class Module1
 	/// Builds the record from the constructors of its parts: MobileIdStatus at 0, TimePosStatus
 	/// (with its GpsData) at 368, UmtsSharedStatus (with its SpeechStatus) at 472, MainStatus at
 	/// 5376 and ScanStatus at 24512. The record is zeroed first, so the scanner byte at 5368 starts
-	/// false. MainStatus has no constructor of its own: its zeroed block is reset (wr) and committed
-	/// (ws), which leaves every slot that wr knows at value 0 with flag 4.
+	/// false. MainStatus has no constructor of its own: its zeroed block is reset (ResetMainStatus)
+	/// and committed (CommitMainStatus), which leaves every slot that ResetMainStatus knows at
+	/// value 0 with flag 4.
 	/// </summary>
 	internal static unsafe LteEmpslStatus* ConstructLteEmpslStatus(LteEmpslStatus* l)
 	{
@@ -381,10 +383,10 @@ internal partial class Module1
 		ConstructMobileIdStatus((MobileIdStatus*)l);
 		ConstructTimePosStatus((TimePosStatus*)((IntPtr)l + 368));
 		ConstructUmtsSharedStatus((UmtsSharedStatus*)((IntPtr)l + 472));
-		wr((MainStatus*)((IntPtr)l + 5376));
-		ws((MainStatus*)((IntPtr)l + 5376));
-		avo((CellStatus*)((IntPtr)l + 5376 + 616));
-		aoa((ScanStatus*)((IntPtr)l + 24512));
+		ResetMainStatus((MainStatus*)((IntPtr)l + 5376));
+		CommitMainStatus((MainStatus*)((IntPtr)l + 5376));
+		ConstructCellStatus((CellStatus*)((IntPtr)l + 5376 + 616));
+		ConstructScanStatus((ScanStatus*)((IntPtr)l + 24512));
 		return l;
 	}
 
@@ -393,20 +395,20 @@ internal partial class Module1
 		// LteEmpslStatus begins with the common decoder status, with MainStatus at 5376 and
 		// ScanStatus at 24512.
 		ResetCommonDecoderStatus((CommonDecoderStatus*)l);
-		wr((MainStatus*)((IntPtr)l + 5376));
-		aoc((ScanStatus*)((IntPtr)l + 24512));
+		ResetMainStatus((MainStatus*)((IntPtr)l + 5376));
+		ResetScanStatus((ScanStatus*)((IntPtr)l + 24512));
 		*((sbyte*)((IntPtr)l + 5369)) = 1;
 	}
 
 	internal static unsafe void ClearLteEmpslStatusChanges(LteEmpslStatus* l)
 	{
 		ClearCommonDecoderStatusChanges((CommonDecoderStatus*)l);
-		ws((MainStatus*)((IntPtr)l + 5376));
+		CommitMainStatus((MainStatus*)((IntPtr)l + 5376));
 		// Scan changes are cleared only when SetIsScanner stored true at 5368, while
 		// ResetLteEmpslStatus always resets the scan status.
 		if (*((sbyte*)((IntPtr)l + 5368)) != 0)
 		{
-			aod((ScanStatus*)((IntPtr)l + 24512));
+			CommitScanStatus((ScanStatus*)((IntPtr)l + 24512));
 		}
 	}
 
@@ -697,7 +699,7 @@ internal partial class Module1
 		{
 			if (allocated != null)
 			{
-				aru((LteEventGeneratorImpl_Misc*)allocated);
+				ConstructEventGeneratorMisc((LteEventGeneratorImpl_Misc*)allocated);
 				ptr = allocated;
 			}
 			else
@@ -714,16 +716,16 @@ internal partial class Module1
 			}
 		}
 		*(int*)l = (int)ptr;
-		bcz(ptr);
+		ResetLteEventGeneratorImpl(ptr);
 		return l;
 	}
 
 	/// <summary>
 	/// Builds the Misc part: three empty ordered sets at 0, 8 and 16 (the missing-neighbour infos
-	/// already raised, see bpv). Each set is a head node pointer and a count; the head node is the
-	/// sentinel that EraseFuTree and the other walks stop at.
+	/// already raised, see GenerateMissingNeighborEvents). Each set is a head node pointer and a
+	/// count; the head node is the sentinel that EraseFuTree and the other walks stop at.
 	/// </summary>
-	internal static unsafe void aru(LteEventGeneratorImpl_Misc* l)
+	internal static unsafe void ConstructEventGeneratorMisc(LteEventGeneratorImpl_Misc* l)
 	{
 		InitTreeHead((byte*)l, (byte*)AllocateFu(1u, null));
 		InitTreeHead((byte*)((IntPtr)l + 8), (byte*)AllocateFv(1u, null));
@@ -749,7 +751,7 @@ internal partial class Module1
 	/// A new log file starts: the missing-neighbour infos already raised are forgotten, so they
 	/// can be raised again.
 	/// </summary>
-	internal static unsafe void bcz(LteEventGeneratorImpl* l)
+	internal static unsafe void ResetLteEventGeneratorImpl(LteEventGeneratorImpl* l)
 	{
 		ResetMisc((LteEventGeneratorImpl_Misc*)l);
 	}
@@ -770,7 +772,7 @@ internal partial class Module1
 
 	internal static unsafe void InitializeLteEventGenerator(LteEventGenerator* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
 	{
-		bcy((LteEventGeneratorImpl*)(*(int*)l), mainStatus, scanStatus, timePosStatus, log, cellFileHandler, rEventSink);
+		GenerateLteEvents((LteEventGeneratorImpl*)(*(int*)l), mainStatus, scanStatus, timePosStatus, log, cellFileHandler, rEventSink);
 	}
 
 	/// <summary>
@@ -778,9 +780,10 @@ internal partial class Module1
 	/// changed with this message (bit 2 of its signal list's flag byte, which the scan setters set
 	/// and the commit after a report clears), GenerateScanEvents looks for missing neighbours. Each
 	/// EMM element of the message (cause, service type, CS fallback response) raises one event with
-	/// its value. Events carry the time of TimePosStatus (the int at 88, flag at 92), 0 when absent.
+	/// its value. Events carry the time of TimePosStatus (the int at 88, flag at 92), 0 when
+	/// absent.
 	/// </summary>
-	internal static unsafe void bcy(LteEventGeneratorImpl* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
+	internal static unsafe void GenerateLteEvents(LteEventGeneratorImpl* l, MainStatus* mainStatus, ScanStatus* scanStatus, TimePosStatus* timePosStatus, Log* log, LteCellFileHandler* cellFileHandler, EventSink* rEventSink)
 	{
 		// The twelve signal-list flag bytes of the pilot scan, 1452 bytes apart, as in
 		// GenerateScanEvents.
@@ -816,7 +819,7 @@ internal partial class Module1
 
 	internal static unsafe void ResetLteEventGenerator(LteEventGenerator* l)
 	{
-		bcz((LteEventGeneratorImpl*)(*(int*)l));
+		ResetLteEventGeneratorImpl((LteEventGeneratorImpl*)(*(int*)l));
 	}
 
 	/// <summary>
@@ -913,8 +916,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// A zero count returns null without allocating. 134217727 is the largest count whose size in
-	/// 32-byte nodes fits in a uint, so the multiplication cannot overflow. RaiseBadAlloc is called on
-	/// overflow or on failed allocation.
+	/// 32-byte nodes fits in a uint, so the multiplication cannot overflow. RaiseBadAlloc is called
+	/// on overflow or on failed allocation.
 	/// </summary>
 	internal static unsafe std.fu* AllocateFu(uint _Count, std.fu* unusedHint)
 	{
@@ -1066,25 +1069,25 @@ internal partial class Module1
 		// -1 is the same "no time yet" marker that ShouldReport tests for.
 		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
 		*(int*)((IntPtr)ptr + 4) = -1;
-		aub((gf*)((IntPtr)ptr + 8));
+		ClearLiveReportingCheckerMap((gf*)((IntPtr)ptr + 8));
 		*(int*)((IntPtr)ptr + 16) = -1;
 		*((sbyte*)((IntPtr)ptr + 20)) = 0;
 	}
 
 	/// <summary>
-	/// Empties the map: every node below the head is freed (aue) and the head's root, leftmost and
-	/// rightmost links point back at the head, with the size at 4 set to 0. The head node itself
-	/// stays until aud frees it.
+	/// Empties the map: every node below the head is freed (EraseGiTree) and the head's root,
+	/// leftmost and rightmost links point back at the head, with the size at 4 set to 0. The head
+	/// node itself stays until DestroyLteStatusUpdaterImplMembers frees it.
 	/// </summary>
-	internal static unsafe void aub(gf* l)
+	internal static unsafe void ClearLiveReportingCheckerMap(gf* l)
 	{
-		aue(l, *(gi**)((IntPtr)(*(gi**)l) + 4));
+		EraseGiTree(l, *(gi**)((IntPtr)(*(gi**)l) + 4));
 		ClearTreeHead((byte*)l);
 	}
 
 	/// <summary>
 	/// Same allocate-and-free-on-throw pattern for a 36-byte implementation, and the return value
-	/// of atn becomes the handle.
+	/// of ConstructLteStatusUpdaterImpl becomes the handle.
 	/// </summary>
 	internal static unsafe LteStatusUpdater* ConstructLteStatusUpdater(LteStatusUpdater* l, LteCellFileHandler* lteCellFileHandler)
 	{
@@ -1095,7 +1098,7 @@ internal partial class Module1
 		{
 			if (allocated != null)
 			{
-				ptr = atn(allocated, lteCellFileHandler);
+				ptr = ConstructLteStatusUpdaterImpl(allocated, lteCellFileHandler);
 			}
 			else
 			{
@@ -1123,7 +1126,7 @@ internal partial class Module1
 	/// to itself, with the color and nil bytes at 12 and 13 set, and size 0) and nothing reported
 	/// in the window (byte 20).
 	/// </summary>
-	internal static unsafe LteStatusUpdater.Impl* atn(LteStatusUpdater.Impl* l, LteCellFileHandler* lteCellFileHandler)
+	internal static unsafe LteStatusUpdater.Impl* ConstructLteStatusUpdaterImpl(LteStatusUpdater.Impl* l, LteCellFileHandler* lteCellFileHandler)
 	{
 		*(int*)l = (int)lteCellFileHandler;
 		DataRefinementUpdaterImpl* refinement = (DataRefinementUpdaterImpl*)@new(8u);
@@ -1138,7 +1141,7 @@ internal partial class Module1
 		LteStatusUpdater.Impl* ptr = (LteStatusUpdater.Impl*)((IntPtr)l + 12);
 		*((sbyte*)ptr) = 1;
 		*(int*)((IntPtr)ptr + 4) = -1;
-		InitTreeHead((byte*)((IntPtr)ptr + 8), (byte*)aul(1u, null));
+		InitTreeHead((byte*)((IntPtr)ptr + 8), (byte*)AllocateGi(1u, null));
 		*(int*)((IntPtr)ptr + 16) = -1;
 		*((sbyte*)((IntPtr)ptr + 20)) = 0;
 		return l;
@@ -1146,7 +1149,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyLteStatusUpdater(LteStatusUpdater* l)
 	{
-		aua((ge*)l);
+		DeleteLteStatusUpdaterImpl((ge*)l);
 	}
 
 	internal static unsafe void CleanUpLteStatusUpdater(LteStatusUpdater* l)

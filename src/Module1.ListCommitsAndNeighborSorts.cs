@@ -10,21 +10,21 @@ using norrira.lte.decoder;
 internal partial class Module1
 {
     /// <summary>
-    /// Runs acp over the 8-byte entries that start at self itself, as many as the count stored at
-    /// offset 0x20.
+    /// Runs Commit(al*) over the 8-byte entries that start at self itself, as many as the count
+    /// stored at offset 0x20.
     /// </summary>
-    internal unsafe static void aef([In] [Out()] ca* self)
+    internal unsafe static void CommitElements([In] [Out()] ca* self)
     {
         ca* item;
         uint index = 0;
         // A count of zero skips the loop entirely. The count is read again after every entry, so
-        // it must not change while acp runs.
+        // it must not change while Commit(al*) runs.
         if (0u < (uint)*(int*)((nint)self + (nint)0x20))
         {
             item = self;
             do
             {
-                acp((al*)item);
+                Commit((al*)item);
                 index = index + 1;
                 item = (ca*)((nint)item + 8);
             } while (index < (uint)*(int*)((nint)self + (nint)0x20));
@@ -34,7 +34,7 @@ internal partial class Module1
     /// Puts the value at 20 back to 0 with flag byte 4. The getters below only copy a value when
     /// bit 4 is clear, so this state reads as "no value". Returns self so the call can be chained.
     /// </summary>
-    internal unsafe static cb* aeg([In] [Out()] cb* self)
+    internal unsafe static cb* ConstructCb([In] [Out()] cb* self)
     {
         *(int*)((nint)self + 20) = 0;
         *(sbyte*)((nint)self + 24) = 4;
@@ -46,7 +46,7 @@ internal partial class Module1
     /// 2 is cleared. For example, 0x08 becomes 0x0E and then 0x06, 0x0C becomes 0x04, and 0x03
     /// becomes 0x01.
     /// </summary>
-    internal unsafe static void aeh([In] [Out()] cb* self)
+    internal unsafe static void Commit([In] [Out()] cb* self)
     {
         byte flags = *(byte*)((nint)self + (nint)24);
         if ((flags & 8) != 0)
@@ -65,9 +65,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 56 and the flags at 60.
+    /// Same flag rule as Commit(cb*), with the value at 56 and the flags at 60.
     /// </summary>
-    internal unsafe static void aei([In] [Out()] cc* self)
+    internal unsafe static void Commit([In] [Out()] cc* self)
     {
         byte flags = *(byte*)((nint)self + (nint)60);
         if ((flags & 8) != 0)
@@ -85,9 +85,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 56 and the flags at 60.
+    /// Same flag rule as Commit(cb*), with the value at 56 and the flags at 60.
     /// </summary>
-    internal unsafe static void aej([In] [Out()] ce* self)
+    internal unsafe static void Commit([In] [Out()] ce* self)
     {
         byte flags = *(byte*)((nint)self + (nint)60);
         if ((flags & 8) != 0)
@@ -105,9 +105,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same walk as aef, but the count is at 0x38.
+    /// Same walk as CommitElements(ca*), but the count is at 0x38.
     /// </summary>
-    internal unsafe static void aek([In] [Out()] ce* self)
+    internal unsafe static void CommitElements([In] [Out()] ce* self)
     {
         ce* item;
         uint index = 0;
@@ -116,16 +116,16 @@ internal partial class Module1
             item = self;
             do
             {
-                acp((al*)item);
+                Commit((al*)item);
                 index = index + 1;
                 item = (ce*)((nint)item + 8);
             } while (index < (uint)*(int*)((nint)self + (nint)0x38));
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 56 and the flags at 60.
+    /// Same flag rule as Commit(cb*), with the value at 56 and the flags at 60.
     /// </summary>
-    internal unsafe static void ael([In] [Out()] cf* self)
+    internal unsafe static void Commit([In] [Out()] cf* self)
     {
         byte flags = *(byte*)((nint)self + (nint)60);
         if ((flags & 8) != 0)
@@ -143,9 +143,10 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same walk as aek, but each 8-byte entry goes to acy instead of acp.
+    /// Same walk as CommitElements(ce*), but each 8-byte entry goes to Commit(az*) instead of
+    /// Commit(al*).
     /// </summary>
-    internal unsafe static void aem([In] [Out()] cf* self)
+    internal unsafe static void CommitElements([In] [Out()] cf* self)
     {
         cf* item;
         uint index = 0;
@@ -154,16 +155,16 @@ internal partial class Module1
             item = self;
             do
             {
-                acy((az*)item);
+                Commit((az*)item);
                 index = index + 1;
                 item = (cf*)((nint)item + 8);
             } while (index < (uint)*(int*)((nint)self + (nint)0x38));
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 12 and the flags at 16.
+    /// Same flag rule as Commit(cb*), with the value at 12 and the flags at 16.
     /// </summary>
-    internal unsafe static void aen([In] [Out()] cg* self)
+    internal unsafe static void Commit([In] [Out()] cg* self)
     {
         byte flags = *(byte*)((nint)self + (nint)16);
         if ((flags & 8) != 0)
@@ -181,9 +182,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 32 and the flags at 36.
+    /// Same flag rule as Commit(cb*), with the value at 32 and the flags at 36.
     /// </summary>
-    internal unsafe static void aeo([In] [Out()] ch* self)
+    internal unsafe static void Commit([In] [Out()] ch* self)
     {
         byte flags = *(byte*)((nint)self + (nint)36);
         if ((flags & 8) != 0)
@@ -201,9 +202,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same walk as aef (count at 0x20), calling acy on each 8-byte entry.
+    /// Same walk as CommitElements(ca*) (count at 0x20), calling Commit(az*) on each 8-byte entry.
     /// </summary>
-    internal unsafe static void aep([In] [Out()] ch* self)
+    internal unsafe static void CommitElements([In] [Out()] ch* self)
     {
         ch* item;
         uint index = 0;
@@ -212,16 +213,16 @@ internal partial class Module1
             item = self;
             do
             {
-                acy((az*)item);
+                Commit((az*)item);
                 index = index + 1;
                 item = (ch*)((nint)item + 8);
             } while (index < (uint)*(int*)((nint)self + (nint)0x20));
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 32 and the flags at 36.
+    /// Same flag rule as Commit(cb*), with the value at 32 and the flags at 36.
     /// </summary>
-    internal unsafe static void aeq([In] [Out()] ci* self)
+    internal unsafe static void Commit([In] [Out()] ci* self)
     {
         byte flags = *(byte*)((nint)self + (nint)36);
         if ((flags & 8) != 0)
@@ -239,9 +240,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 112 and the flags at 116.
+    /// Same flag rule as Commit(cb*), with the value at 112 and the flags at 116.
     /// </summary>
-    internal unsafe static void aer([In] [Out()] cj* self)
+    internal unsafe static void Commit([In] [Out()] cj* self)
     {
         byte flags = *(byte*)((nint)self + (nint)116);
         if ((flags & 8) != 0)
@@ -259,9 +260,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 16 and the flags at 20.
+    /// Same flag rule as Commit(cb*), with the value at 16 and the flags at 20.
     /// </summary>
-    internal unsafe static void aes([In] [Out()] ck* self)
+    internal unsafe static void Commit([In] [Out()] ck* self)
     {
         byte flags = *(byte*)((nint)self + (nint)20);
         if ((flags & 8) != 0)
@@ -279,9 +280,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 8 and the flags at 12.
+    /// Same flag rule as Commit(cb*), with the value at 8 and the flags at 12.
     /// </summary>
-    internal unsafe static void aet([In] [Out()] cl* self)
+    internal unsafe static void Commit([In] [Out()] cl* self)
     {
         byte flags = *(byte*)((nint)self + (nint)12);
         if ((flags & 8) != 0)
@@ -299,9 +300,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 80 and the flags at 84.
+    /// Same flag rule as Commit(cb*), with the value at 80 and the flags at 84.
     /// </summary>
-    internal unsafe static void aeu([In] [Out()] cm* self)
+    internal unsafe static void Commit([In] [Out()] cm* self)
     {
         byte flags = *(byte*)((nint)self + (nint)84);
         if ((flags & 8) != 0)
@@ -319,9 +320,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 64 and the flags at 68.
+    /// Same flag rule as Commit(cb*), with the value at 64 and the flags at 68.
     /// </summary>
-    internal unsafe static void aev([In] [Out()] cn* self)
+    internal unsafe static void Commit([In] [Out()] cn* self)
     {
         byte flags = *(byte*)((nint)self + (nint)68);
         if ((flags & 8) != 0)
@@ -339,9 +340,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 8 and the flags at 12.
+    /// Same flag rule as Commit(cb*), with the value at 8 and the flags at 12.
     /// </summary>
-    internal unsafe static void aew([In] [Out()] co* self)
+    internal unsafe static void Commit([In] [Out()] co* self)
     {
         byte flags = *(byte*)((nint)self + (nint)12);
         if ((flags & 8) != 0)
@@ -359,9 +360,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Same flag rule as aeh, with the value at 8 and the flags at 12.
+    /// Same flag rule as Commit(cb*), with the value at 8 and the flags at 12.
     /// </summary>
-    internal unsafe static void aex([In] [Out()] cp* self)
+    internal unsafe static void Commit([In] [Out()] cp* self)
     {
         byte flags = *(byte*)((nint)self + (nint)12);
         if ((flags & 8) != 0)
@@ -382,7 +383,7 @@ internal partial class Module1
     /// Three optional fields, two doubles and an int, each start at zero with flag byte 4 right
     /// after it.
     /// </summary>
-    internal unsafe static cq* aey([Out] [In()] cq* self)
+    internal unsafe static cq* ConstructCq([Out] [In()] cq* self)
     {
         *(double*)self = 0;
         *(sbyte*)((nint)self + 8) = 4;
@@ -393,9 +394,10 @@ internal partial class Module1
         return self;
     }
     /// <summary>
-    /// Count at 0x20 like aef, but the entries here are 16 bytes apart and each goes to acs.
+    /// Count at 0x20 like CommitElements(ca*), but the entries here are 16 bytes apart and each
+    /// goes to Commit(at*).
     /// </summary>
-    internal unsafe static void aez([In] [Out()] cq* self)
+    internal unsafe static void CommitElements([In] [Out()] cq* self)
     {
         cq* item;
         uint index = 0;
@@ -404,7 +406,7 @@ internal partial class Module1
             item = self;
             do
             {
-                acs((at*)item);
+                Commit((at*)item);
                 index = index + 1;
                 item = (cq*)((nint)item + 16);
             } while (index < (uint)*(int*)((nint)self + (nint)0x20));
@@ -414,7 +416,7 @@ internal partial class Module1
     /// Four optional fields, each a value followed by its flag byte set to 4. The float at 4 is
     /// followed by its flag at 8.
     /// </summary>
-    internal unsafe static RadioBearer* afh([Out] [In()] RadioBearer* self)
+    internal unsafe static RadioBearer* ConstructRadioBearer([Out] [In()] RadioBearer* self)
     {
         *(sbyte*)self = 0;
         *(sbyte*)((nint)self + 1) = 4;
@@ -431,7 +433,7 @@ internal partial class Module1
     /// the result tells whether a value was present before.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool afi([In] [Out()] ax* self)
+    internal unsafe static bool Invalidate([In] [Out()] ax* self)
     {
         bool result;
         byte flags = *(byte*)((nint)self + 1);
@@ -449,7 +451,7 @@ internal partial class Module1
     /// <summary>
     /// Only the flag at 8 is set; the bytes before it are left as they were.
     /// </summary>
-    internal unsafe static cs* afj([Out] [In()] cs* self)
+    internal unsafe static cs* ConstructCs([Out] [In()] cs* self)
     {
         *(sbyte*)((nint)self + 8) = 4;
         return self;
@@ -457,7 +459,7 @@ internal partial class Module1
     /// <summary>
     /// Four zero bytes share the single flag byte at 4.
     /// </summary>
-    internal unsafe static ct* afk([Out] [In()] ct* self)
+    internal unsafe static ct* ConstructCt([Out] [In()] ct* self)
     {
         *(sbyte*)self = 0;
         *(sbyte*)((nint)self + 1) = 0;
@@ -469,7 +471,7 @@ internal partial class Module1
     /// <summary>
     /// Only the value at 100 and its flag at 104 are set; the rest is untouched.
     /// </summary>
-    internal unsafe static cu* afl([Out] [In()] cu* self)
+    internal unsafe static cu* ConstructCu([Out] [In()] cu* self)
     {
         *(int*)((nint)self + (nint)100) = 0;
         *(sbyte*)((nint)self + (nint)104) = 4;
@@ -478,7 +480,7 @@ internal partial class Module1
     /// <summary>
     /// The buffer pointer lives at offset 0. A null pointer is skipped.
     /// </summary>
-    internal unsafe static void afp([In] [Out()] cv* self)
+    internal unsafe static void DestroyTempBuffer([In] [Out()] cv* self)
     {
         void* buffer = *(void**)self;
         if (buffer != null)
@@ -490,13 +492,13 @@ internal partial class Module1
     /// Recursive stable sort of the GSM neighbour range using the RSSI predicate. Every offset here
     /// is in bytes.
     /// </summary>
-    internal unsafe static void afm([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static void StableSortGsmNeighborsByRssi([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
     {
-        // Ranges of up to 32 are handed straight to afz with the predicate.
+        // Ranges of up to 32 are handed straight to InsertionSortGsmNeighbors with the predicate.
         if (_Count <= 32)
         {
             CompareInterSystemGsmNeighborByRssi pred = _Pred;
-            afz(_First, _Last, pred, 0);
+            InsertionSortGsmNeighbors(_First, _Last, pred, 0);
         }
         else
         {
@@ -505,29 +507,29 @@ internal partial class Module1
             int half = (_Count + 1) / 2;
             byte* mid = (byte*)(half + (nint)_First);
             int rest;
-            // Halves that fit in the temporary buffer go to afr; larger ones are split again by
-            // recursion.
-            if (half <= afq(_Tempbuf))
+            // Halves that fit in the temporary buffer go to SortGsmNeighborRuns; larger ones are
+            // split again by recursion.
+            if (half <= GetTempBufferCapacity(_Tempbuf))
             {
-                afr(_First, mid, half, _Tempbuf, _Pred);
+                SortGsmNeighborRuns(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                afr(mid, _Last, rest, _Tempbuf, _Pred);
+                SortGsmNeighborRuns(mid, _Last, rest, _Tempbuf, _Pred);
             }
             else
             {
-                afm(_First, mid, half, _Tempbuf, _Pred);
+                StableSortGsmNeighborsByRssi(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                afm(mid, _Last, rest, _Tempbuf, _Pred);
+                StableSortGsmNeighborsByRssi(mid, _Last, rest, _Tempbuf, _Pred);
             }
-            // Both halves are passed to afs with their own lengths, so half + rest must equal
-            // _Count.
-            afs(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
+            // Both halves are passed to MergeGsmNeighborRuns with their own lengths, so half + rest
+            // must equal _Count.
+            MergeGsmNeighborRuns(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
         }
     }
     /// <summary>
     /// InsertionSortNeighbors with the GSM predicate; the int is the unused value-type tag.
     /// </summary>
-    internal unsafe static void afz([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred, [In] int tag)
+    internal unsafe static void InsertionSortGsmNeighbors([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred, [In] int tag)
     {
         InsertionSortNeighbors(_First, _Last, _Pred);
     }
@@ -564,11 +566,11 @@ internal partial class Module1
     }
     /// <summary>
     /// Ordering predicate over two byte indexes into the GSM neighbour status that the predicate
-    /// points to (a 32-bit pointer, as in bbd). The signal strengths are the signed bytes of the
-    /// list at +144, one per neighbour, with the count at +176 and the flags at +180; -127 is the
-    /// value of an empty one. An index out of range, or any index while bit 4 of the flags is set,
-    /// reads the last of the 32 slots, +175. The stronger neighbour orders first, and equal
-    /// strengths are not ordered.
+    /// points to (a 32-bit pointer, as in OrderSignalDataByCi). The signal strengths are the signed
+    /// bytes of the list at +144, one per neighbour, with the count at +176 and the flags at +180;
+    /// -127 is the value of an empty one. An index out of range, or any index while bit 4 of the
+    /// flags is set, reads the last of the 32 slots, +175. The stronger neighbour orders first, and
+    /// equal strengths are not ordered.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool CompareGsmNeighborRssi([In] CompareInterSystemGsmNeighborByRssi* self, byte index1, byte index2)
@@ -587,24 +589,25 @@ internal partial class Module1
         return *value1 > *value2;
     }
     /// <summary>
-    /// The temporary buffer holds its pointer at offset 0 (the one afp frees) and its capacity in
-    /// bytes at offset 4.
+    /// The temporary buffer holds its pointer at offset 0 (the one DestroyTempBuffer frees) and its
+    /// capacity in bytes at offset 4.
     /// </summary>
-    internal unsafe static int afq([In] [Out()] cv* self)
+    internal unsafe static int GetTempBufferCapacity([In] [Out()] cv* self)
     {
         return *(int*)((nint)self + 4);
     }
     /// <summary>
-    /// SortNeighborRuns with the GSM predicate and agb.
+    /// SortNeighborRuns with the GSM predicate and MergeGsmNeighborRunPairs.
     /// </summary>
-    internal unsafe static void afr([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static void SortGsmNeighborRuns([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
     {
-        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agb);
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &MergeGsmNeighborRunPairs);
     }
     /// <summary>
     /// Sorts the range through the temporary buffer, which must hold _Count bytes. Runs of 32 are
     /// sorted by InsertionSortNeighbors first. Each pass then merges pairs of runs into the buffer
-    /// with _Pass (agb, agi or agn, which stay typed) and pairs of the doubled runs back again, so
+    /// with _Pass (MergeGsmNeighborRunPairs, MergeWcdmaNeighborRunPairs or
+    /// MergeTdscdmaNeighborRunPairs, which stay typed) and pairs of the doubled runs back again, so
     /// the run length grows fourfold per pass.
     /// </summary>
     internal unsafe static void SortNeighborRuns<TPred>([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] TPred _Pred, delegate*<byte*, byte*, byte*, int, int, TPred, void> _Pass) where TPred : unmanaged, INeighborOrder
@@ -628,7 +631,7 @@ internal partial class Module1
     /// <summary>
     /// MergeNeighborRuns with the GSM predicate.
     /// </summary>
-    internal unsafe static void afs([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static void MergeGsmNeighborRuns([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
     {
         MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
@@ -639,8 +642,8 @@ internal partial class Module1
     /// the right one that fits the buffer is copied out and merged forwards by
     /// MergeNeighborRunsInto; else a right run that fits is copied out and merged backwards from
     /// _Last. When neither fits, the longer run is cut in half, the other is cut where that middle
-    /// byte belongs, the two inner parts are swapped by agu and each half is merged again. On ties
-    /// the left run's byte stays first.
+    /// byte belongs, the two inner parts are swapped by RotateBytes and each half is merged again.
+    /// On ties the left run's byte stays first.
     /// </summary>
     internal unsafe static void MergeNeighborRuns<TPred>([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] TPred _Pred) where TPred : unmanaged, INeighborOrder
     {
@@ -653,15 +656,15 @@ internal partial class Module1
         {
             if (_Pred.Less(*_Mid, *_First))
             {
-                agr(_First, _Mid);
+                SwapByte(_First, _Mid);
             }
         }
-        else if (_Count1 <= _Count2 && _Count1 <= afq(_Tempbuf))
+        else if (_Count1 <= _Count2 && _Count1 <= GetTempBufferCapacity(_Tempbuf))
         {
             memmove(buffer, _First, (uint)_Count1);
             MergeNeighborRunsInto(buffer, (byte*)((nint)buffer + _Count1), _Mid, _Last, _First, _Pred);
         }
-        else if (_Count2 <= afq(_Tempbuf))
+        else if (_Count2 <= GetTempBufferCapacity(_Tempbuf))
         {
             memmove(buffer, _Mid, (uint)_Count2);
             byte* last1 = _Mid;
@@ -743,54 +746,55 @@ internal partial class Module1
                 firstn = low;
                 count1n = (int)((nint)firstn - (nint)_First);
             }
-            byte* midn = agu(firstn, _Mid, lastn);
+            byte* midn = RotateBytes(firstn, _Mid, lastn);
             MergeNeighborRuns(_First, firstn, midn, count1n, count2n, _Tempbuf, _Pred);
             MergeNeighborRuns(midn, lastn, _Last, _Count1 - count1n, _Count2 - count2n, _Tempbuf, _Pred);
         }
     }
     /// <summary>
-    /// Same scheme as afm for WCDMA neighbours compared by RSCP, using agg, aft and afu.
+    /// Same scheme as StableSortGsmNeighborsByRssi for WCDMA neighbours compared by RSCP, using
+    /// InsertionSortWcdmaNeighbors, SortWcdmaNeighborRuns and MergeWcdmaNeighborRuns.
     /// </summary>
-    internal unsafe static void afn([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    internal unsafe static void StableSortWcdmaNeighborsByRscp([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
         if (_Count <= 32)
         {
             CompareInterSystemWcdmaNeighborByRscp pred = _Pred;
-            agg(_First, _Last, pred, 0);
+            InsertionSortWcdmaNeighbors(_First, _Last, pred, 0);
         }
         else
         {
             int half = (_Count + 1) / 2;
             byte* mid = (byte*)(half + (nint)_First);
             int rest;
-            if (half <= afq(_Tempbuf))
+            if (half <= GetTempBufferCapacity(_Tempbuf))
             {
-                aft(_First, mid, half, _Tempbuf, _Pred);
+                SortWcdmaNeighborRuns(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                aft(mid, _Last, rest, _Tempbuf, _Pred);
+                SortWcdmaNeighborRuns(mid, _Last, rest, _Tempbuf, _Pred);
             }
             else
             {
-                afn(_First, mid, half, _Tempbuf, _Pred);
+                StableSortWcdmaNeighborsByRscp(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                afn(mid, _Last, rest, _Tempbuf, _Pred);
+                StableSortWcdmaNeighborsByRscp(mid, _Last, rest, _Tempbuf, _Pred);
             }
-            afu(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
+            MergeWcdmaNeighborRuns(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
         }
     }
     /// <summary>
     /// InsertionSortNeighbors with the WCDMA predicate; the int is the unused value-type tag.
     /// </summary>
-    internal unsafe static void agg([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred, [In] int tag)
+    internal unsafe static void InsertionSortWcdmaNeighbors([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred, [In] int tag)
     {
         InsertionSortNeighbors(_First, _Last, _Pred);
     }
     /// <summary>
     /// Ordering predicate over two byte indexes into the WCDMA neighbour status that the predicate
     /// points to. The RSCPs are the float/flag pairs of the list at +216, 8 bytes apart, with the
-    /// count at +344 and the flags at +348; an index out of range, or any index while bit 4 of those
-    /// flags is set, reads the last of the 16 slots, +336. As in avl, a present RSCP orders before
-    /// an absent one and the larger of two present ones orders first.
+    /// count at +344 and the flags at +348; an index out of range, or any index while bit 4 of
+    /// those flags is set, reads the last of the 16 slots, +336. As in CompareStatusArrayValues, a
+    /// present RSCP orders before an absent one and the larger of two present ones orders first.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool CompareWcdmaNeighborRscp([In] CompareInterSystemWcdmaNeighborByRscp* self, byte index1, byte index2)
@@ -813,56 +817,57 @@ internal partial class Module1
         {
             value2 = (byte*)((nint)list + index2 * 8);
         }
-        return avl(null, (al*)value1, (al*)value2);
+        return CompareStatusArrayValues(null, (al*)value1, (al*)value2);
     }
     /// <summary>
-    /// SortNeighborRuns with the WCDMA predicate and agi.
+    /// SortNeighborRuns with the WCDMA predicate and MergeWcdmaNeighborRunPairs.
     /// </summary>
-    internal unsafe static void aft([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    internal unsafe static void SortWcdmaNeighborRuns([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
-        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agi);
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &MergeWcdmaNeighborRunPairs);
     }
     /// <summary>
     /// MergeNeighborRuns with the WCDMA predicate.
     /// </summary>
-    internal unsafe static void afu([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    internal unsafe static void MergeWcdmaNeighborRuns([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
         MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
-    /// Same scheme as afm for TD-SCDMA neighbours compared by RSCP, using agl, afv and afw.
+    /// Same scheme as StableSortGsmNeighborsByRssi for TD-SCDMA neighbours compared by RSCP, using
+    /// InsertionSortTdscdmaNeighbors, SortTdscdmaNeighborRuns and MergeTdscdmaNeighborRuns.
     /// </summary>
-    internal unsafe static void afo([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    internal unsafe static void StableSortTdscdmaNeighborsByRscp([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
         if (_Count <= 32)
         {
             CompareInterSystemTdscdmaNeighborByRscp pred = _Pred;
-            agl(_First, _Last, pred, 0);
+            InsertionSortTdscdmaNeighbors(_First, _Last, pred, 0);
         }
         else
         {
             int half = (_Count + 1) / 2;
             byte* mid = (byte*)(half + (nint)_First);
             int rest;
-            if (half <= afq(_Tempbuf))
+            if (half <= GetTempBufferCapacity(_Tempbuf))
             {
-                afv(_First, mid, half, _Tempbuf, _Pred);
+                SortTdscdmaNeighborRuns(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                afv(mid, _Last, rest, _Tempbuf, _Pred);
+                SortTdscdmaNeighborRuns(mid, _Last, rest, _Tempbuf, _Pred);
             }
             else
             {
-                afo(_First, mid, half, _Tempbuf, _Pred);
+                StableSortTdscdmaNeighborsByRscp(_First, mid, half, _Tempbuf, _Pred);
                 rest = _Count - half;
-                afo(mid, _Last, rest, _Tempbuf, _Pred);
+                StableSortTdscdmaNeighborsByRscp(mid, _Last, rest, _Tempbuf, _Pred);
             }
-            afw(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
+            MergeTdscdmaNeighborRuns(_First, mid, _Last, half, rest, _Tempbuf, _Pred);
         }
     }
     /// <summary>
     /// InsertionSortNeighbors with the TD-SCDMA predicate; the int is the unused value-type tag.
     /// </summary>
-    internal unsafe static void agl([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred, [In] int tag)
+    internal unsafe static void InsertionSortTdscdmaNeighbors([In] byte* _First, [In] byte* _Last, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred, [In] int tag)
     {
         InsertionSortNeighbors(_First, _Last, _Pred);
     }
@@ -876,25 +881,25 @@ internal partial class Module1
         return CompareRscpList((byte*)((nint)(*(int*)self) + 336), index1, index2);
     }
     /// <summary>
-    /// SortNeighborRuns with the TD-SCDMA predicate and agn.
+    /// SortNeighborRuns with the TD-SCDMA predicate and MergeTdscdmaNeighborRunPairs.
     /// </summary>
-    internal unsafe static void afv([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    internal unsafe static void SortTdscdmaNeighborRuns([In] byte* _First, [In] byte* _Last, [In] int _Count, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
-        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &agn);
+        SortNeighborRuns(_First, _Last, _Count, _Tempbuf, _Pred, &MergeTdscdmaNeighborRunPairs);
     }
     /// <summary>
     /// MergeNeighborRuns with the TD-SCDMA predicate.
     /// </summary>
-    internal unsafe static void afw([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    internal unsafe static void MergeTdscdmaNeighborRuns([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int _Count1, [In] int _Count2, [In] [Out()] cv* _Tempbuf, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
         MergeNeighborRuns(_First, _Mid, _Last, _Count1, _Count2, _Tempbuf, _Pred);
     }
     /// <summary>
-    /// One pass over runs of length _Chunk. Each adjacent pair of runs goes to agd, and _Dest moves
-    /// to whatever agd returns. For example, chunk 4 and count 11 handle one pair and leave 3;
-    /// count 14 leaves 6.
+    /// One pass over runs of length _Chunk. Each adjacent pair of runs goes to
+    /// MergeGsmNeighborRunsInto, and _Dest moves to whatever MergeGsmNeighborRunsInto returns. For
+    /// example, chunk 4 and count 11 handle one pair and leave 3; count 14 leaves 6.
     /// </summary>
-    internal unsafe static void agb([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static void MergeGsmNeighborRunPairs([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
     {
         int doubleChunk = _Chunk << 1;
         byte* end;
@@ -906,7 +911,7 @@ internal partial class Module1
             {
                 mid = (byte*)((nint)_First + _Chunk);
                 end = (byte*)((nint)mid + _Chunk);
-                _Dest = agd(_First, mid, mid, end, _Dest, _Pred);
+                _Dest = MergeGsmNeighborRunsInto(_First, mid, mid, end, _Dest, _Pred);
                 _First = end;
                 _Count -= doubleChunk;
             } while (_Count >= doubleChunk);
@@ -920,13 +925,13 @@ internal partial class Module1
         else
         {
             end = (byte*)((nint)_First + _Chunk);
-            agd(_First, end, end, _Last, _Dest, _Pred);
+            MergeGsmNeighborRunsInto(_First, end, end, _Last, _Dest, _Pred);
         }
     }
     /// <summary>
     /// MergeNeighborRunsInto with the GSM predicate.
     /// </summary>
-    internal unsafe static byte* agd([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
+    internal unsafe static byte* MergeGsmNeighborRunsInto([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemGsmNeighborByRssi _Pred)
     {
         return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
     }
@@ -958,9 +963,9 @@ internal partial class Module1
         return (byte*)((nint)_Dest + (nint)rest2);
     }
     /// <summary>
-    /// Same pass as agb, using agj.
+    /// Same pass as MergeGsmNeighborRunPairs, using MergeWcdmaNeighborRunsInto.
     /// </summary>
-    internal unsafe static void agi([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    internal unsafe static void MergeWcdmaNeighborRunPairs([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
         int doubleChunk = _Chunk << 1;
         byte* end;
@@ -972,7 +977,7 @@ internal partial class Module1
             {
                 mid = (byte*)((nint)_First + _Chunk);
                 end = (byte*)((nint)mid + _Chunk);
-                _Dest = agj(_First, mid, mid, end, _Dest, _Pred);
+                _Dest = MergeWcdmaNeighborRunsInto(_First, mid, mid, end, _Dest, _Pred);
                 _First = end;
                 _Count -= doubleChunk;
             } while (_Count >= doubleChunk);
@@ -984,20 +989,20 @@ internal partial class Module1
         else
         {
             end = (byte*)((nint)_First + _Chunk);
-            agj(_First, end, end, _Last, _Dest, _Pred);
+            MergeWcdmaNeighborRunsInto(_First, end, end, _Last, _Dest, _Pred);
         }
     }
     /// <summary>
     /// MergeNeighborRunsInto with the WCDMA predicate.
     /// </summary>
-    internal unsafe static byte* agj([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
+    internal unsafe static byte* MergeWcdmaNeighborRunsInto([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemWcdmaNeighborByRscp _Pred)
     {
         return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
     }
     /// <summary>
-    /// Same pass as agb, using ago.
+    /// Same pass as MergeGsmNeighborRunPairs, using MergeTdscdmaNeighborRunsInto.
     /// </summary>
-    internal unsafe static void agn([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    internal unsafe static void MergeTdscdmaNeighborRunPairs([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In] int _Chunk, [In] int _Count, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
         int doubleChunk = _Chunk << 1;
         byte* end;
@@ -1009,7 +1014,7 @@ internal partial class Module1
             {
                 mid = (byte*)((nint)_First + _Chunk);
                 end = (byte*)((nint)mid + _Chunk);
-                _Dest = ago(_First, mid, mid, end, _Dest, _Pred);
+                _Dest = MergeTdscdmaNeighborRunsInto(_First, mid, mid, end, _Dest, _Pred);
                 _First = end;
                 _Count -= doubleChunk;
             } while (_Count >= doubleChunk);
@@ -1021,20 +1026,20 @@ internal partial class Module1
         else
         {
             end = (byte*)((nint)_First + _Chunk);
-            ago(_First, end, end, _Last, _Dest, _Pred);
+            MergeTdscdmaNeighborRunsInto(_First, end, end, _Last, _Dest, _Pred);
         }
     }
     /// <summary>
     /// MergeNeighborRunsInto with the TD-SCDMA predicate.
     /// </summary>
-    internal unsafe static byte* ago([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
+    internal unsafe static byte* MergeTdscdmaNeighborRunsInto([In] byte* _First1, [In] byte* _Last1, [In] byte* _First2, [In] byte* _Last2, [In] [Out()] byte* _Dest, [In] [Out()] CompareInterSystemTdscdmaNeighborByRscp _Pred)
     {
         return MergeNeighborRunsInto(_First1, _Last1, _First2, _Last2, _Dest, _Pred);
     }
     /// <summary>
     /// Swaps exactly one byte.
     /// </summary>
-    internal unsafe static void agr([In] [Out()] byte* _Left, [In] [Out()] byte* _Right)
+    internal unsafe static void SwapByte([In] [Out()] byte* _Left, [In] [Out()] byte* _Right)
     {
         byte temp = *_Left;
         *_Left = *_Right;
@@ -1044,12 +1049,12 @@ internal partial class Module1
     /// Returns the position where the byte at _First ends up: _First + (_Last - _Mid). With offsets
     /// 0, 3 and 10 that is 7. If _First == _Mid it is _Last, and if _Mid == _Last it is _First.
     /// </summary>
-    internal unsafe static byte* agu([In] byte* _First, [In] byte* _Mid, [In] byte* _Last)
+    internal unsafe static byte* RotateBytes([In] byte* _First, [In] byte* _Mid, [In] byte* _Last)
     {
-        // An empty side leaves nothing to move, so ahd is not called.
+        // An empty side leaves nothing to move, so RotateByteCycles is not called.
         if (_First != _Mid && _Mid != _Last)
         {
-            ahd(_First, _Mid, _Last, 0, 0);
+            RotateByteCycles(_First, _Mid, _Last, 0, 0);
         }
         return (byte*)((nint)_First - (nint)_Mid + (nint)_Last);
     }
@@ -1058,7 +1063,7 @@ internal partial class Module1
     /// bytes fall into as many cycles as the greatest common divisor of the shift and the length,
     /// and each cycle is moved round by the shift. The two ints are the unused type tags.
     /// </summary>
-    internal unsafe static void ahd([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int distanceTag, [In] int valueTag)
+    internal unsafe static void RotateByteCycles([In] byte* _First, [In] byte* _Mid, [In] byte* _Last, [In] int distanceTag, [In] int valueTag)
     {
         int shift = (int)((nint)_Mid - (nint)_First);
         int length = (int)((nint)_Last - (nint)_First);
@@ -1092,7 +1097,7 @@ internal partial class Module1
     /// with _Dest at 20 start at 15. memmove keeps this correct when source and destination
     /// overlap.
     /// </summary>
-    internal unsafe static byte* ahc([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In, Out()] _Scalar_ptr_iterator_tag tag)
+    internal unsafe static byte* CopyBytesBackward([In] byte* _First, [In] byte* _Last, [In] [Out()] byte* _Dest, [In, Out()] _Scalar_ptr_iterator_tag tag)
     {
         int length = (int)((nint)_Last - (nint)_First);
         byte* start = _Dest - length;
@@ -1103,23 +1108,23 @@ internal partial class Module1
     {
     }
     /// <summary>
-    /// Assigning an object to itself is skipped, so ahu never reads from the object it is writing
-    /// into.
+    /// Assigning an object to itself is skipped, so AssignChars never reads from the object it is
+    /// writing into.
     /// </summary>
-    internal unsafe static ap* ahr([Out] [In()] ap* self, [In] [Out()] ap* _Right)
+    internal unsafe static ap* CopyAssignString([Out] [In()] ap* self, [In] [Out()] ap* _Right)
     {
         if (self != _Right)
         {
-            ahu(self, _Right, 0u, 0xFFFFFFFFu);
+            AssignChars(self, _Right, 0u, 0xFFFFFFFFu);
         }
         return self;
     }
     /// <summary>
     /// Assigns at most _Count characters of _Right, from _Roff on, so 0xFFFFFFFF takes the rest.
     /// The characters sit in the object itself while the field at 20 is below 16, else behind
-    /// the pointer at 0 (as in ahv), and go through the sbyte* overload of ahu.
+    /// the pointer at 0 (as in MoveString), and go through the sbyte* overload of AssignChars.
     /// </summary>
-    internal unsafe static void ahu([Out] [In()] ap* self, [In] [Out()] ap* _Right, uint _Roff, uint _Count)
+    internal unsafe static void AssignChars([Out] [In()] ap* self, [In] [Out()] ap* _Right, uint _Roff, uint _Count)
     {
         uint length = *(uint*)((nint)_Right + 16) - _Roff;
         if (_Count < length)
@@ -1127,12 +1132,12 @@ internal partial class Module1
             length = _Count;
         }
         sbyte* text = *(uint*)((nint)_Right + 20) < 16 ? (sbyte*)_Right : *(sbyte**)_Right;
-        ahu(self, (sbyte*)((nint)text + (nint)_Roff), length);
+        AssignChars(self, (sbyte*)((nint)text + (nint)_Roff), length);
     }
     /// <summary>
     /// Returns the same stream so calls can be chained.
     /// </summary>
-    internal unsafe static ios_base* ahs([In, Out()] ios_base* _Iosbase)
+    internal unsafe static ios_base* SetHexFormat([In, Out()] ios_base* _Iosbase)
     {
         SetFlags(_Iosbase, 2048, 3584);
         return _Iosbase;
@@ -1140,12 +1145,12 @@ internal partial class Module1
     /// <summary>
     /// Builds the object from a zero-terminated string.
     /// </summary>
-    internal unsafe static ap* abv([In] [Out()] ap* self, [In] [Out()] sbyte* _Ptr)
+    internal unsafe static ap* ConstructString([In] [Out()] ap* self, [In] [Out()] sbyte* _Ptr)
     {
         *(int*)((nint)self + 16) = 0;
         *(int*)((nint)self + 20) = 0;
-        // The fields at 16 and 20 are zeroed before ahz runs on the object.
-        ahz(self, false, 0u);
+        // The fields at 16 and 20 are zeroed before TidyString runs on the object.
+        TidyString(self, false, 0u);
         uint length;
         // An empty string gives length 0 without scanning.
         if (*_Ptr == 0)
@@ -1163,7 +1168,7 @@ internal partial class Module1
             } while (*end != 0);
             length = (uint)((nint)end - (nint)_Ptr);
         }
-        ahu(self, _Ptr, length);
+        AssignChars(self, _Ptr, length);
         return self;
     }
     /// <summary>
@@ -1171,10 +1176,10 @@ internal partial class Module1
     /// capacity at 20 is below 16, else in the block whose address is at 0; the size is at 16 and
     /// a zero byte follows the text. A count above the capacity gets a new block of capacity
     /// _Count | 15, or one and a half times the old capacity when that is more; the old block is
-    /// freed through ahz after the bytes are copied. memmove keeps a source inside the object
-    /// right.
+    /// freed through TidyString after the bytes are copied. memmove keeps a source inside the
+    /// object right.
     /// </summary>
-    internal unsafe static void ahu([In] [Out()] ap* self, [In] sbyte* _Ptr, uint _Count)
+    internal unsafe static void AssignChars([In] [Out()] ap* self, [In] sbyte* _Ptr, uint _Count)
     {
         uint capacity = *(uint*)((nint)self + 20);
         if (capacity < _Count)
@@ -1186,7 +1191,7 @@ internal partial class Module1
             }
             sbyte* buffer = (sbyte*)@new(newCapacity + 1);
             memmove(buffer, _Ptr, _Count);
-            ahz(self, true, 0u);
+            TidyString(self, true, 0u);
             *(sbyte**)self = buffer;
             *(int*)((nint)self + 20) = (int)newCapacity;
         }
@@ -1206,7 +1211,7 @@ internal partial class Module1
     /// half-built object (fields at 16 and 20 zeroed) or a moved-from one is never freed. The
     /// capacity becomes 15, the size _Newsize, and a zero byte ends the text.
     /// </summary>
-    internal unsafe static void ahz([In] [Out()] ap* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    internal unsafe static void TidyString([In] [Out()] ap* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
     {
         if (_Built && *(uint*)((nint)self + 20) >= 16)
         {
@@ -1222,9 +1227,9 @@ internal partial class Module1
         *((sbyte*)self + _Newsize) = 0;
     }
     /// <summary>
-    /// Moves _Right into self and then resets _Right through ahz.
+    /// Moves _Right into self and then resets _Right through TidyString.
     /// </summary>
-    internal unsafe static void ahv([In] [Out()] ap* self, [In] [Out()] ap* _Right)
+    internal unsafe static void MoveString([In] [Out()] ap* self, [In] [Out()] ap* _Right)
     {
         // When the field at 20 is below 16, the bytes are copied directly: the count at 16 plus
         // one, so 5 gives 6 bytes. The +1 wraps to 0, and nothing is copied, only when the count
@@ -1263,25 +1268,25 @@ internal partial class Module1
         *(int*)((nint)self + 16) = *(int*)((nint)_Right + 16);
         *(int*)((nint)self + 20) = *(int*)((nint)_Right + 20);
         // Runs after the fields at 16 and 20 have been copied from _Right.
-        ahz(_Right, false, 0u);
+        TidyString(_Right, false, 0u);
     }
     internal unsafe static void delete([In] [Out()] void* A_0, [In] [Out()] void* A_1)
     {
     }
 
     /// <summary>
-    /// Empty object: both fields are zeroed before ahz.
+    /// Empty object: both fields are zeroed before TidyString.
     /// </summary>
-    internal unsafe static ap* abv([In] [Out()] ap* self)
+    internal unsafe static ap* ConstructString([In] [Out()] ap* self)
     {
         *(int*)((nint)self + (nint)16) = 0;
         *(int*)((nint)self + (nint)20) = 0;
-        ahz(self, false, 0u);
+        TidyString(self, false, 0u);
         return self;
     }
-    internal unsafe static void aia([In] [Out()] ap* self)
+    internal unsafe static void DestroyString([In] [Out()] ap* self)
 	{
-		ahz(self, true, 0u);
+		TidyString(self, true, 0u);
 	}
     
     /// <summary>
@@ -1345,7 +1350,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal unsafe static ios_base* akg([In, Out()] ios_base* _Iosbase)
+    internal unsafe static ios_base* SetUppercaseFormat([In, Out()] ios_base* _Iosbase)
     {
         SetFlags(_Iosbase, 4);
         return _Iosbase;
@@ -1353,16 +1358,16 @@ internal partial class Module1
     /// <summary>
     /// Copied with no bit 4 check, so an absent source gives an absent result.
     /// </summary>
-    internal unsafe static ak* ako([In] MainStatus* self, ak* result)
+    internal unsafe static ak* GetRlcFirstBearerCount([In] MainStatus* self, ak* result)
     {
         *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)10952));
         *(byte*)((nint)result + 1) = *(byte*)((nint)self + (nint)10956);
         return result;
     }
     /// <summary>
-    /// Same as ako, with the value at 11320 and the flags at 11324.
+    /// Same as GetRlcFirstBearerCount, with the value at 11320 and the flags at 11324.
     /// </summary>
-    internal unsafe static ak* akp([In] MainStatus* self, ak* result)
+    internal unsafe static ak* GetRlcSecondBearerCount([In] MainStatus* self, ak* result)
     {
         *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)11320));
         *(byte*)((nint)result + 1) = *(byte*)((nint)self + (nint)11324);

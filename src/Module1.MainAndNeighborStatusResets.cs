@@ -4,14 +4,14 @@ using norrira.lte.decoder;
 internal partial class Module1
 {
     /// <summary>
-    /// Resets a GSM neighbour status in place. The header goes through adu, then each listed entry
-    /// through acm, then the list through adt, then the block at byte 144. Entries start at byte 72
-    /// with a two-byte stride. Their count is the int at list byte 64, which is byte 136 of the
-    /// status.
+    /// Resets a GSM neighbour status in place. The header goes through Commit(bs*), then each
+    /// listed entry through Commit(ak*), then the list through Commit(br*), then the block at byte
+    /// 144. Entries start at byte 72 with a two-byte stride. Their count is the int at list byte
+    /// 64, which is byte 136 of the status.
     /// </summary>
-    internal unsafe static void wa(InterSystemGsmNeighborStatus* status)
+    internal unsafe static void ClearInterSystemGsmNeighborStatusChanges(InterSystemGsmNeighborStatus* status)
     {
-        adu((bs*)status);
+        Commit((bs*)status);
         var neighbors = (InterSystemGsmNeighborStatus*)((byte*)status + 72);
         var entry = default(InterSystemGsmNeighborStatus*);
         var index = uint.MinValue;
@@ -22,7 +22,7 @@ internal partial class Module1
             entry = neighbors;
             do
             {
-                acm((ak*)entry);
+                Commit((ak*)entry);
                 index = index + 1;
                 // The cast to byte* makes this a two-byte step. Adding 1 to the typed pointer
                 // would instead skip a whole InterSystemGsmNeighborStatus.
@@ -31,8 +31,8 @@ internal partial class Module1
         }
         
         // The list itself is handled only after all of its entries have been visited.
-        adt((br*)neighbors);
-        adv((av*)((byte*)status + 144));
+        Commit((br*)neighbors);
+        Commit((av*)((byte*)status + 144));
     }
     
     /// <summary>
@@ -40,17 +40,17 @@ internal partial class Module1
     /// bytes 0 and 40, each with an int at +32 and a flag byte at +36 set to 4. Two 136-byte lists
     /// follow at 80 and 216 (216 − 80 = 136).
     /// </summary>
-    internal unsafe static InterSystemWcdmaNeighborStatus* wd(InterSystemWcdmaNeighborStatus* status)
+    internal unsafe static InterSystemWcdmaNeighborStatus* ConstructInterSystemWcdmaNeighborStatus(InterSystemWcdmaNeighborStatus* status)
     {
         *(int*)((byte*)status + 32) = 0;
         *(sbyte*)((byte*)status + 36) = 4;
         *(int*)((byte*)status + 40 + 32) = 0;
         *(sbyte*)((byte*)status + 40 + 36) = 4;
-        adx((ay*)((byte*)status + 80));
-        adx((ay*)((byte*)status + 216));
-        // The flags were just set to 4, so the reset in we leaves them as they are and only zeroes
-        // the counts again.
-        we(status);
+        Initialize((ay*)((byte*)status + 80));
+        Initialize((ay*)((byte*)status + 216));
+        // The flags were just set to 4, so the reset in ResetInterSystemWcdmaNeighborStatus leaves
+        // them as they are and only zeroes the counts again.
+        ResetInterSystemWcdmaNeighborStatus(status);
         return status;
     }
     
@@ -60,7 +60,7 @@ internal partial class Module1
     /// just before each flag byte is zeroed either way. In the lists that int is at +128 and the
     /// flag at +132, after the entry area.
     /// </summary>
-    internal unsafe static void we(InterSystemWcdmaNeighborStatus* status)
+    internal unsafe static void ResetInterSystemWcdmaNeighborStatus(InterSystemWcdmaNeighborStatus* status)
     {
         {
             var flags = *(byte*)((byte*)status + 36);
@@ -90,19 +90,19 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 216 + 128) = 0;
-        // wg runs only after every count above is zero.
-        wg(status);
+        // SortInterSystemWcdmaNeighborsByRscp runs only after every count above is zero.
+        SortInterSystemWcdmaNeighborsByRscp(status);
     }
     
     /// <summary>
-    /// The headers at 0 and 40 go through adw first. Each list at 80 and 216 is then walked entry
-    /// by entry (eight-byte stride, count at list byte 128) before being passed to ady. As in wa, a
-    /// count of 0 visits no entry.
+    /// The headers at 0 and 40 go through Commit(bt*) first. Each list at 80 and 216 is then walked
+    /// entry by entry (eight-byte stride, count at list byte 128) before being passed to
+    /// Commit(ay*). As in ClearInterSystemGsmNeighborStatusChanges, a count of 0 visits no entry.
     /// </summary>
-    internal unsafe static void wf(InterSystemWcdmaNeighborStatus* status)
+    internal unsafe static void ClearInterSystemWcdmaNeighborStatusChanges(InterSystemWcdmaNeighborStatus* status)
     {
-        adw((bt*)status);
-        adw((bt*)((byte*)status + 40));
+        Commit((bt*)status);
+        Commit((bt*)((byte*)status + 40));
         var secondList = default(InterSystemWcdmaNeighborStatus*);
         var firstList = (InterSystemWcdmaNeighborStatus*)((byte*)status + 80);
         var secondEntry = default(InterSystemWcdmaNeighborStatus*);
@@ -114,13 +114,13 @@ internal partial class Module1
             firstEntry = firstList;
             do
             {
-                acp((al*)firstEntry);
+                Commit((al*)firstEntry);
                 firstIndex = firstIndex + 1;
                 firstEntry = (InterSystemWcdmaNeighborStatus*)((byte*)firstEntry + 8);
             }            while (firstIndex < (uint)*(int*)((byte*)firstList + 128));
         }
         
-        ady((ay*)firstList);
+        Commit((ay*)firstList);
         secondList = (InterSystemWcdmaNeighborStatus*)((byte*)status + 216);
         secondIndex = uint.MinValue;
         if (secondIndex < (uint)*(int*)((byte*)secondList + 128))
@@ -128,35 +128,36 @@ internal partial class Module1
             secondEntry = secondList;
             do
             {
-                acp((al*)secondEntry);
+                Commit((al*)secondEntry);
                 secondIndex = secondIndex + 1;
                 secondEntry = (InterSystemWcdmaNeighborStatus*)((byte*)secondEntry + 8);
             }            while (secondIndex < (uint)*(int*)((byte*)secondList + 128));
         }
         
-        ady((ay*)secondList);
+        Commit((ay*)secondList);
     }
     
     /// <summary>
-    /// TD-SCDMA counterpart of wd. The item at byte 40 is shorter here, with its int at +16 and
-    /// flag at +20, so it ends before the first list at 64. Three 136-byte lists follow at 64, 200
-    /// and 336.
+    /// TD-SCDMA counterpart of ConstructInterSystemWcdmaNeighborStatus. The item at byte 40 is
+    /// shorter here, with its int at +16 and flag at +20, so it ends before the first list at 64.
+    /// Three 136-byte lists follow at 64, 200 and 336.
     /// </summary>
-    internal unsafe static InterSystemTdscdmaNeighborStatus* wi(InterSystemTdscdmaNeighborStatus* status)
+    internal unsafe static InterSystemTdscdmaNeighborStatus* ConstructInterSystemTdscdmaNeighborStatus(InterSystemTdscdmaNeighborStatus* status)
     {
         *(int*)((byte*)status + 32) = 0;
         *(sbyte*)((byte*)status + 36) = 4;
         *(int*)((byte*)status + 40 + 16) = 0;
         *(sbyte*)((byte*)status + 40 + 20) = 4;
-        adx((ay*)((byte*)status + 64));
-        adx((ay*)((byte*)status + 200));
-        adx((ay*)((byte*)status + 336));
-        // As in wd, the flags already hold 4, so wj only zeroes the counts again.
-        wj(status);
+        Initialize((ay*)((byte*)status + 64));
+        Initialize((ay*)((byte*)status + 200));
+        Initialize((ay*)((byte*)status + 336));
+        // As in ConstructInterSystemWcdmaNeighborStatus, the flags already hold 4, so
+        // ResetInterSystemTdscdmaNeighborStatus only zeroes the counts again.
+        ResetInterSystemTdscdmaNeighborStatus(status);
         return status;
     }
     
-    internal unsafe static void wj(InterSystemTdscdmaNeighborStatus* status)
+    internal unsafe static void ResetInterSystemTdscdmaNeighborStatus(InterSystemTdscdmaNeighborStatus* status)
     {
         {
             var flags = *(byte*)((byte*)status + 36);
@@ -193,17 +194,18 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 336 + 128) = 0;
-        wl(status);
+        SortInterSystemTdscdmaNeighborsByRscp(status);
     }
     
     /// <summary>
-    /// The item at 40 goes through adz instead of adw, matching the shorter layout that wi gives
-    /// it. The three lists are then walked the same way as in wf.
+    /// The item at 40 goes through Commit(bu*) instead of Commit(bt*), matching the shorter layout
+    /// that ConstructInterSystemTdscdmaNeighborStatus gives it. The three lists are then walked the
+    /// same way as in ClearInterSystemWcdmaNeighborStatusChanges.
     /// </summary>
-    internal unsafe static void wk(InterSystemTdscdmaNeighborStatus* status)
+    internal unsafe static void ClearInterSystemTdscdmaNeighborStatusChanges(InterSystemTdscdmaNeighborStatus* status)
     {
-        adw((bt*)status);
-        adz((bu*)((byte*)status + 40));
+        Commit((bt*)status);
+        Commit((bu*)((byte*)status + 40));
         var thirdList = default(InterSystemTdscdmaNeighborStatus*);
         var secondList = default(InterSystemTdscdmaNeighborStatus*);
         var firstList = (InterSystemTdscdmaNeighborStatus*)((byte*)status + 64);
@@ -218,13 +220,13 @@ internal partial class Module1
             firstEntry = firstList;
             do
             {
-                acp((al*)firstEntry);
+                Commit((al*)firstEntry);
                 firstIndex = firstIndex + 1;
                 firstEntry = (InterSystemTdscdmaNeighborStatus*)((byte*)firstEntry + 8);
             }            while (firstIndex < (uint)*(int*)((byte*)firstList + 128));
         }
         
-        ady((ay*)firstList);
+        Commit((ay*)firstList);
         secondList = (InterSystemTdscdmaNeighborStatus*)((byte*)status + 200);
         secondIndex = uint.MinValue;
         if (secondIndex < (uint)*(int*)((byte*)secondList + 128))
@@ -232,13 +234,13 @@ internal partial class Module1
             secondEntry = secondList;
             do
             {
-                acp((al*)secondEntry);
+                Commit((al*)secondEntry);
                 secondIndex = secondIndex + 1;
                 secondEntry = (InterSystemTdscdmaNeighborStatus*)((byte*)secondEntry + 8);
             }            while (secondIndex < (uint)*(int*)((byte*)secondList + 128));
         }
         
-        ady((ay*)secondList);
+        Commit((ay*)secondList);
         thirdList = (InterSystemTdscdmaNeighborStatus*)((byte*)status + 336);
         thirdIndex = uint.MinValue;
         if (thirdIndex < (uint)*(int*)((byte*)thirdList + 128))
@@ -246,20 +248,20 @@ internal partial class Module1
             thirdEntry = thirdList;
             do
             {
-                acp((al*)thirdEntry);
+                Commit((al*)thirdEntry);
                 thirdIndex = thirdIndex + 1;
                 thirdEntry = (InterSystemTdscdmaNeighborStatus*)((byte*)thirdEntry + 8);
             }            while (thirdIndex < (uint)*(int*)((byte*)thirdList + 128));
         }
         
-        ady((ay*)thirdList);
+        Commit((ay*)thirdList);
     }
     
     /// <summary>
     /// Sets four one-byte values (bytes 0, 2, 4, 6) to 0, each with its flag in the following byte
     /// set to 4. The record spans bytes 0–7.
     /// </summary>
-    internal unsafe static RrcStatus* wn(RrcStatus* status)
+    internal unsafe static RrcStatus* ConstructRrcStatus(RrcStatus* status)
     {
         *(sbyte*)status = 0;
         *(sbyte*)((byte*)status + 1) = 4;
@@ -276,7 +278,7 @@ internal partial class Module1
     /// Byte values keep their flag at +1 and floats at +4. Bytes 6–7 are not written, and the first
     /// float begins at 8.
     /// </summary>
-    internal unsafe static RlcStatus* wo(RlcStatus* status)
+    internal unsafe static RlcStatus* ConstructRlcStatus(RlcStatus* status)
     {
         *(sbyte*)status = 0;
         *(sbyte*)((byte*)status + 1) = 4;
@@ -289,9 +291,9 @@ internal partial class Module1
         *(float*)((byte*)status + 16) = (float)0;
         *(sbyte*)((byte*)status + 16 + 4) = 4;
         // The two bg blocks are 368 bytes apart (392 − 24). Adding another 368 gives 760, the same
-        // gap wr leaves between RlcStatus at 10568 and PdcpStatus at 11328.
-        acr((bg*)((byte*)status + 24));
-        acr((bg*)((byte*)status + 392));
+        // gap ResetMainStatus leaves between RlcStatus at 10568 and PdcpStatus at 11328.
+        InitRadioBearerList((bg*)((byte*)status + 24));
+        InitRadioBearerList((bg*)((byte*)status + 392));
         return status;
     }
     
@@ -299,7 +301,7 @@ internal partial class Module1
     /// Each value's flag byte sits directly after it: +1 for bytes, +2 for shorts, +4 for floats.
     /// The values at 4, 12 and 32 are floats, and those at 20, 24 and 40 are shorts.
     /// </summary>
-    internal unsafe static MacStatus* wp(MacStatus* status)
+    internal unsafe static MacStatus* ConstructMacStatus(MacStatus* status)
     {
         *(sbyte*)status = 0;
         *(sbyte*)((byte*)status + 1) = 4;
@@ -322,37 +324,37 @@ internal partial class Module1
     
     /// <summary>
     /// Resets the whole MainStatus in place. Helpers are applied at fixed offsets. The inline
-    /// blocks repeat the rule from we: add bits 2 and 4 unless bit 4 is set, then zero the int just
-    /// before the flag byte. The steps do not run in address order; for example, 16392 comes
-    /// between 424 and 428.
+    /// blocks repeat the rule from ResetInterSystemWcdmaNeighborStatus: add bits 2 and 4 unless bit
+    /// 4 is set, then zero the int just before the flag byte. The steps do not run in address
+    /// order; for example, 16392 comes between 424 and 428.
     /// </summary>
-    internal unsafe static void wr(MainStatus* status)
+    internal unsafe static void ResetMainStatus(MainStatus* status)
     {
-        acn((ak*)status);
-        acq((al*)((byte*)status + 4));
-        acq((al*)((byte*)status + 12));
-        acq((al*)((byte*)status + 20));
-        acq((al*)((byte*)status + 28));
-        acq((al*)((byte*)status + 36));
-        acq((al*)((byte*)status + 44));
-        acq((al*)((byte*)status + 52));
-        acq((al*)((byte*)status + 60));
-        acq((al*)((byte*)status + 68));
-        acq((al*)((byte*)status + 76));
-        acw((au*)((byte*)status + 84));
-        acw((au*)((byte*)status + 88));
-        acq((al*)((byte*)status + 92));
-        acw((au*)((byte*)status + 100));
-        acw((au*)((byte*)status + 104));
-        acq((al*)((byte*)status + 108));
-        adm((am*)((byte*)status + 116));
-        adm((am*)((byte*)status + 124));
-        acn((ak*)((byte*)status + 132));
-        acn((ak*)((byte*)status + 134));
-        acn((ak*)((byte*)status + 136));
-        acn((ak*)((byte*)status + 138));
-        acn((ak*)((byte*)status + 140));
-        acn((ak*)((byte*)status + 142));
+        Invalidate((ak*)status);
+        Invalidate((al*)((byte*)status + 4));
+        Invalidate((al*)((byte*)status + 12));
+        Invalidate((al*)((byte*)status + 20));
+        Invalidate((al*)((byte*)status + 28));
+        Invalidate((al*)((byte*)status + 36));
+        Invalidate((al*)((byte*)status + 44));
+        Invalidate((al*)((byte*)status + 52));
+        Invalidate((al*)((byte*)status + 60));
+        Invalidate((al*)((byte*)status + 68));
+        Invalidate((al*)((byte*)status + 76));
+        Invalidate((au*)((byte*)status + 84));
+        Invalidate((au*)((byte*)status + 88));
+        Invalidate((al*)((byte*)status + 92));
+        Invalidate((au*)((byte*)status + 100));
+        Invalidate((au*)((byte*)status + 104));
+        Invalidate((al*)((byte*)status + 108));
+        Invalidate((am*)((byte*)status + 116));
+        Invalidate((am*)((byte*)status + 124));
+        Invalidate((ak*)((byte*)status + 132));
+        Invalidate((ak*)((byte*)status + 134));
+        Invalidate((ak*)((byte*)status + 136));
+        Invalidate((ak*)((byte*)status + 138));
+        Invalidate((ak*)((byte*)status + 140));
+        Invalidate((ak*)((byte*)status + 142));
         {
             // The blocks at 144 and 156 are 12 bytes apart, with the int at +4 and the flag at +8.
             var flags = *(byte*)((byte*)status + 144 + 8);
@@ -384,34 +386,35 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 276 + 52) = 0;
-        acn((ak*)((byte*)status + 336));
-        ack((aw*)((byte*)status + 338));
-        ack((aw*)((byte*)status + 342));
-        acn((ak*)((byte*)status + 346));
-        acn((ak*)((byte*)status + 348));
-        acn((ak*)((byte*)status + 350));
-        acq((al*)((byte*)status + 352));
-        acq((al*)((byte*)status + 360));
-        acn((ak*)((byte*)status + 368));
-        acn((ak*)((byte*)status + 370));
-        acn((ak*)((byte*)status + 372));
-        acn((ak*)((byte*)status + 374));
-        acn((ak*)((byte*)status + 376));
-        acn((ak*)((byte*)status + 378));
-        acn((ak*)((byte*)status + 380));
-        acq((al*)((byte*)status + 384));
-        acq((al*)((byte*)status + 392));
-        acq((al*)((byte*)status + 400));
-        acq((al*)((byte*)status + 408));
-        ack((aw*)((byte*)status + 416));
-        ack((aw*)((byte*)status + 420));
-        ack((aw*)((byte*)status + 424));
-        ack((aw*)((byte*)status + 16392));
-        acn((ak*)((byte*)status + 428));
-        acn((ak*)((byte*)status + 430));
+        Invalidate((ak*)((byte*)status + 336));
+        Invalidate((aw*)((byte*)status + 338));
+        Invalidate((aw*)((byte*)status + 342));
+        Invalidate((ak*)((byte*)status + 346));
+        Invalidate((ak*)((byte*)status + 348));
+        Invalidate((ak*)((byte*)status + 350));
+        Invalidate((al*)((byte*)status + 352));
+        Invalidate((al*)((byte*)status + 360));
+        Invalidate((ak*)((byte*)status + 368));
+        Invalidate((ak*)((byte*)status + 370));
+        Invalidate((ak*)((byte*)status + 372));
+        Invalidate((ak*)((byte*)status + 374));
+        Invalidate((ak*)((byte*)status + 376));
+        Invalidate((ak*)((byte*)status + 378));
+        Invalidate((ak*)((byte*)status + 380));
+        Invalidate((al*)((byte*)status + 384));
+        Invalidate((al*)((byte*)status + 392));
+        Invalidate((al*)((byte*)status + 400));
+        Invalidate((al*)((byte*)status + 408));
+        Invalidate((aw*)((byte*)status + 416));
+        Invalidate((aw*)((byte*)status + 420));
+        Invalidate((aw*)((byte*)status + 424));
+        Invalidate((aw*)((byte*)status + 16392));
+        Invalidate((ak*)((byte*)status + 428));
+        Invalidate((ak*)((byte*)status + 430));
         {
-            // These use the same 40-byte shape as the items in wd (int +32, flag +36). The same
-            // shape recurs at 15720, 16808, 16848, 16888, 17084 and 17188.
+            // These use the same 40-byte shape as the items in
+            // ConstructInterSystemWcdmaNeighborStatus (int +32, flag +36). The same shape recurs at
+            // 15720, 16808, 16848, 16888, 17084 and 17188.
             var flags = *(byte*)((byte*)status + 432 + 36);
             if ((byte)(flags & 4) == 0)
                 *(sbyte*)((byte*)status + 432 + 36) = (sbyte)(flags | 6);
@@ -425,46 +428,46 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 472 + 32) = 0;
-        acn((ak*)((byte*)status + 512));
-        acn((ak*)((byte*)status + 514));
-        acn((ak*)((byte*)status + 516));
-        acn((ak*)((byte*)status + 518));
-        acn((ak*)((byte*)status + 520));
-        acq((al*)((byte*)status + 524));
-        acn((ak*)((byte*)status + 16100));
-        acn((ak*)((byte*)status + 16102));
-        acq((al*)((byte*)status + 16104));
-        acq((al*)((byte*)status + 16112));
-        act((at*)((byte*)status + 16400));
-        act((at*)((byte*)status + 16416));
-        act((at*)((byte*)status + 16432));
-        act((at*)((byte*)status + 16448));
-        act((at*)((byte*)status + 16464));
-        acq((al*)((byte*)status + 16716));
-        acq((al*)((byte*)status + 16724));
-        acq((al*)((byte*)status + 16732));
-        acn((ak*)((byte*)status + 532));
-        acn((ak*)((byte*)status + 534));
-        acn((ak*)((byte*)status + 536));
-        acn((ak*)((byte*)status + 538));
-        acn((ak*)((byte*)status + 540));
-        ack((aw*)((byte*)status + 542));
-        acn((ak*)((byte*)status + 546));
-        acn((ak*)((byte*)status + 548));
-        acw((au*)((byte*)status + 15790));
-        acz((az*)((byte*)status + 15796));
-        // The protocol records sit back to back. wn fills bytes 0–7 of RrcStatus, so RlcStatus
-        // starts 8 bytes later at 10568.
-        aup((RrcStatus*)((byte*)status + 10560));
-        aus((RlcStatus*)((byte*)status + 10568));
-        aux((PdcpStatus*)((byte*)status + 11328));
-        avp((CellStatus*)((byte*)status + 616));
+        Invalidate((ak*)((byte*)status + 512));
+        Invalidate((ak*)((byte*)status + 514));
+        Invalidate((ak*)((byte*)status + 516));
+        Invalidate((ak*)((byte*)status + 518));
+        Invalidate((ak*)((byte*)status + 520));
+        Invalidate((al*)((byte*)status + 524));
+        Invalidate((ak*)((byte*)status + 16100));
+        Invalidate((ak*)((byte*)status + 16102));
+        Invalidate((al*)((byte*)status + 16104));
+        Invalidate((al*)((byte*)status + 16112));
+        Invalidate((at*)((byte*)status + 16400));
+        Invalidate((at*)((byte*)status + 16416));
+        Invalidate((at*)((byte*)status + 16432));
+        Invalidate((at*)((byte*)status + 16448));
+        Invalidate((at*)((byte*)status + 16464));
+        Invalidate((al*)((byte*)status + 16716));
+        Invalidate((al*)((byte*)status + 16724));
+        Invalidate((al*)((byte*)status + 16732));
+        Invalidate((ak*)((byte*)status + 532));
+        Invalidate((ak*)((byte*)status + 534));
+        Invalidate((ak*)((byte*)status + 536));
+        Invalidate((ak*)((byte*)status + 538));
+        Invalidate((ak*)((byte*)status + 540));
+        Invalidate((aw*)((byte*)status + 542));
+        Invalidate((ak*)((byte*)status + 546));
+        Invalidate((ak*)((byte*)status + 548));
+        Invalidate((au*)((byte*)status + 15790));
+        Invalidate((az*)((byte*)status + 15796));
+        // The protocol records sit back to back. ConstructRrcStatus fills bytes 0–7 of RrcStatus,
+        // so RlcStatus starts 8 bytes later at 10568.
+        Invalidate((RrcStatus*)((byte*)status + 10560));
+        Invalidate((RlcStatus*)((byte*)status + 10568));
+        Invalidate((PdcpStatus*)((byte*)status + 11328));
+        Invalidate((CellStatus*)((byte*)status + 616));
         Invalidate((MacStatus*)((byte*)status + 11952));
         Invalidate((NasStatus*)((byte*)status + 12000));
-        aze((NetworkParameters*)((byte*)status + 14048));
-        azm((RandomAccess*)((byte*)status + 14984));
-        acn((ak*)((byte*)status + 15786));
-        acn((ak*)((byte*)status + 15788));
+        ResetNetworkParameters((NetworkParameters*)((byte*)status + 14048));
+        ResetRandomAccess((RandomAccess*)((byte*)status + 14984));
+        Invalidate((ak*)((byte*)status + 15786));
+        Invalidate((ak*)((byte*)status + 15788));
         {
             // The 24-byte blocks at 15032 and 15056 share the shorter layout of the TD-SCDMA item
             // at 40 (int +16, flag +20). The same shape returns at 17124, 17148, 17316, 17340 and
@@ -554,15 +557,15 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 15720 + 32) = 0;
-        acn((ak*)((byte*)status + 15784));
-        acn((ak*)((byte*)status + 16740));
-        adm((am*)((byte*)status + 16744));
-        adm((am*)((byte*)status + 16752));
-        adm((am*)((byte*)status + 16760));
-        adm((am*)((byte*)status + 16768));
-        acn((ak*)((byte*)status + 16776));
-        acn((ak*)((byte*)status + 16778));
-        ack((aw*)((byte*)status + 16780));
+        Invalidate((ak*)((byte*)status + 15784));
+        Invalidate((ak*)((byte*)status + 16740));
+        Invalidate((am*)((byte*)status + 16744));
+        Invalidate((am*)((byte*)status + 16752));
+        Invalidate((am*)((byte*)status + 16760));
+        Invalidate((am*)((byte*)status + 16768));
+        Invalidate((ak*)((byte*)status + 16776));
+        Invalidate((ak*)((byte*)status + 16778));
+        Invalidate((aw*)((byte*)status + 16780));
         {
             var flags = *(byte*)((byte*)status + 16784 + 16);
             if ((byte)(flags & 4) == 0)
@@ -570,7 +573,7 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 16784 + 12) = 0;
-        ack((aw*)((byte*)status + 16804));
+        Invalidate((aw*)((byte*)status + 16804));
         {
             var flags = *(byte*)((byte*)status + 16808 + 36);
             if ((byte)(flags & 4) == 0)
@@ -592,7 +595,7 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 16888 + 32) = 0;
-        adm((am*)((byte*)status + 16928));
+        Invalidate((am*)((byte*)status + 16928));
         {
             var flags = *(byte*)((byte*)status + 16936 + 116);
             if ((byte)(flags & 4) == 0)
@@ -677,7 +680,7 @@ internal partial class Module1
         }
         
         *(int*)((byte*)status + 17364 + 16) = 0;
-        acq((al*)((byte*)status + 16120));
-        acq((al*)((byte*)status + 16128));
+        Invalidate((al*)((byte*)status + 16120));
+        Invalidate((al*)((byte*)status + 16128));
     }
 }

@@ -5,9 +5,9 @@ unsafe partial class Module1
 /// type. The offsets must match the record layout exactly, because a call on a wrong offset writes
 /// into a neighbouring field.
 /// </summary>
-internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
+internal static unsafe void CommitMainStatus(norrira.lte.decoder.MainStatus* status)
 		{
-		    acp((NORRIRA.Empsl.Runtime.al*)((nint)status + 552));
+		    Commit((NORRIRA.Empsl.Runtime.al*)((nint)status + 552));
 		    norrira.lte.decoder.MainStatus* sixthShortArray, fifthShortArray, sixthItem;
 			uint sixthIndex;
 			norrira.lte.decoder.MainStatus * fifthItem;
@@ -23,8 +23,8 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 			norrira.lte.decoder.MainStatus *  firstShortArray, floatItem;
 			uint floatIndex;
 			// List of 8-byte entries with an int count at +16. Each entry below the count goes to
-			// acp. The count is reread on every pass, and a count of 0 skips the loop. Only two
-			// 8-byte slots lie in front of the count.
+			// Commit(al*). The count is reread on every pass, and a count of 0 skips the loop. Only
+			// two 8-byte slots lie in front of the count.
 			norrira.lte.decoder.MainStatus *  floatArray = (norrira.lte.decoder.MainStatus *)((nint)status + 560);
 			floatIndex = 0U;
 			if (0U < (uint)(*(int *)((nint)floatArray + 16)))
@@ -32,7 +32,7 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 				floatItem = floatArray;
 				do
 				{
-					acp((NORRIRA.Empsl.Runtime.al *)floatItem);
+					Commit((NORRIRA.Empsl.Runtime.al *)floatItem);
 					floatIndex = floatIndex + 1U;
 					floatItem = (norrira.lte.decoder.MainStatus *)((nint)floatItem + 8);
 				}
@@ -47,7 +47,7 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 				firstItem = firstShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)firstItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)firstItem);
 					firstIndex = firstIndex + 1U;
 					firstItem = (norrira.lte.decoder.MainStatus *)((nint)firstItem + 2);
 				}
@@ -60,7 +60,7 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 				secondItem = secondShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)secondItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)secondItem);
 					secondIndex = secondIndex + 1U;
 					secondItem = (norrira.lte.decoder.MainStatus *)((nint)secondItem + 2);
 				}
@@ -73,7 +73,7 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 				thirdItem = thirdShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)thirdItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)thirdItem);
 					thirdIndex = thirdIndex + 1U;
 					thirdItem = (norrira.lte.decoder.MainStatus *)((nint)thirdItem + 2);
 				}
@@ -86,48 +86,48 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 				fourthItem = fourthShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)fourthItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)fourthItem);
 					fourthIndex = fourthIndex + 1U;
 					fourthItem = (norrira.lte.decoder.MainStatus *)((nint)fourthItem + 2);
 				}
 				while (fourthIndex < (uint)(*(int *)((nint)fourthShortArray + 4)));
 			}
-			acm((NORRIRA.Empsl.Runtime.ak *)status);
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 4));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 12));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 20));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 28));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 36));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 44));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 52));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 60));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 68));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 76));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 84));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 88));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 92));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 100));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 104));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 108));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 116));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 124));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 132));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 134));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 136));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 138));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 140));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 142));
+			Commit((NORRIRA.Empsl.Runtime.ak *)status);
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 4));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 12));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 20));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 28));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 36));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 44));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 52));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 60));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 68));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 76));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 84));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 88));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 92));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 100));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 104));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 108));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 116));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 124));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 132));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 134));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 136));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 138));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 140));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 142));
 			fifthShortArray = (norrira.lte.decoder.MainStatus *)((nint)status + 144);
-			// adh runs on the whole block before the entry loop, so the loop bound is the count as
-			// adh leaves it.
-			adh((NORRIRA.Empsl.Runtime.bi *)fifthShortArray);
+			// Commit(bi*) runs on the whole block before the entry loop, so the loop bound is the
+			// count as Commit(bi*) leaves it.
+			Commit((NORRIRA.Empsl.Runtime.bi *)fifthShortArray);
 			fifthIndex = 0U;
 			if (0U < (uint)(*(int *)((nint)fifthShortArray + 4)))
 			{
 				fifthItem = fifthShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)fifthItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)fifthItem);
 					fifthIndex = fifthIndex + 1U;
 					fifthItem = (norrira.lte.decoder.MainStatus *)((nint)fifthItem + 2);
 				}
@@ -135,242 +135,244 @@ internal static unsafe void ws(norrira.lte.decoder.MainStatus* status)
 			}
 			sixthShortArray = (norrira.lte.decoder.MainStatus *)((nint)status + 156);
 			// Same order as the block at +144: the block routine first, then its entries.
-			adh((NORRIRA.Empsl.Runtime.bi *)sixthShortArray);
+			Commit((NORRIRA.Empsl.Runtime.bi *)sixthShortArray);
 			sixthIndex = 0U;
 			if (0U < (uint)(*(int *)((nint)sixthShortArray + 4)))
 			{
 				sixthItem = sixthShortArray;
 				do
 				{
-					acm((NORRIRA.Empsl.Runtime.ak *)sixthItem);
+					Commit((NORRIRA.Empsl.Runtime.ak *)sixthItem);
 					sixthIndex = sixthIndex + 1U;
 					sixthItem = (norrira.lte.decoder.MainStatus *)((nint)sixthItem + 2);
 				}
 				while (sixthIndex < (uint)(*(int *)((nint)sixthShortArray + 4)));
 			}
-			aea((NORRIRA.Empsl.Runtime.bv *)((nint)status + 216));
-			aea((NORRIRA.Empsl.Runtime.bv *)((nint)status + 276));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 336));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 338));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 342));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 346));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 348));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 350));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 352));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 360));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 368));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 370));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 372));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 374));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 376));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 378));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 380));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 384));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 392));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 400));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 408));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 416));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 420));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 424));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16392));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 428));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 430));
-			aeb((NORRIRA.Empsl.Runtime.bw *)((nint)status + 432));
-			aeb((NORRIRA.Empsl.Runtime.bw *)((nint)status + 472));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 512));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 514));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 516));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 518));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 520));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 524));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16100));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16102));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16104));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16112));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16120));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16128));
+			Commit((NORRIRA.Empsl.Runtime.bv *)((nint)status + 216));
+			Commit((NORRIRA.Empsl.Runtime.bv *)((nint)status + 276));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 336));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 338));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 342));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 346));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 348));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 350));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 352));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 360));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 368));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 370));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 372));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 374));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 376));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 378));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 380));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 384));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 392));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 400));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 408));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 416));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 420));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 424));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16392));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 428));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 430));
+			Commit((NORRIRA.Empsl.Runtime.bw *)((nint)status + 432));
+			Commit((NORRIRA.Empsl.Runtime.bw *)((nint)status + 472));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 512));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 514));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 516));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 518));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 520));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 524));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16100));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16102));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16104));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16112));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16120));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16128));
 			norrira.lte.decoder.MainStatus * chBlock2, chBlock1, bzBlock4, bzBlock3, bzBlock2, bzBlock1, boBlock4, boBlock3, boBlock2, boBlock1, bhBlock2, bhBlock1, atBlock3, atBlock2, atBlock1, cfBlock2, cfBlock1, ceBlock2;
-			// Each block of this kind gets two calls, aek before aej. The two blocks sit 64 bytes
-			// apart, and the cf blocks below follow the same spacing.
+			// Each block of this kind gets two calls, CommitElements(ce*) before Commit(ce*). The
+			// two blocks sit 64 bytes apart, and the cf blocks below follow the same spacing.
 			norrira.lte.decoder.MainStatus *  ceBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 16136);
-			aek((NORRIRA.Empsl.Runtime.ce *)ceBlock1);
-			aej((NORRIRA.Empsl.Runtime.ce *)ceBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.ce *)ceBlock1);
+			Commit((NORRIRA.Empsl.Runtime.ce *)ceBlock1);
 			ceBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 16200);
-			aek((NORRIRA.Empsl.Runtime.ce *)ceBlock2);
-			aej((NORRIRA.Empsl.Runtime.ce *)ceBlock2);
+			CommitElements((NORRIRA.Empsl.Runtime.ce *)ceBlock2);
+			Commit((NORRIRA.Empsl.Runtime.ce *)ceBlock2);
 			cfBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 16264);
-			aem((NORRIRA.Empsl.Runtime.cf *)cfBlock1);
-			ael((NORRIRA.Empsl.Runtime.cf *)cfBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.cf *)cfBlock1);
+			Commit((NORRIRA.Empsl.Runtime.cf *)cfBlock1);
 			cfBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 16328);
-			aem((NORRIRA.Empsl.Runtime.cf *)cfBlock2);
-			ael((NORRIRA.Empsl.Runtime.cf *)cfBlock2);
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16400));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16416));
+			CommitElements((NORRIRA.Empsl.Runtime.cf *)cfBlock2);
+			Commit((NORRIRA.Empsl.Runtime.cf *)cfBlock2);
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16400));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16416));
 			atBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 16432);
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock1);
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock1);
 			atBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 16448);
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock2);
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock2);
 			atBlock3 = (norrira.lte.decoder.MainStatus *)((nint)status + 16464);
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock3);
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16400));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16416));
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock1);
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock2);
-			acs((NORRIRA.Empsl.Runtime.at *)atBlock3);
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16480));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16496));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16512));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16528));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16544));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16560));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16576));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16592));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16608));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16624));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16640));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16656));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16672));
-			acs((NORRIRA.Empsl.Runtime.at *)((nint)status + 16688));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16704));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 16706));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 16710));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16714));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16716));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16724));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 16732));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 532));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 534));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 536));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 538));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 540));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 542));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 546));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 548));
-			acv((NORRIRA.Empsl.Runtime.au *)((nint)status + 15790));
-			acy((NORRIRA.Empsl.Runtime.az *)((nint)status + 15796));
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock3);
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16400));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16416));
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock1);
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock2);
+			Commit((NORRIRA.Empsl.Runtime.at *)atBlock3);
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16480));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16496));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16512));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16528));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16544));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16560));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16576));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16592));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16608));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16624));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16640));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16656));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16672));
+			Commit((NORRIRA.Empsl.Runtime.at *)((nint)status + 16688));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16704));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 16706));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 16710));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16714));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16716));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16724));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 16732));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 532));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 534));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 536));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 538));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 540));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 542));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 546));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 548));
+			Commit((NORRIRA.Empsl.Runtime.au *)((nint)status + 15790));
+			Commit((NORRIRA.Empsl.Runtime.az *)((nint)status + 15796));
 			// Nested sub-records are each passed whole to their own routine, so their inner fields
 			// are handled there, not in this list.
-			auq((norrira.lte.decoder.RrcStatus *)((nint)status + 10560));
-			aut((norrira.lte.decoder.RlcStatus *)((nint)status + 10568));
-			auy((norrira.lte.decoder.PdcpStatus *)((nint)status + 11328));
-			avq((norrira.lte.decoder.CellStatus *)((nint)status + 616));
+			Commit((norrira.lte.decoder.RrcStatus *)((nint)status + 10560));
+			Commit((norrira.lte.decoder.RlcStatus *)((nint)status + 10568));
+			Commit((norrira.lte.decoder.PdcpStatus *)((nint)status + 11328));
+			Commit((norrira.lte.decoder.CellStatus *)((nint)status + 616));
 			Commit((norrira.lte.decoder.MacStatus *)((nint)status + 11952));
 			Commit((norrira.lte.decoder.NasStatus *)((nint)status + 12000));
-			azf((norrira.lte.decoder.NetworkParameters *)((nint)status + 14048));
-			azn((norrira.lte.decoder.RandomAccess *)((nint)status + 14984));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15786));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15788));
+			ClearNetworkParametersChanges((norrira.lte.decoder.NetworkParameters *)((nint)status + 14048));
+			ClearRandomAccessChanges((norrira.lte.decoder.RandomAccess *)((nint)status + 14984));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15786));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15788));
 			// Paired calls again: bh blocks are 24 bytes apart, and the bo and bz blocks are 80
 			// bytes apart.
 			bhBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 15032);
-			adf((NORRIRA.Empsl.Runtime.bh *)bhBlock1);
-			ade((NORRIRA.Empsl.Runtime.bh *)bhBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.bh *)bhBlock1);
+			Commit((NORRIRA.Empsl.Runtime.bh *)bhBlock1);
 			bhBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 15056);
-			adf((NORRIRA.Empsl.Runtime.bh *)bhBlock2);
-			ade((NORRIRA.Empsl.Runtime.bh *)bhBlock2);
+			CommitElements((NORRIRA.Empsl.Runtime.bh *)bhBlock2);
+			Commit((NORRIRA.Empsl.Runtime.bh *)bhBlock2);
 			boBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 15080);
-			adp((NORRIRA.Empsl.Runtime.bo *)boBlock1);
-			ado((NORRIRA.Empsl.Runtime.bo *)boBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.bo *)boBlock1);
+			Commit((NORRIRA.Empsl.Runtime.bo *)boBlock1);
 			boBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 15160);
-			adp((NORRIRA.Empsl.Runtime.bo *)boBlock2);
-			ado((NORRIRA.Empsl.Runtime.bo *)boBlock2);
+			CommitElements((NORRIRA.Empsl.Runtime.bo *)boBlock2);
+			Commit((NORRIRA.Empsl.Runtime.bo *)boBlock2);
 			boBlock3 = (norrira.lte.decoder.MainStatus *)((nint)status + 15240);
-			adp((NORRIRA.Empsl.Runtime.bo *)boBlock3);
-			ado((NORRIRA.Empsl.Runtime.bo *)boBlock3);
+			CommitElements((NORRIRA.Empsl.Runtime.bo *)boBlock3);
+			Commit((NORRIRA.Empsl.Runtime.bo *)boBlock3);
 			boBlock4 = (norrira.lte.decoder.MainStatus *)((nint)status + 15320);
-			adp((NORRIRA.Empsl.Runtime.bo *)boBlock4);
-			ado((NORRIRA.Empsl.Runtime.bo *)boBlock4);
+			CommitElements((NORRIRA.Empsl.Runtime.bo *)boBlock4);
+			Commit((NORRIRA.Empsl.Runtime.bo *)boBlock4);
 			bzBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 15400);
-			aee((NORRIRA.Empsl.Runtime.bz *)bzBlock1);
-			aed((NORRIRA.Empsl.Runtime.bz *)bzBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.bz *)bzBlock1);
+			Commit((NORRIRA.Empsl.Runtime.bz *)bzBlock1);
 			bzBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 15480);
-			aee((NORRIRA.Empsl.Runtime.bz *)bzBlock2);
-			aed((NORRIRA.Empsl.Runtime.bz *)bzBlock2);
+			CommitElements((NORRIRA.Empsl.Runtime.bz *)bzBlock2);
+			Commit((NORRIRA.Empsl.Runtime.bz *)bzBlock2);
 			bzBlock3 = (norrira.lte.decoder.MainStatus *)((nint)status + 15560);
-			aee((NORRIRA.Empsl.Runtime.bz *)bzBlock3);
-			aed((NORRIRA.Empsl.Runtime.bz *)bzBlock3);
+			CommitElements((NORRIRA.Empsl.Runtime.bz *)bzBlock3);
+			Commit((NORRIRA.Empsl.Runtime.bz *)bzBlock3);
 			bzBlock4 = (norrira.lte.decoder.MainStatus *)((nint)status + 15640);
-			aee((NORRIRA.Empsl.Runtime.bz *)bzBlock4);
-			aed((NORRIRA.Empsl.Runtime.bz *)bzBlock4);
+			CommitElements((NORRIRA.Empsl.Runtime.bz *)bzBlock4);
+			Commit((NORRIRA.Empsl.Runtime.bz *)bzBlock4);
 			// The 2-byte list that ya reads.
-			aec((NORRIRA.Empsl.Runtime.bx *)((nint)status + 584));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 15760));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 15768));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 15776));
-			aef((NORRIRA.Empsl.Runtime.ca *)((nint)status + 15720));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15784));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16740));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 16744));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 16752));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 16760));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 16768));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16776));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16778));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16780));
-			aen((NORRIRA.Empsl.Runtime.cg *)((nint)status + 16784));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16804));
-			// ch blocks are 40 bytes apart and get aep before aeo.
+			Commit((NORRIRA.Empsl.Runtime.bx *)((nint)status + 584));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 15760));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 15768));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 15776));
+			CommitElements((NORRIRA.Empsl.Runtime.ca *)((nint)status + 15720));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 15784));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16740));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 16744));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 16752));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 16760));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 16768));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16776));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 16778));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16780));
+			Commit((NORRIRA.Empsl.Runtime.cg *)((nint)status + 16784));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 16804));
+			// ch blocks are 40 bytes apart and get CommitElements(ch*) before Commit(ch*).
 			chBlock1 = (norrira.lte.decoder.MainStatus *)((nint)status + 16808);
-			aep((NORRIRA.Empsl.Runtime.ch *)chBlock1);
-			aeo((NORRIRA.Empsl.Runtime.ch *)chBlock1);
+			CommitElements((NORRIRA.Empsl.Runtime.ch *)chBlock1);
+			Commit((NORRIRA.Empsl.Runtime.ch *)chBlock1);
 			chBlock2 = (norrira.lte.decoder.MainStatus *)((nint)status + 16848);
-			aep((NORRIRA.Empsl.Runtime.ch *)chBlock2);
-			aeo((NORRIRA.Empsl.Runtime.ch *)chBlock2);
-			aeq((NORRIRA.Empsl.Runtime.ci *)((nint)status + 16888));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 16928));
-			aer((NORRIRA.Empsl.Runtime.cj *)((nint)status + 16936));
-			aeh((NORRIRA.Empsl.Runtime.cb *)((nint)status + 17056));
-			aeq((NORRIRA.Empsl.Runtime.ci *)((nint)status + 17084));
-			aes((NORRIRA.Empsl.Runtime.ck *)((nint)status + 17124));
-			aes((NORRIRA.Empsl.Runtime.ck *)((nint)status + 17148));
-			aet((NORRIRA.Empsl.Runtime.cl *)((nint)status + 17172));
-			aeq((NORRIRA.Empsl.Runtime.ci *)((nint)status + 17188));
-			aeu((NORRIRA.Empsl.Runtime.cm *)((nint)status + 17228));
-			aei((NORRIRA.Empsl.Runtime.cc *)((nint)status + 15844));
-			ade((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17316));
-			ade((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17340));
-			ade((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17364));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 17388));
-			acm((NORRIRA.Empsl.Runtime.ak *)((nint)status + 17390));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17392));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 17400));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17408));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17416));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17424));
-			ach((NORRIRA.Empsl.Runtime.ax *)((nint)status + 17432));
-			acp((NORRIRA.Empsl.Runtime.al *)((nint)status + 17436));
-			// The list that abd and abf read; its count sits at +17476 and its flags at +17480.
-			adw((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17444));
-			// The float list that abe reads; its count sits at +17548 and its flags at +17552.
-			aev((NORRIRA.Empsl.Runtime.cn *)((nint)status + 17484));
-			adu((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17556));
-			adu((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17628));
-			adu((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17700));
-			aew((NORRIRA.Empsl.Runtime.co *)((nint)status + 17772));
-			aew((NORRIRA.Empsl.Runtime.co *)((nint)status + 17788));
-			adw((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17804));
-			adw((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17844));
-			aev((NORRIRA.Empsl.Runtime.cn *)((nint)status + 17884));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17956));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17964));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17972));
-			adl((NORRIRA.Empsl.Runtime.am *)((nint)status + 17980));
+			CommitElements((NORRIRA.Empsl.Runtime.ch *)chBlock2);
+			Commit((NORRIRA.Empsl.Runtime.ch *)chBlock2);
+			Commit((NORRIRA.Empsl.Runtime.ci *)((nint)status + 16888));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 16928));
+			Commit((NORRIRA.Empsl.Runtime.cj *)((nint)status + 16936));
+			Commit((NORRIRA.Empsl.Runtime.cb *)((nint)status + 17056));
+			Commit((NORRIRA.Empsl.Runtime.ci *)((nint)status + 17084));
+			Commit((NORRIRA.Empsl.Runtime.ck *)((nint)status + 17124));
+			Commit((NORRIRA.Empsl.Runtime.ck *)((nint)status + 17148));
+			Commit((NORRIRA.Empsl.Runtime.cl *)((nint)status + 17172));
+			Commit((NORRIRA.Empsl.Runtime.ci *)((nint)status + 17188));
+			Commit((NORRIRA.Empsl.Runtime.cm *)((nint)status + 17228));
+			Commit((NORRIRA.Empsl.Runtime.cc *)((nint)status + 15844));
+			Commit((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17316));
+			Commit((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17340));
+			Commit((NORRIRA.Empsl.Runtime.bh *)((nint)status + 17364));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 17388));
+			Commit((NORRIRA.Empsl.Runtime.ak *)((nint)status + 17390));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17392));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 17400));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17408));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17416));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17424));
+			Commit((NORRIRA.Empsl.Runtime.ax *)((nint)status + 17432));
+			Commit((NORRIRA.Empsl.Runtime.al *)((nint)status + 17436));
+			// The list that GetPssPeakPosition and GetPssPeakCount read; its count sits at +17476
+			// and its flags at +17480.
+			Commit((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17444));
+			// The float list that GetPssPeakPower reads; its count sits at +17548 and its flags at
+			// +17552.
+			Commit((NORRIRA.Empsl.Runtime.cn *)((nint)status + 17484));
+			Commit((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17556));
+			Commit((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17628));
+			Commit((NORRIRA.Empsl.Runtime.bs *)((nint)status + 17700));
+			Commit((NORRIRA.Empsl.Runtime.co *)((nint)status + 17772));
+			Commit((NORRIRA.Empsl.Runtime.co *)((nint)status + 17788));
+			Commit((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17804));
+			Commit((NORRIRA.Empsl.Runtime.bt *)((nint)status + 17844));
+			Commit((NORRIRA.Empsl.Runtime.cn *)((nint)status + 17884));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17956));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17964));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17972));
+			Commit((NORRIRA.Empsl.Runtime.am *)((nint)status + 17980));
 			// Inter-system neighbour records for GSM, TD-SCDMA and WCDMA, each with its own
 			// routine.
-			wa((InterSystemGsmNeighborStatus *)((nint)status + 17988));
-			wk((InterSystemTdscdmaNeighborStatus *)((nint)status + 18204));
-			wf((InterSystemWcdmaNeighborStatus *)((nint)status + 18692));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 19060));
-			acj((NORRIRA.Empsl.Runtime.aw *)((nint)status + 19064));
-			aex((NORRIRA.Empsl.Runtime.cp *)((nint)status + 19068));
-			aez((NORRIRA.Empsl.Runtime.cq *)((nint)status + 19088));
+			ClearInterSystemGsmNeighborStatusChanges((InterSystemGsmNeighborStatus *)((nint)status + 17988));
+			ClearInterSystemTdscdmaNeighborStatusChanges((InterSystemTdscdmaNeighborStatus *)((nint)status + 18204));
+			ClearInterSystemWcdmaNeighborStatusChanges((InterSystemWcdmaNeighborStatus *)((nint)status + 18692));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 19060));
+			Commit((NORRIRA.Empsl.Runtime.aw *)((nint)status + 19064));
+			Commit((NORRIRA.Empsl.Runtime.cp *)((nint)status + 19068));
+			CommitElements((NORRIRA.Empsl.Runtime.cq *)((nint)status + 19088));
 		}
 /// <summary>
 /// Adds a fixed offset chosen by the bandwidth code to the RSRP value. The result starts as 0 with
 /// flag bit 4 set and keeps that unless the bandwidth flags (byte +1) and the RSRP flags (byte +4)
 /// both have bit 4 clear.
 /// </summary>
-internal static unsafe NORRIRA.Empsl.Runtime.al* xh(NORRIRA.Empsl.Runtime.al* result, NORRIRA.Empsl.Runtime.ak* bandWidth, NORRIRA.Empsl.Runtime.al* rsrp)
+internal static unsafe NORRIRA.Empsl.Runtime.al* AddBandwidthOffsetToRsrp(NORRIRA.Empsl.Runtime.al* result, NORRIRA.Empsl.Runtime.ak* bandWidth, NORRIRA.Empsl.Runtime.al* rsrp)
 		{
 			*(float*)result = 0.0F;
 			*(sbyte*)((nint)result + 4) = 4;
@@ -532,8 +534,8 @@ internal static unsafe NORRIRA.Empsl.Runtime.al* ya(norrira.lte.decoder.MainStat
 			return result;
 		}
 /// <summary>
-/// Entry argument of the 2-byte list at +432, which ws passes to aeb. The count is at +464 and the
-/// flags at +468. The raw value is divided by 100, so 250 gives 2.5.
+/// Entry argument of the 2-byte list at +432, which CommitMainStatus passes to Commit(bw*). The
+/// count is at +464 and the flags at +468. The raw value is divided by 100, so 250 gives 2.5.
 /// </summary>
 internal static unsafe NORRIRA.Empsl.Runtime.al* zn(norrira.lte.decoder.MainStatus* status, NORRIRA.Empsl.Runtime.al* result, uint argument)
 		{
@@ -558,8 +560,8 @@ internal static unsafe NORRIRA.Empsl.Runtime.al* zn(norrira.lte.decoder.MainStat
 			return result;
 		}
 		/// <summary>
-		/// Same as zn for the second aeb block at +472, 40 bytes after the first. The count is at
-		/// +504 and the flags at +508.
+		/// Same as zn for the second Commit(bw*) block at +472, 40 bytes after the first. The count
+		/// is at +504 and the flags at +508.
 		/// </summary>
 		internal static unsafe NORRIRA.Empsl.Runtime.al * zo (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.al *  result, uint argument)
 		{
@@ -588,7 +590,7 @@ internal static unsafe NORRIRA.Empsl.Runtime.al* zn(norrira.lte.decoder.MainStat
 		/// before reading. The list flags at +17480 are copied as they are, so a list whose flags
 		/// have bit 4 set still returns its entry, carrying that flag.
 		/// </summary>
-		internal static unsafe NORRIRA.Empsl.Runtime.aw * abd (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.aw *  result, uint peakIndex)
+		internal static unsafe NORRIRA.Empsl.Runtime.aw * GetPssPeakPosition (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.aw *  result, uint peakIndex)
 		{
 			*(short *)result = 0;
 			*(sbyte *)((nint)result + 2) = 4;
@@ -612,10 +614,10 @@ internal static unsafe NORRIRA.Empsl.Runtime.al* zn(norrira.lte.decoder.MainStat
 			return result;
 		}
 		/// <summary>
-		/// Float peak entry from the list at +17484. As in abd, only the count at +17548 gates the
-		/// read, and the flags at +17552 are copied unchecked.
+		/// Float peak entry from the list at +17484. As in GetPssPeakPosition, only the count at
+		/// +17548 gates the read, and the flags at +17552 are copied unchecked.
 		/// </summary>
-		internal static unsafe NORRIRA.Empsl.Runtime.al * abe (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.al *  result, uint peakIndex)
+		internal static unsafe NORRIRA.Empsl.Runtime.al * GetPssPeakPower (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.al *  result, uint peakIndex)
 		{
 			*(float *)result = 0.0F;
 			*(sbyte *)((nint)result + 4) = 4;
@@ -639,10 +641,10 @@ internal static unsafe NORRIRA.Empsl.Runtime.al* zn(norrira.lte.decoder.MainStat
 			return result;
 		}
 		/// <summary>
-		/// Count of the peak list that abd reads. Unlike abd, this checks flag bit 4 first, and it
-		/// narrows the count to a signed byte.
+		/// Count of the peak list that GetPssPeakPosition reads. Unlike GetPssPeakPosition, this
+		/// checks flag bit 4 first, and it narrows the count to a signed byte.
 		/// </summary>
-		internal static unsafe NORRIRA.Empsl.Runtime.ak * abf (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.ak *  result)
+		internal static unsafe NORRIRA.Empsl.Runtime.ak * GetPssPeakCount (norrira.lte.decoder.MainStatus *  status, NORRIRA.Empsl.Runtime.ak *  result)
 		{
 			*(sbyte *)result = 0;
 			*(sbyte *)((nint)result + 1) = 4;

@@ -267,7 +267,7 @@ internal partial class Module1
 
     /// <summary>
     /// Stores the element's integer, narrowed to byte, with flag 2 in the byte after it. An element
-    /// that gives no value marks the slot absent (acn).
+    /// that gives no value marks the slot absent (Invalidate(ak*)).
     /// </summary>
     internal unsafe static void putByteValue(NORRIRA.Domain.Refinement.InformationElement ie, byte* value)
     {
@@ -520,7 +520,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// MCS distributions hold 32 two-byte entries with the count at 64 and the flag at 68 (abg).
+    /// MCS distributions hold 32 two-byte entries with the count at 64 and the flag at 68
+    /// (GetPdschModulationCodingSchemeDistribution).
     /// </summary>
     internal unsafe static void putMcsDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.Distribution32* ss, int index, int offset)
     {
@@ -559,7 +560,8 @@ internal partial class Module1
 
     /// <summary>
     /// Modulation distributions hold three two-byte entries (QPSK, 16QAM, 64QAM) with the count at
-    /// 8 and the flag at 12 (abi); the second call reads the element from key 3 on.
+    /// 8 and the flag at 12 (GetPdschModulationDistribution); the second call reads the element
+    /// from key 3 on.
     /// </summary>
     internal unsafe static void putModulationDistribution(NORRIRA.Domain.Refinement.InformationElement ie, norrira.lte.decoder.MainStatus.Distribution3* ss, int index, int offset)
     {

@@ -15,7 +15,7 @@ internal unsafe partial class Module1
     {
         // Neighbour updaters that use a helper like this one make no state write of their own, so
         // the value and its mark are both left to the helper.
-        bit(ie, &status->cellParameterId, -1, 1, Unit.None);
+        FillByteList16(ie, &status->cellParameterId, -1, 1, Unit.None);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
@@ -24,48 +24,50 @@ internal unsafe partial class Module1
     /// The cell parameter ids are the byte list at 40 (count at +16, flag at +20), by the rule of
     /// fillKeyedList; a key without a value stores defaultValue.
     /// </summary>
-    internal static void bit(InformationElement ie, byte *list, int defaultValue, int firstKey, Unit unit)
+    internal static void FillByteList16(InformationElement ie, byte *list, int defaultValue, int firstKey, Unit unit)
     {
         fillKeyedList(ie, list, 16, (int *)(list + 16), firstKey, unit, true, defaultValue, &storeByte);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborRssi(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
-        biu(ie, &status->rssi, 1, Unit.DeciBelmW);
+        FillFloatSlotList16(ie, &status->rssi, 1, Unit.DeciBelmW);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     /// <summary>
-    /// Neighbour float lists: 16 float slots of 8 bytes, count at +128, flag at +132 (wi, wd).
+    /// Neighbour float lists: 16 float slots of 8 bytes, count at +128, flag at +132
+    /// (ConstructInterSystemTdscdmaNeighborStatus, ConstructInterSystemWcdmaNeighborStatus).
     /// </summary>
-    internal static void biu(InformationElement ie, float *list, int firstKey, Unit unit)
+    internal static void FillFloatSlotList16(InformationElement ie, float *list, int firstKey, Unit unit)
     {
         putSlotList(ie, (byte *)list, 16, firstKey, unit, true, false);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborEcNo(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
-        biu(ie, &status->ec_No, 1, Unit.Ratio);
+        FillFloatSlotList16(ie, &status->ec_No, 1, Unit.Ratio);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemTdscdmaNeighborRscp(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemTdscdmaNeighborStatus *status)
     {
-        biu(ie, &status->rscp, 1, Unit.DeciBelmW);
-        // Among the TD-SCDMA neighbour updaters, only this one calls wl, and it does so only after
-        // rscp has been written.
-        wl(status);
+        FillFloatSlotList16(ie, &status->rscp, 1, Unit.DeciBelmW);
+        // Among the TD-SCDMA neighbour updaters, only this one calls
+        // SortInterSystemTdscdmaNeighborsByRscp, and it does so only after rscp has been written.
+        SortInterSystemTdscdmaNeighborsByRscp(status);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     /// <summary>
-    /// Orders the TD-SCDMA neighbours by RSCP, as wb does for GSM. The index bytes at 472 (after
-    /// the last list, which ends at 469) get 0 to count - 1 for the count of the RSCP list at 336,
-    /// and are stable-sorted by afo with the RSCP comparer, which holds the record's address. With
-    /// at most 15 neighbours afo never reaches the temporary buffer.
+    /// Orders the TD-SCDMA neighbours by RSCP, as SortInterSystemGsmNeighborsByRssi does for GSM.
+    /// The index bytes at 472 (after the last list, which ends at 469) get 0 to count - 1 for the
+    /// count of the RSCP list at 336, and are stable-sorted by StableSortTdscdmaNeighborsByRscp
+    /// with the RSCP comparer, which holds the record's address. With at most 15 neighbours
+    /// StableSortTdscdmaNeighborsByRscp never reaches the temporary buffer.
     /// </summary>
-    internal static void wl(InterSystemTdscdmaNeighborStatus *status)
+    internal static void SortInterSystemTdscdmaNeighborsByRscp(InterSystemTdscdmaNeighborStatus *status)
     {
         byte *order = (byte *)status + 472;
         uint count = (uint)*(int *)((byte *)status + 336 + 128);
@@ -76,45 +78,46 @@ internal unsafe partial class Module1
         norrira.lte.decoder.CompareInterSystemTdscdmaNeighborByRscp pred;
         *(InterSystemTdscdmaNeighborStatus **)&pred = status;
         NORRIRA.Empsl.Runtime.cv tempbuf = default(NORRIRA.Empsl.Runtime.cv);
-        afo(order, order + count, (int)count, &tempbuf, pred);
-        afp(&tempbuf);
+        StableSortTdscdmaNeighborsByRscp(order, order + count, (int)count, &tempbuf, pred);
+        DestroyTempBuffer(&tempbuf);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborUarfcn(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
-        bhx(ie, &status->uarfcn, -1, 1, Unit.None);
+        FillUShortList15(ie, &status->uarfcn, -1, 1, Unit.None);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborScramblingCode(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
-        bhx(ie, &status->scramblingCode, -1, 1, Unit.None);
+        FillUShortList15(ie, &status->scramblingCode, -1, 1, Unit.None);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborEcNo(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
-        biu(ie, &status->ecNo, 1, Unit.Ratio);
+        FillFloatSlotList16(ie, &status->ecNo, 1, Unit.Ratio);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     internal static empslutil.StatusUpdaterReturnValue *updateIntersystemWcdmaNeighborRscp(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, InterSystemWcdmaNeighborStatus *status)
     {
-        biu(ie, &status->rscp, 1, Unit.DeciBelmW);
-        // Among the WCDMA neighbour updaters, only this one calls wg, and it does so only after
-        // rscp has been written.
-        wg(status);
+        FillFloatSlotList16(ie, &status->rscp, 1, Unit.DeciBelmW);
+        // Among the WCDMA neighbour updaters, only this one calls
+        // SortInterSystemWcdmaNeighborsByRscp, and it does so only after rscp has been written.
+        SortInterSystemWcdmaNeighborsByRscp(status);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     /// <summary>
-    /// Orders the WCDMA neighbours by RSCP, as wl does: index bytes at 352 (after the RSCP list at
-    /// 216, which ends at 349), count from that list, stable-sorted by afn.
+    /// Orders the WCDMA neighbours by RSCP, as SortInterSystemTdscdmaNeighborsByRscp does: index
+    /// bytes at 352 (after the RSCP list at 216, which ends at 349), count from that list,
+    /// stable-sorted by StableSortWcdmaNeighborsByRscp.
     /// </summary>
-    internal static void wg(InterSystemWcdmaNeighborStatus *status)
+    internal static void SortInterSystemWcdmaNeighborsByRscp(InterSystemWcdmaNeighborStatus *status)
     {
         byte *order = (byte *)status + 352;
         uint count = (uint)*(int *)((byte *)status + 216 + 128);
@@ -125,12 +128,12 @@ internal unsafe partial class Module1
         norrira.lte.decoder.CompareInterSystemWcdmaNeighborByRscp pred;
         *(InterSystemWcdmaNeighborStatus **)&pred = status;
         NORRIRA.Empsl.Runtime.cv tempbuf = default(NORRIRA.Empsl.Runtime.cv);
-        afn(order, order + count, (int)count, &tempbuf, pred);
-        afp(&tempbuf);
+        StableSortWcdmaNeighborsByRscp(order, order + count, (int)count, &tempbuf, pred);
+        DestroyTempBuffer(&tempbuf);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsNeighborCellType(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, norrira.lte.decoder.MainStatus *status)
     {
-        biy(ie, &status->eps_neighbor_cell_measurements_status.paging_receivingQpskStatus, 1, Unit.None);
+        FillByteList15(ie, &status->eps_neighbor_cell_measurements_status.paging_receivingQpskStatus, 1, Unit.None);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
@@ -139,7 +142,7 @@ internal unsafe partial class Module1
     /// The cell types are the bytes of the ck list at 17124: up to 15, count at +16, flag at +20,
     /// by the rule of fillKeyedList.
     /// </summary>
-    internal static void biy(InformationElement ie, byte *list, int firstKey, Unit unit)
+    internal static void FillByteList15(InformationElement ie, byte *list, int firstKey, Unit unit)
     {
         fillKeyedList(ie, list, 15, (int *)(list + 16), firstKey, unit, true, 0.0, &storeByte);
     }
@@ -161,38 +164,39 @@ internal unsafe partial class Module1
         }
         else
         {
-            // The helper that handles the missing case has to match the field width. acn takes the
-            // one-byte fields, ack the ushort fields, acq the float field and act the eight-byte
-            // field.
-            acn(&status->broadcast_bch_content_status.Q_Hyst_Value);
+            // The helper that handles the missing case has to match the field width.
+            // Invalidate(byte*) takes the one-byte fields, Invalidate(ushort*) the ushort fields,
+            // Invalidate(float*) the float field and Invalidate(double*) the eight-byte field.
+            Invalidate(&status->broadcast_bch_content_status.Q_Hyst_Value);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     /// <summary>
-    /// acn, ack, acq and act for a field given by the address of its value: the same flag rule on
-    /// the byte that follows the value (at +1, +2, +4 and +8).
+    /// Invalidate(byte*), Invalidate(ushort*), Invalidate(float*) and Invalidate(double*) for a
+    /// field given by the address of its value: the same flag rule on the byte that follows the
+    /// value (at +1, +2, +4 and +8).
     /// </summary>
-    internal static bool acn(byte *l)
+    internal static bool Invalidate(byte *l)
     {
-        return acn((NORRIRA.Empsl.Runtime.ak *)l);
+        return Invalidate((NORRIRA.Empsl.Runtime.ak *)l);
     }
-    internal static bool acn(sbyte *l)
+    internal static bool Invalidate(sbyte *l)
     {
-        return acn((NORRIRA.Empsl.Runtime.ak *)l);
+        return Invalidate((NORRIRA.Empsl.Runtime.ak *)l);
     }
-    internal static bool ack(ushort *l)
+    internal static bool Invalidate(ushort *l)
     {
-        return ack((NORRIRA.Empsl.Runtime.aw *)l);
+        return Invalidate((NORRIRA.Empsl.Runtime.aw *)l);
     }
-    internal static bool acq(float *l)
+    internal static bool Invalidate(float *l)
     {
-        return acq((NORRIRA.Empsl.Runtime.al *)l);
+        return Invalidate((NORRIRA.Empsl.Runtime.al *)l);
     }
-    internal static bool act(double *l)
+    internal static bool Invalidate(double *l)
     {
-        return act((NORRIRA.Empsl.Runtime.at *)l);
+        return Invalidate((NORRIRA.Empsl.Runtime.at *)l);
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsCellQRxlevminOffset(empslutil.StatusUpdaterReturnValue *l, InformationElement _ie, norrira.lte.decoder.MainStatus *status)
     {
@@ -206,7 +210,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_content_status.Q_RxLevMin_Offset_Value);
+            Invalidate(&status->broadcast_bch_content_status.Q_RxLevMin_Offset_Value);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -222,7 +226,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_content_status.Thch_ServingLow_Q);
+            Invalidate(&status->broadcast_bch_content_status.Thch_ServingLow_Q);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -238,7 +242,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Intra_FreqReSelNum);
+            Invalidate(&status->broadcast_bch_note_status.Intra_FreqReSelNum);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -246,16 +250,16 @@ internal unsafe partial class Module1
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsCellGeranArfcn(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, norrira.lte.decoder.MainStatus *status)
     {
-        biz(ie, &status->neighbor_earfcn_list_status.GeranArfcnLst, 1, Unit.None);
+        FillIntSlotList32(ie, &status->neighbor_earfcn_list_status.GeranArfcnLst, 1, Unit.None);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
     }
     /// <summary>
-    /// The GERAN ARFCNs are the int slots of the ea list (amw): 32 of 8 bytes, count at +256, flag
-    /// at +260.
+    /// The GERAN ARFCNs are the int slots of the ea list (GetGeranArfcn): 32 of 8 bytes, count at
+    /// +256, flag at +260.
     /// </summary>
-    internal static void biz(InformationElement ie, norrira.lte.decoder.MainStatus.neighbor_earfcn_list_status_t.GeranArfcnLst_t *list, int firstKey, Unit unit)
+    internal static void FillIntSlotList32(InformationElement ie, norrira.lte.decoder.MainStatus.neighbor_earfcn_list_status_t.GeranArfcnLst_t *list, int firstKey, Unit unit)
     {
         putSlotList(ie, (byte *)list, 32, firstKey, unit, false, true);
     }
@@ -269,7 +273,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_content_status.AllowedMeasBandwidth_IntraFreq_Value);
+            Invalidate(&status->broadcast_bch_content_status.AllowedMeasBandwidth_IntraFreq_Value);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -285,7 +289,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_content_status.SIB5_PriorityReselection);
+            Invalidate(&status->broadcast_bch_content_status.SIB5_PriorityReselection);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -301,7 +305,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Inter_FreqReSelNumUtra);
+            Invalidate(&status->broadcast_bch_note_status.Inter_FreqReSelNumUtra);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -317,7 +321,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Inter_FreqReSelNumGeran);
+            Invalidate(&status->broadcast_bch_note_status.Inter_FreqReSelNumGeran);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -333,7 +337,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Inter_FreqReSelNumC);
+            Invalidate(&status->broadcast_bch_note_status.Inter_FreqReSelNumC);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -351,7 +355,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Contention_Resolution_Timer);
+            Invalidate(&status->broadcast_bch_note_status.Contention_Resolution_Timer);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -367,7 +371,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.OnDuration_Timer);
+            Invalidate(&status->broadcast_bch_note_status.OnDuration_Timer);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -383,7 +387,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.Retrans_Timer);
+            Invalidate(&status->broadcast_bch_note_status.Retrans_Timer);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -402,9 +406,9 @@ internal unsafe partial class Module1
         }
         else
         {
-            // Two-byte fields go to ack rather than acn. Using acn here would touch the wrong byte
-            // for a ushort field.
-            ack(&status->broadcast_bch_note_status.Inactivity_Timer);
+            // Two-byte fields go to Invalidate(ushort*) rather than Invalidate(byte*). Using
+            // Invalidate(byte*) here would touch the wrong byte for a ushort field.
+            Invalidate(&status->broadcast_bch_note_status.Inactivity_Timer);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -420,7 +424,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            ack(&status->broadcast_bch_note_status.Long_Cycle);
+            Invalidate(&status->broadcast_bch_note_status.Long_Cycle);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -436,7 +440,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            ack(&status->broadcast_bch_note_status.Short_Cycle);
+            Invalidate(&status->broadcast_bch_note_status.Short_Cycle);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -452,7 +456,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->broadcast_bch_note_status.ShortCycle_Timer);
+            Invalidate(&status->broadcast_bch_note_status.ShortCycle_Timer);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -468,7 +472,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            ack(&status->broadcast_bch_note_status.DRX_Start_Offset);
+            Invalidate(&status->broadcast_bch_note_status.DRX_Start_Offset);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -486,8 +490,8 @@ internal unsafe partial class Module1
         }
         else
         {
-            // act is the missing-value helper used only for this eight-byte field.
-            act(&status->measurement_configuration_status.Q_RxLevMin);
+            // Invalidate(double*) is the missing-value helper used only for this eight-byte field.
+            Invalidate(&status->measurement_configuration_status.Q_RxLevMin);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -505,7 +509,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.ANR_Enabled);
+            Invalidate(&status->measurement_configuration_status.ANR_Enabled);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -523,7 +527,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.DRX_CycleType);
+            Invalidate(&status->measurement_configuration_status.DRX_CycleType);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -539,7 +543,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.DRXEnabled);
+            Invalidate(&status->measurement_configuration_status.DRXEnabled);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -555,7 +559,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.DRXInactivityTimerEnabled);
+            Invalidate(&status->measurement_configuration_status.DRXInactivityTimerEnabled);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -571,7 +575,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.DRXOnDurationTimerEnabled);
+            Invalidate(&status->measurement_configuration_status.DRXOnDurationTimerEnabled);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -587,7 +591,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.DRXShortCycleEnabled);
+            Invalidate(&status->measurement_configuration_status.DRXShortCycleEnabled);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -606,8 +610,8 @@ internal unsafe partial class Module1
         }
         else
         {
-            // Float fields use acq for the missing case.
-            acq(&status->measurement_configuration_status.DRX_ActiveRatio);
+            // Float fields use Invalidate(float*) for the missing case.
+            Invalidate(&status->measurement_configuration_status.DRX_ActiveRatio);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -625,7 +629,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->measurement_configuration_status.eNodeB_Antennas);
+            Invalidate(&status->measurement_configuration_status.eNodeB_Antennas);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
@@ -633,7 +637,7 @@ internal unsafe partial class Module1
     }
     internal static empslutil.StatusUpdaterReturnValue *updateEpsRachMaxPreamblePower(empslutil.StatusUpdaterReturnValue *l, InformationElement ie, norrira.lte.decoder.MainStatus *status)
     {
-        bhp(ie, &status->random_access_config_status.maxPowerAdjustment);
+        SetFloatFromElement(ie, &status->random_access_config_status.maxPowerAdjustment);
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;
         return l;
@@ -648,7 +652,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            acn(&status->random_access_config_status.Cell_Root_Sequence_Index);
+            Invalidate(&status->random_access_config_status.Cell_Root_Sequence_Index);
         }
         *((sbyte *)l) = 0;
         *(((sbyte *)l) + 1) = 1;

@@ -9,7 +9,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void AddSignalDataExtended(norrira.lte.decoder.ChannelDataExtended* l, norrira.lte.decoder.SignalDataExtended* data)
     {
-        bbx((NORRIRA.Empsl.Runtime.ha*)l, data, -1);
+        InsertSignalDataExtended((NORRIRA.Empsl.Runtime.ha*)l, data, -1);
     }
 
     /// <summary>
@@ -17,7 +17,7 @@ internal unsafe partial class Module1
     /// with the count at 2496 and the flag at 2500, by the rules of InsertRecord. Its one caller,
     /// AddSignalDataExtended, passes index -1 (append).
     /// </summary>
-    internal static unsafe void bbx(NORRIRA.Empsl.Runtime.ha* l, norrira.lte.decoder.SignalDataExtended* data, int index)
+    internal static unsafe void InsertSignalDataExtended(NORRIRA.Empsl.Runtime.ha* l, norrira.lte.decoder.SignalDataExtended* data, int index)
     {
         InsertRecord((byte*)l, (byte*)data, 156, 16u, 2496, 2500);
     }
@@ -47,11 +47,11 @@ internal unsafe partial class Module1
     internal static unsafe void ClearPilotScan(norrira.lte.decoder.PilotScan* l)
     {
         byte* scan = (byte*)l;
-        acn((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
         byte* channel = scan;
         for (uint i = 0; i < 12u; i++)
         {
-            bbf((norrira.lte.decoder.ChannelData*)channel);
+            ResetChannelData((norrira.lte.decoder.ChannelData*)channel);
             channel += 1452;
         }
         for (int i = 0; i < 4; i++)
@@ -65,11 +65,11 @@ internal unsafe partial class Module1
     internal static unsafe void ResetPilotScan(norrira.lte.decoder.PilotScan* l)
     {
         byte* scan = (byte*)l;
-        acm((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
+        Commit((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
         byte* channel = scan;
         for (uint i = 0; i < 12u; i++)
         {
-            bbg((norrira.lte.decoder.ChannelData*)channel);
+            ClearChannelDataChanges((norrira.lte.decoder.ChannelData*)channel);
             channel += 1452;
         }
         byte* extended = scan + 17424;
@@ -83,7 +83,7 @@ internal unsafe partial class Module1
         // the count at +24 that bounds this loop.
         for (uint i = 0; i < *(uint*)(flagged + 24); i++)
         {
-            acm((NORRIRA.Empsl.Runtime.ak*)(flagged + i * 2));
+            Commit((NORRIRA.Empsl.Runtime.ak*)(flagged + i * 2));
         }
         ResetFlaggedByteArray((NORRIRA.Empsl.Runtime.ej*)flagged);
     }
@@ -215,35 +215,35 @@ internal unsafe partial class Module1
         if (40 < count)
         {
             int step = (int)(uint)((count + 1) / 8);
-            bcs(_First, _First + step, _First + step * 2, _Pred);
-            bcs(_Mid - step, _Mid, _Mid + step, _Pred);
+            Median3ScanCi(_First, _First + step, _First + step * 2, _Pred);
+            Median3ScanCi(_Mid - step, _Mid, _Mid + step, _Pred);
             byte* lastMinusStep = _Last - step;
-            bcs(_Last - step * 2, lastMinusStep, _Last, _Pred);
-            bcs(_First + step, _Mid, lastMinusStep, _Pred);
+            Median3ScanCi(_Last - step * 2, lastMinusStep, _Last, _Pred);
+            Median3ScanCi(_First + step, _Mid, lastMinusStep, _Pred);
         }
         else
         {
-            bcs(_First, _Mid, _Last, _Pred);
+            Median3ScanCi(_First, _Mid, _Last, _Pred);
         }
     }
 
     /// <summary>
     /// Moves the median of the three byte indexes to _Mid: _Mid and _First swap when _Mid orders
-    /// first by bbd, then _Last and _Mid when _Last orders first, and after that _Mid and _First
-    /// once more.
+    /// first by OrderSignalDataByCi, then _Last and _Mid when _Last orders first, and after that
+    /// _Mid and _First once more.
     /// </summary>
-    internal static unsafe void bcs(byte* _First, byte* _Mid, byte* _Last, norrira.lte.decoder.CompareScanCi _Pred)
+    internal static unsafe void Median3ScanCi(byte* _First, byte* _Mid, byte* _Last, norrira.lte.decoder.CompareScanCi _Pred)
     {
-        if (bbd(&_Pred, *_Mid, *_First))
+        if (OrderSignalDataByCi(&_Pred, *_Mid, *_First))
         {
-            agr(_Mid, _First);
+            SwapByte(_Mid, _First);
         }
-        if (bbd(&_Pred, *_Last, *_Mid))
+        if (OrderSignalDataByCi(&_Pred, *_Last, *_Mid))
         {
-            agr(_Last, _Mid);
-            if (bbd(&_Pred, *_Mid, *_First))
+            SwapByte(_Last, _Mid);
+            if (OrderSignalDataByCi(&_Pred, *_Mid, *_First))
             {
-                agr(_Mid, _First);
+                SwapByte(_Mid, _First);
             }
         }
     }
@@ -259,23 +259,23 @@ internal unsafe partial class Module1
         if (40 < count)
         {
             int step = (int)(uint)((count + 1) / 8) * 4;
-            bcv(_First, (norrira.lte.decoder.FreqArgIxPair*)(first + step), (norrira.lte.decoder.FreqArgIxPair*)(first + step * 2), _Pred);
-            bcv((norrira.lte.decoder.FreqArgIxPair*)(mid - step), _Mid, (norrira.lte.decoder.FreqArgIxPair*)(mid + step), _Pred);
+            Median3FreqArgIxPairs(_First, (norrira.lte.decoder.FreqArgIxPair*)(first + step), (norrira.lte.decoder.FreqArgIxPair*)(first + step * 2), _Pred);
+            Median3FreqArgIxPairs((norrira.lte.decoder.FreqArgIxPair*)(mid - step), _Mid, (norrira.lte.decoder.FreqArgIxPair*)(mid + step), _Pred);
             norrira.lte.decoder.FreqArgIxPair* lastMinusStep = (norrira.lte.decoder.FreqArgIxPair*)(last - step);
-            bcv((norrira.lte.decoder.FreqArgIxPair*)(last - step * 2), lastMinusStep, _Last, _Pred);
-            bcv((norrira.lte.decoder.FreqArgIxPair*)(first + step), _Mid, lastMinusStep, _Pred);
+            Median3FreqArgIxPairs((norrira.lte.decoder.FreqArgIxPair*)(last - step * 2), lastMinusStep, _Last, _Pred);
+            Median3FreqArgIxPairs((norrira.lte.decoder.FreqArgIxPair*)(first + step), _Mid, lastMinusStep, _Pred);
         }
         else
         {
-            bcv(_First, _Mid, _Last, _Pred);
+            Median3FreqArgIxPairs(_First, _Mid, _Last, _Pred);
         }
     }
 
     /// <summary>
-    /// Same median of three as bcs, over 4-byte FreqArgIxPair entries ordered by
+    /// Same median of three as Median3ScanCi, over 4-byte FreqArgIxPair entries ordered by
     /// OrderFreqArgIxPairs.
     /// </summary>
-    internal static unsafe void bcv(norrira.lte.decoder.FreqArgIxPair* _First, norrira.lte.decoder.FreqArgIxPair* _Mid, norrira.lte.decoder.FreqArgIxPair* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
+    internal static unsafe void Median3FreqArgIxPairs(norrira.lte.decoder.FreqArgIxPair* _First, norrira.lte.decoder.FreqArgIxPair* _Mid, norrira.lte.decoder.FreqArgIxPair* _Last, norrira.lte.decoder.CompareScanBasedOnSortParameter _Pred)
     {
         if (OrderFreqArgIxPairs(&_Pred, _Mid, _First))
         {
@@ -295,15 +295,16 @@ internal unsafe partial class Module1
     /// A FreqArgIxPair names a cell of the pilot scan: the ushort at 0 is the channel index, the
     /// ushort at 2 the cell's slot in that channel. The functor holds the PilotScan address at 0
     /// and the sort parameter at 4: the offset, within a SignalData, of the float value to order
-    /// by, whose flag byte follows 4 bytes later, ordered by avl. A slot past the count, or any slot
-    /// while the list flag has bit 4, reads the spare slot at 1320, as bbd does.
+    /// by, whose flag byte follows 4 bytes later, ordered by CompareStatusArrayValues. A slot past
+    /// the count, or any slot while the list flag has bit 4, reads the spare slot at 1320, as
+    /// OrderSignalDataByCi does.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderFreqArgIxPairs(norrira.lte.decoder.CompareScanBasedOnSortParameter* l, norrira.lte.decoder.FreqArgIxPair* left, norrira.lte.decoder.FreqArgIxPair* right)
     {
         byte* scan = (byte*)(*(int*)l);
         int parameter = *(int*)((byte*)l + 4);
-        return avl(null, (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, left) + parameter), (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, right) + parameter));
+        return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, left) + parameter), (NORRIRA.Empsl.Runtime.al*)(PairSignal(scan, right) + parameter));
     }
 
     private static unsafe byte* PairSignal(byte* scan, norrira.lte.decoder.FreqArgIxPair* pair)
@@ -319,14 +320,15 @@ internal unsafe partial class Module1
 
     internal static unsafe void DestroyEventGeneratorMisc(LteEventGeneratorImpl* l)
     {
-        bpu((LteEventGeneratorImpl_Misc*)l);
+        DestroyMisc((LteEventGeneratorImpl_Misc*)l);
     }
 
     /// <summary>
-    /// Destroys the three sets of the Misc part in the reverse order of aru: all nodes below each
-    /// root are freed, then the head node. The root is the head's link at offset 4.
+    /// Destroys the three sets of the Misc part in the reverse order of
+    /// ConstructEventGeneratorMisc: all nodes below each root are freed, then the head node. The
+    /// root is the head's link at offset 4.
     /// </summary>
-    internal static unsafe void bpu(LteEventGeneratorImpl_Misc* l)
+    internal static unsafe void DestroyMisc(LteEventGeneratorImpl_Misc* l)
     {
         byte* misc = (byte*)l;
         EraseFwTree((std.fl*)(misc + 16), *(std.fw**)(*(byte**)(misc + 16) + 4));
@@ -339,14 +341,14 @@ internal unsafe partial class Module1
 
     internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater* ConstructMobileIdStatusUpdater(norrira.lte.decoder.MobileIdStatusUpdater* l)
     {
-        // If bdk throws, the finally block frees the raw 100 bytes. If @new returns null, a null
-        // impl is stored, and DestroyImplHolder accepts that.
+        // If ConstructMobileIdStatusUpdaterImpl throws, the finally block frees the raw 100 bytes.
+        // If @new returns null, a null impl is stored, and DestroyImplHolder accepts that.
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* memory = (norrira.lte.decoder.MobileIdStatusUpdater.Impl*)@new(100u);
         bool constructed = false;
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl;
         try
         {
-            impl = memory != null ? bdk(memory) : null;
+            impl = memory != null ? ConstructMobileIdStatusUpdaterImpl(memory) : null;
             constructed = true;
         }
         finally
@@ -365,14 +367,14 @@ internal unsafe partial class Module1
     /// display name at 52 and the IMSI at 76. The byte at 48, between the second and third string,
     /// starts at 0 until a secondary name is given.
     /// </summary>
-    internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater.Impl* bdk(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
+    internal static unsafe norrira.lte.decoder.MobileIdStatusUpdater.Impl* ConstructMobileIdStatusUpdaterImpl(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
     {
         byte* impl = (byte*)l;
-        abv((std.ap*)impl);
-        abv((std.ap*)(impl + 24));
+        ConstructString((std.ap*)impl);
+        ConstructString((std.ap*)(impl + 24));
         impl[48] = 0;
-        abv((std.ap*)(impl + 52));
-        abv((std.ap*)(impl + 76));
+        ConstructString((std.ap*)(impl + 52));
+        ConstructString((std.ap*)(impl + 76));
         return l;
     }
 
@@ -388,12 +390,12 @@ internal unsafe partial class Module1
     internal static unsafe void SetPrimaryIdentity(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* text)
     {
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
-        ahu((std.ap*)impl, text, CStringLength(text));
+        AssignChars((std.ap*)impl, text, CStringLength(text));
     }
 
     internal static unsafe void SetSecondaryName(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* name)
     {
-        bdl(*(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l, name);
+        SetImplSecondaryName(*(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l, name);
     }
 
     /// <summary>
@@ -401,10 +403,10 @@ internal unsafe partial class Module1
     /// records that a secondary name was given; ApplyIdentities copies it to status byte 360
     /// together with the name.
     /// </summary>
-    internal static unsafe void bdl(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l, sbyte* name)
+    internal static unsafe void SetImplSecondaryName(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l, sbyte* name)
     {
         byte* impl = (byte*)l;
-        ahu((std.ap*)(impl + 24), name, CStringLength(name));
+        AssignChars((std.ap*)(impl + 24), name, CStringLength(name));
         impl[48] = 1;
     }
 
@@ -412,14 +414,14 @@ internal unsafe partial class Module1
     {
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
         // The string at offset 76 is the source for the 16-char status array at 336.
-        ahu((std.ap*)((byte*)impl + 76), imsi, CStringLength(imsi));
+        AssignChars((std.ap*)((byte*)impl + 76), imsi, CStringLength(imsi));
     }
 
     internal static unsafe void SetDisplayName(norrira.lte.decoder.MobileIdStatusUpdater* l, sbyte* name)
     {
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
         // The string at offset 52 is the source for the 255-char status array at 72.
-        ahu((std.ap*)((byte*)impl + 52), name, CStringLength(name));
+        AssignChars((std.ap*)((byte*)impl + 52), name, CStringLength(name));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -439,24 +441,24 @@ internal unsafe partial class Module1
         // overwritten. The counts are read at each array's own count offset: 44+20=64, 72+256=328,
         // 336+16=352.
         if (*(int*)(target + 36) == 0 && *(int*)(impl + 16) != 0
-            && bdq((std.ap*)impl, (NORRIRA.Empsl.Runtime.en*)target))
+            && CopyToChars33((std.ap*)impl, (NORRIRA.Empsl.Runtime.en*)target))
         {
             updated = true;
         }
         if (*(int*)(target + 64) == 0 && *(int*)(impl + 40) != 0
-            && bdr((std.ap*)(impl + 24), (NORRIRA.Empsl.Runtime.eo*)(target + 44)))
+            && CopyToChars19((std.ap*)(impl + 24), (NORRIRA.Empsl.Runtime.eo*)(target + 44)))
         {
             // This byte is copied only together with the second identity, never on its own.
             target[360] = impl[48];
             updated = true;
         }
         if (*(int*)(target + 328) == 0 && *(int*)(impl + 68) != 0
-            && bds((std.ap*)(impl + 52), (NORRIRA.Empsl.Runtime.ep*)(target + 72)))
+            && CopyToChars255((std.ap*)(impl + 52), (NORRIRA.Empsl.Runtime.ep*)(target + 72)))
         {
             updated = true;
         }
         if (*(int*)(target + 352) == 0 && *(int*)(impl + 92) != 0
-            && bdt((std.ap*)(impl + 76), (NORRIRA.Empsl.Runtime.eq*)(target + 336)))
+            && CopyToChars16((std.ap*)(impl + 76), (NORRIRA.Empsl.Runtime.eq*)(target + 336)))
         {
             updated = true;
         }
@@ -464,29 +466,30 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copies the string into the 33-char status array by CopyToChars; bdr, bds and bdt do the
-    /// same for the 19-, 255- and 16-char arrays. Returns true if it changed the array.
+    /// Copies the string into the 33-char status array by CopyToChars; CopyToChars19,
+    /// CopyToChars255 and CopyToChars16 do the same for the 19-, 255- and 16-char arrays. Returns
+    /// true if it changed the array.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bdq(std.ap* text, NORRIRA.Empsl.Runtime.en* target)
+    internal static unsafe bool CopyToChars33(std.ap* text, NORRIRA.Empsl.Runtime.en* target)
     {
         return CopyToChars(text, target, 44, &InsertChar33, &Chars33Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bdr(std.ap* text, NORRIRA.Empsl.Runtime.eo* target)
+    internal static unsafe bool CopyToChars19(std.ap* text, NORRIRA.Empsl.Runtime.eo* target)
     {
         return CopyToChars(text, target, 28, &InsertChar19, &Chars19Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bds(std.ap* text, NORRIRA.Empsl.Runtime.ep* target)
+    internal static unsafe bool CopyToChars255(std.ap* text, NORRIRA.Empsl.Runtime.ep* target)
     {
         return CopyToChars(text, target, 264, &InsertChar255, &Chars255Equal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bdt(std.ap* text, NORRIRA.Empsl.Runtime.eq* target)
+    internal static unsafe bool CopyToChars16(std.ap* text, NORRIRA.Empsl.Runtime.eq* target)
     {
         return CopyToChars(text, target, 24, &InsertChar16, &Chars16Equal);
     }
@@ -518,52 +521,54 @@ internal unsafe partial class Module1
 
     internal static unsafe std.ap* AssignString(std.ap* l, std.ap* _Right)
     {
-        // Assignment to itself is skipped, since ahz runs on l before ahv reads _Right.
+        // Assignment to itself is skipped, since TidyString runs on l before MoveString reads
+        // _Right.
         if (l != _Right)
         {
-            ahz(l, true, 0u);
-            ahv(l, _Right);
+            TidyString(l, true, 0u);
+            MoveString(l, _Right);
         }
         return l;
     }
 
     internal static unsafe std.ap* AssignCString(std.ap* l, sbyte* _Ptr)
     {
-        return ahy(l, _Ptr, CStringLength(_Ptr));
+        return AssignCharsChained(l, _Ptr, CStringLength(_Ptr));
     }
 
     /// <summary>
-    /// The same assignment as ahu, returning l so calls can chain.
+    /// The same assignment as AssignChars, returning l so calls can chain.
     /// </summary>
-    internal static unsafe std.ap* ahy(std.ap* l, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.ap* AssignCharsChained(std.ap* l, sbyte* _Ptr, uint _Count)
     {
-        ahu(l, _Ptr, _Count);
+        AssignChars(l, _Ptr, _Count);
         return l;
     }
 
     /// <summary>
-    /// A null impl is allowed and skipped. Otherwise bdp runs before the memory is freed.
+    /// A null impl is allowed and skipped. Otherwise DestroyMobileIdStatusUpdaterImpl runs before
+    /// the memory is freed.
     /// </summary>
     internal static unsafe void DestroyImplHolder(std.hg* l)
     {
         norrira.lte.decoder.MobileIdStatusUpdater.Impl* impl = *(norrira.lte.decoder.MobileIdStatusUpdater.Impl**)l;
         if (impl != null)
         {
-            bdp(impl);
+            DestroyMobileIdStatusUpdaterImpl(impl);
             delete((void*)impl);
         }
     }
 
     /// <summary>
-    /// Frees the four strings that bdk built, in reverse order.
+    /// Frees the four strings that ConstructMobileIdStatusUpdaterImpl built, in reverse order.
     /// </summary>
-    internal static unsafe void bdp(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
+    internal static unsafe void DestroyMobileIdStatusUpdaterImpl(norrira.lte.decoder.MobileIdStatusUpdater.Impl* l)
     {
         byte* impl = (byte*)l;
-        aia((std.ap*)(impl + 76));
-        aia((std.ap*)(impl + 52));
-        aia((std.ap*)(impl + 24));
-        aia((std.ap*)impl);
+        DestroyString((std.ap*)(impl + 76));
+        DestroyString((std.ap*)(impl + 52));
+        DestroyString((std.ap*)(impl + 24));
+        DestroyString((std.ap*)impl);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -606,7 +611,7 @@ internal unsafe partial class Module1
             {
                 return false;
             }
-            beg(l, elem, count);
+            SetChar33(l, elem, count);
             return true;
         }
         if (index >= 33)
@@ -615,10 +620,10 @@ internal unsafe partial class Module1
         }
         if ((uint)index > *(uint*)(chars + 36))
         {
-            bdu(l, (uint)index);
+            ResizeChars33(l, (uint)index);
         }
         OpenGap(chars, 36, 33u, index);
-        beg(l, elem, (uint)index);
+        SetChar33(l, elem, (uint)index);
         return true;
     }
 
@@ -627,7 +632,7 @@ internal unsafe partial class Module1
     /// changed (flag bits 4 and 2 cleared, 2 set). A size above the capacity, or equal to the
     /// count, changes nothing.
     /// </summary>
-    internal static unsafe void bdu(NORRIRA.Empsl.Runtime.en* l, uint size)
+    internal static unsafe void ResizeChars33(NORRIRA.Empsl.Runtime.en* l, uint size)
     {
         ResizeBytes((byte*)l, size, 33u, 36, 40);
     }
@@ -636,7 +641,7 @@ internal unsafe partial class Module1
     /// Stores *elem at index, first growing the count to index + 1 when index is not below it, and
     /// marks the array present and changed. Callers keep index below the capacity.
     /// </summary>
-    internal static unsafe void beg(NORRIRA.Empsl.Runtime.en* l, sbyte* elem, uint index)
+    internal static unsafe void SetChar33(NORRIRA.Empsl.Runtime.en* l, sbyte* elem, uint index)
     {
         SetCharAt((byte*)l, 36, 40, 33u, elem, index);
     }
@@ -652,7 +657,7 @@ internal unsafe partial class Module1
             {
                 return false;
             }
-            beh(l, elem, count);
+            SetChar19(l, elem, count);
             return true;
         }
         if (index >= 19)
@@ -661,19 +666,19 @@ internal unsafe partial class Module1
         }
         if ((uint)index > *(uint*)(chars + 20))
         {
-            bdv(l, (uint)index);
+            ResizeChars19(l, (uint)index);
         }
         OpenGap(chars, 20, 19u, index);
-        beh(l, elem, (uint)index);
+        SetChar19(l, elem, (uint)index);
         return true;
     }
 
-    internal static unsafe void bdv(NORRIRA.Empsl.Runtime.eo* l, uint size)
+    internal static unsafe void ResizeChars19(NORRIRA.Empsl.Runtime.eo* l, uint size)
     {
         ResizeBytes((byte*)l, size, 19u, 20, 24);
     }
 
-    internal static unsafe void beh(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, uint index)
+    internal static unsafe void SetChar19(NORRIRA.Empsl.Runtime.eo* l, sbyte* elem, uint index)
     {
         SetCharAt((byte*)l, 20, 24, 19u, elem, index);
     }
@@ -689,7 +694,7 @@ internal unsafe partial class Module1
             {
                 return false;
             }
-            bei(l, elem, count);
+            SetChar255(l, elem, count);
             return true;
         }
         if (index >= 255)
@@ -698,19 +703,19 @@ internal unsafe partial class Module1
         }
         if ((uint)index > *(uint*)(chars + 256))
         {
-            bdw(l, (uint)index);
+            ResizeChars255(l, (uint)index);
         }
         OpenGap(chars, 256, 255u, index);
-        bei(l, elem, (uint)index);
+        SetChar255(l, elem, (uint)index);
         return true;
     }
 
-    internal static unsafe void bdw(NORRIRA.Empsl.Runtime.ep* l, uint size)
+    internal static unsafe void ResizeChars255(NORRIRA.Empsl.Runtime.ep* l, uint size)
     {
         ResizeBytes((byte*)l, size, 255u, 256, 260);
     }
 
-    internal static unsafe void bei(NORRIRA.Empsl.Runtime.ep* l, sbyte* elem, uint index)
+    internal static unsafe void SetChar255(NORRIRA.Empsl.Runtime.ep* l, sbyte* elem, uint index)
     {
         SetCharAt((byte*)l, 256, 260, 255u, elem, index);
     }
@@ -726,7 +731,7 @@ internal unsafe partial class Module1
             {
                 return false;
             }
-            bej(l, elem, count);
+            SetChar16(l, elem, count);
             return true;
         }
         if (index >= 16)
@@ -735,19 +740,19 @@ internal unsafe partial class Module1
         }
         if ((uint)index > *(uint*)(chars + 16))
         {
-            bdx(l, (uint)index);
+            ResizeChars16(l, (uint)index);
         }
         OpenGap(chars, 16, 16u, index);
-        bej(l, elem, (uint)index);
+        SetChar16(l, elem, (uint)index);
         return true;
     }
 
-    internal static unsafe void bdx(NORRIRA.Empsl.Runtime.eq* l, uint size)
+    internal static unsafe void ResizeChars16(NORRIRA.Empsl.Runtime.eq* l, uint size)
     {
         ResizeBytes((byte*)l, size, 16u, 16, 20);
     }
 
-    internal static unsafe void bej(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, uint index)
+    internal static unsafe void SetChar16(NORRIRA.Empsl.Runtime.eq* l, sbyte* elem, uint index)
     {
         SetCharAt((byte*)l, 16, 20, 16u, elem, index);
     }

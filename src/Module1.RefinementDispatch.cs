@@ -22,7 +22,7 @@ internal partial class Module1{
 	/// </summary>
 	internal static unsafe StatusUpdaterReturnValue* updateEpsRandomAccessPeriod(StatusUpdaterReturnValue* result, InformationElement ie, MainStatus* status)
 	{
-		bhi(ie, (ak*)((long)status + 15028L));
+		SetByteFromElement(ie, (ak*)((long)status + 15028L));
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 1;
 		return result;
@@ -30,7 +30,7 @@ internal partial class Module1{
 
 	internal static unsafe StatusUpdaterReturnValue* updateEpsRachContentionResolutionTimerStatus(StatusUpdaterReturnValue* result, InformationElement ie, MainStatus* status)
 	{
-		bhi(ie, (ak*)((long)status + 16714L));
+		SetByteFromElement(ie, (ak*)((long)status + 16714L));
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 1;
 		return result;
@@ -48,7 +48,7 @@ internal partial class Module1{
 		}
 		else
 		{
-			acn((ak*)((long)status + 16100L));
+			Invalidate((ak*)((long)status + 16100L));
 		}
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 1;
@@ -57,7 +57,7 @@ internal partial class Module1{
 
 	internal static unsafe StatusUpdaterReturnValue* updateEpsUeCategory(StatusUpdaterReturnValue* result, InformationElement ie, MainStatus* status)
 	{
-		bhi(ie, (ak*)((long)status + 16102L));
+		SetByteFromElement(ie, (ak*)((long)status + 16102L));
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 1;
 		return result;
@@ -82,14 +82,14 @@ internal partial class Module1{
 					SignalDataExtended* signal = GetSignalDataExtendedAt((ha*)((long)entryCount - 2496L), index);
 					// This covers eight 8-byte fields at offsets 24..80. The High variant covers
 					// 88..144, so together they span bytes 24..151 of each 156-byte entry.
-					acq((al*)((long)signal + 24L));
-					acq((al*)((long)signal + 32L));
-					acq((al*)((long)signal + 40L));
-					acq((al*)((long)signal + 48L));
-					acq((al*)((long)signal + 56L));
-					acq((al*)((long)signal + 64L));
-					acq((al*)((long)signal + 72L));
-					acq((al*)((long)signal + 80L));
+					Invalidate((al*)((long)signal + 24L));
+					Invalidate((al*)((long)signal + 32L));
+					Invalidate((al*)((long)signal + 40L));
+					Invalidate((al*)((long)signal + 48L));
+					Invalidate((al*)((long)signal + 56L));
+					Invalidate((al*)((long)signal + 64L));
+					Invalidate((al*)((long)signal + 72L));
+					Invalidate((al*)((long)signal + 80L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -112,14 +112,14 @@ internal partial class Module1{
 				do
 				{
 					SignalDataExtended* signal = GetSignalDataExtendedAt((ha*)((long)entryCount - 2496L), index);
-					acq((al*)((long)signal + 88L));
-					acq((al*)((long)signal + 96L));
-					acq((al*)((long)signal + 104L));
-					acq((al*)((long)signal + 112L));
-					acq((al*)((long)signal + 120L));
-					acq((al*)((long)signal + 128L));
-					acq((al*)((long)signal + 136L));
-					acq((al*)((long)signal + 144L));
+					Invalidate((al*)((long)signal + 88L));
+					Invalidate((al*)((long)signal + 96L));
+					Invalidate((al*)((long)signal + 104L));
+					Invalidate((al*)((long)signal + 112L));
+					Invalidate((al*)((long)signal + 120L));
+					Invalidate((al*)((long)signal + 128L));
+					Invalidate((al*)((long)signal + 136L));
+					Invalidate((al*)((long)signal + 144L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -148,7 +148,7 @@ internal partial class Module1{
 				{
 					// GetSignalDataAt also rewrites the list's flag byte to 2 when bit 4 is clear,
 					// so a clear pass marks every non-empty list as set.
-					acn((ak*)((long)GetSignalDataAt((ei*)entries, index) + 72L));
+					Invalidate((ak*)((long)GetSignalDataAt((ei*)entries, index) + 72L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -171,7 +171,7 @@ internal partial class Module1{
 				PilotScan* entries = (PilotScan*)((long)entryCount - 1408L);
 				do
 				{
-					acq((al*)((long)GetSignalDataAt((ei*)entries, index) + 76L));
+					Invalidate((al*)((long)GetSignalDataAt((ei*)entries, index) + 76L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -194,7 +194,7 @@ internal partial class Module1{
 				PilotScan* entries = (PilotScan*)((long)entryCount - 1408L);
 				do
 				{
-					acn((ak*)((long)GetSignalDataAt((ei*)entries, index) + 84L));
+					Invalidate((ak*)((long)GetSignalDataAt((ei*)entries, index) + 84L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -217,7 +217,7 @@ internal partial class Module1{
 				PilotScan* entries = (PilotScan*)((long)entryCount - 1408L);
 				do
 				{
-					acn((ak*)((long)GetSignalDataAt((ei*)entries, index) + 86L));
+					Invalidate((ak*)((long)GetSignalDataAt((ei*)entries, index) + 86L));
 					index = (ushort)(index + 1);
 				}
 				while (index < (uint)(*(int*)entryCount));
@@ -266,7 +266,7 @@ internal partial class Module1{
 
 	internal static unsafe StatusUpdaterReturnValue* updateEpsMimoScannedNoOfReceiveAntennas(StatusUpdaterReturnValue* result, InformationElement ie, ScanStatus* status)
 	{
-		bje(ie, (ej*)((long)status + 51680L), 1, Unit.None);
+		FillByteSlotList(ie, (ej*)((long)status + 51680L), 1, Unit.None);
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 1;
 		return result;
@@ -275,7 +275,7 @@ internal partial class Module1{
 	/// <summary>
 	/// List filler for up to 11 byte slots (count at 24, flag at 28), by the rule of fillKeyedList.
 	/// </summary>
-	internal static unsafe void bje(InformationElement ie, ej* list, int firstKey, Unit unit)
+	internal static unsafe void FillByteSlotList(InformationElement ie, ej* list, int firstKey, Unit unit)
 	{
 		fillKeyedList(ie, (byte*)list, 11, (int*)((long)list + 24L), firstKey, unit, true, 0.0, &storeByteSlot);
 	}
@@ -295,7 +295,7 @@ internal partial class Module1{
 			{
 				count = 3001;
 			}
-			bgy((ek*)((long)status + 51716L), (uint)count);
+			Resize((ek*)((long)status + 51716L), (uint)count);
 			int index = 0;
 			if (0 < count)
 			{
@@ -347,9 +347,9 @@ internal partial class Module1{
 	/// <summary>
 	/// Sets the level count the way Resize does for the float lists: a size above 3001 (3000 levels
 	/// and the spare slot) or equal to the current count is ignored, growing zeroes the new levels,
-	/// and the flag at 6008 loses 4 and gains 2. bha does the same for the frequency list.
+	/// and the flag at 6008 loses 4 and gains 2. Resize(el*) does the same for the frequency list.
 	/// </summary>
-	internal static unsafe void bgy(ek* list, uint size)
+	internal static unsafe void Resize(ek* list, uint size)
 	{
 		uint count = (uint)(*(int*)((long)list + 6004L));
 		if (count != size && size <= 3001u)
@@ -377,7 +377,7 @@ internal partial class Module1{
 			{
 				count = 3001;
 			}
-			bha((el*)((long)status + 57728L), (uint)count);
+			Resize((el*)((long)status + 57728L), (uint)count);
 			int i = 1;
 			if (1 <= count)
 			{
@@ -424,7 +424,7 @@ internal partial class Module1{
 		return result;
 	}
 
-	internal static unsafe void bha(el* list, uint size)
+	internal static unsafe void Resize(el* list, uint size)
 	{
 		uint count = (uint)(*(int*)((long)list + 12004L));
 		if (count != size && size <= 3001u)
@@ -445,11 +445,11 @@ internal partial class Module1{
 		DataRefinementUpdaterImpl* handle = (DataRefinementUpdaterImpl*)((long)impl + 4L);
 		SetHandleTarget((ht*)handle, new Dictionary<InformationElementIdentity, int>());
 		GetHandleTarget((ht*)handle).Add(InformationElementIdentity.EpsL1ProtocolRevision, 12);
-		// The value is the handler number that UpdateRefinedElement switches on. The one entry above
-		// is the only number the code gives; 12 is read as the protocol version handler, the one
-		// that stores the UE's protocol revision (at 16100 of MainStatus), which also registers
-		// under the element it casts to. The others are numbered in the order they stand in
-		// the updater files, each under the element it reads.
+		// The value is the handler number that UpdateRefinedElement switches on. The one entry
+		// above is the only number the code gives; 12 is read as the protocol version handler, the
+		// one that stores the UE's protocol revision (at 16100 of MainStatus), which also registers
+		// under the element it casts to. The others are numbered in the order they stand in the
+		// updater files, each under the element it reads.
 		Dictionary<InformationElementIdentity, int> handlers = GetHandleTarget((ht*)handle);
 		handlers.Add(InformationElementIdentity.Mode, 0);
 		handlers.Add(InformationElementIdentity.EpsMtmsi, 1);
@@ -634,7 +634,7 @@ internal partial class Module1{
 
 	internal static unsafe StatusUpdaterReturnValue* UpdateDataRefinement(DataRefinementUpdater* updater, StatusUpdaterReturnValue* result, LteEmpslStatus* status, Log* log, EventSink* eventSink)
 	{
-		bfa(*(int*)updater, result, status, log, eventSink);
+		DispatchRefinedElements(*(int*)updater, result, status, log, eventSink);
 		return result;
 	}
 
@@ -644,7 +644,7 @@ internal partial class Module1{
 	/// handle sits 4 bytes into the Impl at impl. A message without a container or without any of
 	/// the elements leaves both result bytes 0; otherwise each byte is 1 when some handler set it.
 	/// </summary>
-	internal static unsafe void bfa(int impl, StatusUpdaterReturnValue* result, LteEmpslStatus* status, Log* log, EventSink* eventSink)
+	internal static unsafe void DispatchRefinedElements(int impl, StatusUpdaterReturnValue* result, LteEmpslStatus* status, Log* log, EventSink* eventSink)
 	{
 		*(bool*)result = false;
 		*(byte*)((long)result + 1L) = 0;
@@ -659,7 +659,7 @@ internal partial class Module1{
 					// Some handlers write only the second byte, so the first starts at 0.
 					StatusUpdaterReturnValue handlerResult = default(StatusUpdaterReturnValue);
 					UpdateRefinedElement(&handlerResult, entry.Value, ie, status);
-					aum(result, &handlerResult);
+					MergeReturnValue(result, &handlerResult);
 				}
 			}
 		}
@@ -1407,7 +1407,7 @@ internal partial class Module1{
 			{
 				if ((uint)index > (uint)(*(int*)((long)list + 20L)))
 				{
-					bmj(list, (uint)index);
+					Resize(list, (uint)index);
 				}
 				uint count = (uint)(*(int*)((long)list + 20L));
 				if (count < 10u)
@@ -1436,7 +1436,7 @@ internal partial class Module1{
 					}
 					while (position > (uint)index);
 				}
-				bke(list, element, (uint)index);
+				SetElementAt(list, element, (uint)index);
 				return true;
 			}
 		}
@@ -1445,7 +1445,7 @@ internal partial class Module1{
 			uint count = (uint)(*(int*)((long)list + 20L));
 			if (count < 10u)
 			{
-				bke(list, element, count);
+				SetElementAt(list, element, count);
 				return true;
 			}
 		}
@@ -1457,7 +1457,7 @@ internal partial class Module1{
 	/// Sets the count of the 10-entry list to size: a size above 10 or equal to the count is
 	/// ignored, growing zeroes the new entries, and the flag at 24 loses 4 and gains 2.
 	/// </summary>
-	internal static unsafe void bmj(bx* list, uint size)
+	internal static unsafe void Resize(bx* list, uint size)
 	{
 		uint count = (uint)(*(int*)((long)list + 20L));
 		if (count != size && size <= 10u)
@@ -1473,13 +1473,13 @@ internal partial class Module1{
 
 	/// <summary>
 	/// Stores the element at index. An index at the count, as an append passes it, first grows the
-	/// list by one through bmj; the flag loses 4 and gains 2 either way.
+	/// list by one through Resize(bx*); the flag loses 4 and gains 2 either way.
 	/// </summary>
-	internal static unsafe void bke(bx* list, ushort* element, uint index)
+	internal static unsafe void SetElementAt(bx* list, ushort* element, uint index)
 	{
 		if (index >= (uint)(*(int*)((long)list + 20L)))
 		{
-			bmj(list, index + 1u);
+			Resize(list, index + 1u);
 		}
 		*(ushort*)((long)list + index * 2L) = *element;
 		*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
@@ -1511,7 +1511,7 @@ internal partial class Module1{
 			{
 				if ((uint)index > (uint)(*(int*)((long)list + 20L)))
 				{
-					bmk(list, (uint)index);
+					Resize(list, (uint)index);
 				}
 				uint count = (uint)(*(int*)((long)list + 20L));
 				if (count < 20u)
@@ -1537,7 +1537,7 @@ internal partial class Module1{
 					}
 					while (position > (uint)index);
 				}
-				bkf(list, element, (uint)index);
+				SetElementAt(list, element, (uint)index);
 				return true;
 			}
 		}
@@ -1546,7 +1546,7 @@ internal partial class Module1{
 			uint count = (uint)(*(int*)((long)list + 20L));
 			if (count < 20u)
 			{
-				bkf(list, element, count);
+				SetElementAt(list, element, count);
 				return true;
 			}
 		}
@@ -1554,9 +1554,9 @@ internal partial class Module1{
 	}
 
 	/// <summary>
-	/// As bmj, for the 20-entry byte list.
+	/// As Resize(bx*), for the 20-entry byte list.
 	/// </summary>
-	internal static unsafe void bmk(cb* list, uint size)
+	internal static unsafe void Resize(cb* list, uint size)
 	{
 		uint count = (uint)(*(int*)((long)list + 20L));
 		if (count != size && size <= 20u)
@@ -1571,13 +1571,13 @@ internal partial class Module1{
 	}
 
 	/// <summary>
-	/// As bke, for the 20-entry byte list.
+	/// As SetElementAt(bx*), for the 20-entry byte list.
 	/// </summary>
-	internal static unsafe void bkf(cb* list, sbyte* element, uint index)
+	internal static unsafe void SetElementAt(cb* list, sbyte* element, uint index)
 	{
 		if (index >= (uint)(*(int*)((long)list + 20L)))
 		{
-			bmk(list, index + 1u);
+			Resize(list, index + 1u);
 		}
 		*(sbyte*)((long)list + index) = *element;
 		*(byte*)((long)list + 24L) = (byte)(*(byte*)((long)list + 24L) & 249 | 2);
@@ -1685,7 +1685,7 @@ internal partial class Module1{
 		}
 		else
 		{
-			acz(target);
+			Invalidate(target);
 		}
 		return target;
 	}

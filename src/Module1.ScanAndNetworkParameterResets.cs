@@ -7,7 +7,7 @@ internal partial class Module1 {
     /// Elements start at offset 0, 16 bytes apart, and the count is at 144. An empty count skips
     /// the loop entirely.
     /// </summary>
-    internal static unsafe void ayt(NORRIRA.Empsl.Runtime.bl* l) {
+    internal static unsafe void CommitElements(NORRIRA.Empsl.Runtime.bl* l) {
 
         uint num = 0u;
 
@@ -18,7 +18,7 @@ internal partial class Module1 {
             // The count is re-read on every pass, so it must not change while the elements are
             // being reset.
             do {
-                ayz((NORRIRA.Empsl.Runtime.cs*)ptr);
+                Commit((NORRIRA.Empsl.Runtime.cs*)ptr);
                 num = num + 1u;
                 ptr = (NORRIRA.Empsl.Runtime.bl*)((nint)ptr + 16);
             }
@@ -31,7 +31,7 @@ internal partial class Module1 {
     /// and 2 are also set, unless bit 4 already was. Otherwise only bit 2 is cleared. The other
     /// single-container reset methods below repeat this exact sequence at their own offsets.
     /// </summary>
-    internal static unsafe void ayu(NORRIRA.Empsl.Runtime.bm* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.bm* l) {
         byte b = *(byte*)((nint)l + 52);
 
         if ((b & 8) != 0) {
@@ -48,9 +48,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Walks 5-byte elements from offset 0, with the count at 48, calling aza on each.
+    /// Walks 5-byte elements from offset 0, with the count at 48, calling Commit(ct*) on each.
     /// </summary>
-    internal static unsafe void ayv(NORRIRA.Empsl.Runtime.bm* l) {
+    internal static unsafe void CommitElements(NORRIRA.Empsl.Runtime.bm* l) {
 
         uint num = 0u;
 
@@ -59,7 +59,7 @@ internal partial class Module1 {
             NORRIRA.Empsl.Runtime.bm* ptr = l;
 
             do {
-                aza((NORRIRA.Empsl.Runtime.ct*)ptr);
+                Commit((NORRIRA.Empsl.Runtime.ct*)ptr);
                 num = num + 1u;
                 ptr = (NORRIRA.Empsl.Runtime.bm*)((nint)ptr + 5);
             }
@@ -68,9 +68,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same sequence as ayu, with the count at 972 and the flag at 976.
+    /// Same sequence as Commit(bm*), with the count at 972 and the flag at 976.
     /// </summary>
-    internal static unsafe void ayw(NORRIRA.Empsl.Runtime.bn* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.bn* l) {
 
         byte b = *(byte*)((nint)l + 976);
 
@@ -88,9 +88,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same sequence as ayu, with the count at 20 and the flag at 24.
+    /// Same sequence as Commit(bm*), with the count at 20 and the flag at 24.
     /// </summary>
-    internal static unsafe void ayx(NORRIRA.Empsl.Runtime.bp* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.bp* l) {
         byte b = *(byte*)((nint)l + 24);
         
         if ((b & 8) != 0) {
@@ -107,9 +107,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Walks 2-byte elements from offset 0, with the count at 20, calling acm on each.
+    /// Walks 2-byte elements from offset 0, with the count at 20, calling Commit(ak*) on each.
     /// </summary>
-    internal static unsafe void ayy(NORRIRA.Empsl.Runtime.bp* l) {
+    internal static unsafe void CommitElements(NORRIRA.Empsl.Runtime.bp* l) {
 
         uint num = 0u;
 
@@ -118,7 +118,7 @@ internal partial class Module1 {
             NORRIRA.Empsl.Runtime.bp* ptr = l;
 
             do {
-                acm((NORRIRA.Empsl.Runtime.ak*)ptr);
+                Commit((NORRIRA.Empsl.Runtime.ak*)ptr);
                 num = num + 1u;
                 ptr = (NORRIRA.Empsl.Runtime.bp*)((nint)ptr + 2);
             }
@@ -127,22 +127,22 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Bit 8 triggers azb, whose result is ignored, and then bit 8 is cleared. Bit 2 is cleared in
-    /// every case.
+    /// Bit 8 triggers Invalidate(cs*), whose result is ignored, and then bit 8 is cleared. Bit 2 is
+    /// cleared in every case.
     /// </summary>
-    internal static unsafe void ayz(NORRIRA.Empsl.Runtime.cs* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.cs* l) {
 
         if ((byte)(*(byte*)((nint)l + 8) & 8) != 0) {
-            azb(l);
+            Invalidate(l);
             *(sbyte*)((nint)l + 8) = (sbyte)(*(byte*)((nint)l + 8) & 247);
         }
         *(sbyte*)((nint)l + 8) = (sbyte)(*(byte*)((nint)l + 8) & 253);
     }
 
-    internal static unsafe void aza(NORRIRA.Empsl.Runtime.ct* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.ct* l) {
 
         if ((byte)(*(byte*)((nint)l + 4) & 8) != 0) {
-            azc(l);
+            Invalidate(l);
             *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 247);
         }
         *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 253);
@@ -153,7 +153,7 @@ internal partial class Module1 {
     /// false and writes nothing.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool azb(NORRIRA.Empsl.Runtime.cs* l) {
+    internal static unsafe bool Invalidate(NORRIRA.Empsl.Runtime.cs* l) {
         bool result;
         byte b = *(byte*)((nint)l + 8);
 
@@ -168,7 +168,7 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool azc(NORRIRA.Empsl.Runtime.ct* l) {
+    internal static unsafe bool Invalidate(NORRIRA.Empsl.Runtime.ct* l) {
         bool result;
         byte b = *(byte*)((nint)l + 4);
         
@@ -184,10 +184,11 @@ internal partial class Module1 {
 
     /// <summary>
     /// Empties every embedded container unconditionally: it sets bits 4 and 2 when bit 4 is clear
-    /// and zeroes the count, whatever bit 8 holds. Unlike azf, it calls acn, ack and acq on the
-    /// scalar fields. The offsets must match azf field for field.
+    /// and zeroes the count, whatever bit 8 holds. Unlike ClearNetworkParametersChanges, it calls
+    /// Invalidate(ak*), Invalidate(aw*) and Invalidate(al*) on the scalar fields. The offsets must
+    /// match ClearNetworkParametersChanges field for field.
     /// </summary>
-    internal static unsafe void aze(norrira.lte.decoder.NetworkParameters* l) {
+    internal static unsafe void ResetNetworkParameters(norrira.lte.decoder.NetworkParameters* l) {
         byte b = *(byte*)((nint)l + 36);
 
         if ((b & 4) == 0) {
@@ -197,7 +198,7 @@ internal partial class Module1 {
         *(int*)((nint)l + 32) = 0;
 
         // Each container's count and flag sit at the same relative offsets that its reset method
-        // reads. For the dy at 40, that is 40 + 16 and 40 + 20, as in azh.
+        // reads. For the dy at 40, that is 40 + 16 and 40 + 20, as in Commit(dy*).
         byte b8 = *(byte*)((nint)l + 40 + 20);
 
         if ((b8 & 4) == 0) {
@@ -213,10 +214,10 @@ internal partial class Module1 {
         }
 
         *(int*)((nint)l + 64 + 16) = 0;
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 88));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 90));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 92));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 856));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 88));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 90));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 92));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 856));
         byte b11 = *(byte*)((nint)l + 96 + 36);
 
         if ((b11 & 4) == 0) {
@@ -224,7 +225,7 @@ internal partial class Module1 {
         }
 
         *(int*)((nint)l + 96 + 32) = 0;
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 858));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 858));
         byte b13 = *(byte*)((nint)l + 136 + 68);
 
         if ((b13 & 4) == 0) {
@@ -288,7 +289,7 @@ internal partial class Module1 {
         }
 
         *(int*)((nint)l + 488 + 16) = 0;
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 860));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 860));
         byte b29 = *(byte*)((nint)l + 512 + 36);
 
         if ((b29 & 4) == 0) {
@@ -310,77 +311,78 @@ internal partial class Module1 {
         }
 
         *(int*)((nint)l + 816 + 32) = 0;
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 862));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 864));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 866));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 868));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 870));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 872));
-        ack((NORRIRA.Empsl.Runtime.aw*)((nint)l + 874));
-        ack((NORRIRA.Empsl.Runtime.aw*)((nint)l + 878));
-        ack((NORRIRA.Empsl.Runtime.aw*)((nint)l + 882));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 886));
-        ack((NORRIRA.Empsl.Runtime.aw*)((nint)l + 888));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 912));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 914));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 916));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 918));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 920));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 922));
-        acq((NORRIRA.Empsl.Runtime.al*)((nint)l + 924));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 932));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 862));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 864));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 866));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 868));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 870));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 872));
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)((nint)l + 874));
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)((nint)l + 878));
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)((nint)l + 882));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 886));
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)((nint)l + 888));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 912));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 914));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 916));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 918));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 920));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 922));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((nint)l + 924));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 932));
     }
 
     /// <summary>
     /// Resets each field of NetworkParameters in offset order, using the bit-8 path for containers
-    /// and acm, acj and acp for scalars. It covers the same offsets that aze clears.
+    /// and Commit(ak*), Commit(aw*) and Commit(al*) for scalars. It covers the same offsets that
+    /// ResetNetworkParameters clears.
     /// </summary>
-    internal static unsafe void azf(norrira.lte.decoder.NetworkParameters* l) {
+    internal static unsafe void ClearNetworkParametersChanges(norrira.lte.decoder.NetworkParameters* l) {
 
-        azg((NORRIRA.Empsl.Runtime.dx*)l);
-        azh((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 40));
-        azh((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 64));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 88));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 90));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 92));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 856));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 96));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 858));
-        adt((NORRIRA.Empsl.Runtime.br*)((byte*)l + 136));
-        azh((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 208));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 232));
-        adt((NORRIRA.Empsl.Runtime.br*)((byte*)l + 272));
-        azh((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 344));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 368));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 408));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 448));
-        azh((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 488));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 860));
-        azi((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 512));
-        azj((NORRIRA.Empsl.Runtime.ea*)((byte*)l + 552));
-        azk((NORRIRA.Empsl.Runtime.eb*)((byte*)l + 816));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 862));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 864));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 866));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 868));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 870));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 872));
-        acj((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 874));
-        acj((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 878));
-        acj((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 882));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 886));
-        acj((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 888));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 912));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 914));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 916));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 918));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 920));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 922));
-        acp((NORRIRA.Empsl.Runtime.al*)((byte*)l + 924));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 932));
+        Commit((NORRIRA.Empsl.Runtime.dx*)l);
+        Commit((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 40));
+        Commit((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 64));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 88));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 90));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 92));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 856));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 96));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 858));
+        Commit((NORRIRA.Empsl.Runtime.br*)((byte*)l + 136));
+        Commit((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 208));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 232));
+        Commit((NORRIRA.Empsl.Runtime.br*)((byte*)l + 272));
+        Commit((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 344));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 368));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 408));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 448));
+        Commit((NORRIRA.Empsl.Runtime.dy*)((byte*)l + 488));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 860));
+        Commit((NORRIRA.Empsl.Runtime.dz*)((byte*)l + 512));
+        Commit((NORRIRA.Empsl.Runtime.ea*)((byte*)l + 552));
+        Commit((NORRIRA.Empsl.Runtime.eb*)((byte*)l + 816));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 862));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 864));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 866));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 868));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 870));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 872));
+        Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 874));
+        Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 878));
+        Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 882));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 886));
+        Commit((NORRIRA.Empsl.Runtime.aw*)((byte*)l + 888));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 912));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 914));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 916));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 918));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 920));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 922));
+        Commit((NORRIRA.Empsl.Runtime.al*)((byte*)l + 924));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 932));
     }
 
-    internal static unsafe void azg(NORRIRA.Empsl.Runtime.dx* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.dx* l) {
         byte b = *(byte*)((nint)l + 36);
 
         if ((b & 8) != 0) {
@@ -396,7 +398,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void azh(NORRIRA.Empsl.Runtime.dy* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.dy* l) {
         byte b = *(byte*)((nint)l + 20);
 
         if ((b & 8) != 0) {
@@ -412,7 +414,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void azi(NORRIRA.Empsl.Runtime.dz* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.dz* l) {
         byte b = *(byte*)((nint)l + 36);
 
         if ((b & 8) != 0) {
@@ -428,7 +430,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void azj(NORRIRA.Empsl.Runtime.ea* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.ea* l) {
         byte b = *(byte*)((nint)l + 260);
 
         if ((b & 8) != 0) {
@@ -444,7 +446,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void azk(NORRIRA.Empsl.Runtime.eb* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.eb* l) {
         byte b = *(byte*)((nint)l + 36);
 
         if ((b & 8) != 0) {
@@ -465,7 +467,7 @@ internal partial class Module1 {
     /// apart, with the status byte at +4. Byte fields are 2 bytes apart, with the status byte at
     /// +1. Returns l so the call can be chained.
     /// </summary>
-    internal static unsafe norrira.lte.decoder.RandomAccess* azl(norrira.lte.decoder.RandomAccess* l) {
+    internal static unsafe norrira.lte.decoder.RandomAccess* ConstructRandomAccess(norrira.lte.decoder.RandomAccess* l) {
         *(float*)l = 0f;
         *(sbyte*)((byte*)l + 4) = 4;
         *(int*)((byte*)l + 8) = 0;
@@ -486,71 +488,73 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Calls acq, acz and acn on the same offsets that azn handles with acp, acy and acm.
+    /// Calls Invalidate(al*), Invalidate(az*) and Invalidate(ak*) on the same offsets that
+    /// ClearRandomAccessChanges handles with Commit(al*), Commit(az*) and Commit(ak*).
     /// </summary>
-    internal static unsafe void azm(norrira.lte.decoder.RandomAccess* l) {
-        acq((NORRIRA.Empsl.Runtime.al*)l);
-        acz((NORRIRA.Empsl.Runtime.az*)((byte*)l + 8));
-        acn((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 16));
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 20));
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 28));
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 36));
-        acn((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 44));
-        acn((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 46));
+    internal static unsafe void ResetRandomAccess(norrira.lte.decoder.RandomAccess* l) {
+        Invalidate((NORRIRA.Empsl.Runtime.al*)l);
+        Invalidate((NORRIRA.Empsl.Runtime.az*)((byte*)l + 8));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 16));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 20));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 28));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 36));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 44));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 46));
     }
 
-    internal static unsafe void azn(norrira.lte.decoder.RandomAccess* l) {
-        acp((NORRIRA.Empsl.Runtime.al*)l);
-        acy((NORRIRA.Empsl.Runtime.az*)((byte*)l + 8));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 16));
-        acp((NORRIRA.Empsl.Runtime.al*)((byte*)l + 20));
-        acp((NORRIRA.Empsl.Runtime.al*)((byte*)l + 28));
-        acp((NORRIRA.Empsl.Runtime.al*)((byte*)l + 36));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 44));
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 46));
+    internal static unsafe void ClearRandomAccessChanges(norrira.lte.decoder.RandomAccess* l) {
+        Commit((NORRIRA.Empsl.Runtime.al*)l);
+        Commit((NORRIRA.Empsl.Runtime.az*)((byte*)l + 8));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 16));
+        Commit((NORRIRA.Empsl.Runtime.al*)((byte*)l + 20));
+        Commit((NORRIRA.Empsl.Runtime.al*)((byte*)l + 28));
+        Commit((NORRIRA.Empsl.Runtime.al*)((byte*)l + 36));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 44));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 46));
     }
 
-    internal static unsafe void azq(norrira.lte.decoder.RssiScanData* l) {
-        ack((NORRIRA.Empsl.Runtime.aw*)l);
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 4));
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 12));
-        acn((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 20));
+    internal static unsafe void ResetRssiScanData(norrira.lte.decoder.RssiScanData* l) {
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)l);
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 4));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 12));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 20));
     }
 
     /// <summary>
     /// Clears the two leading 2-byte fields, then empties the RssiScanData array at +4, whose count
-    /// and flag match azy's 24000 and 24004. azr runs only after the count is zero.
+    /// and flag match Commit(eh*)'s 24000 and 24004. ResetRssiScanDataEntries runs only after the
+    /// count is zero.
     /// </summary>
-    internal static unsafe void azt(norrira.lte.decoder.RssiScan* l) {
-        acn((NORRIRA.Empsl.Runtime.ak*)l);
-        acn((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 2));
+    internal static unsafe void ResetRssiScan(norrira.lte.decoder.RssiScan* l) {
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)l);
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 2));
         byte num = *((byte*)l + 4 + 24004);
 
         if ((num & 4) == 0) {
             *(sbyte*)((byte*)l + 4 + 24004) = (sbyte)(num | 6);
         }
         *(int*)((byte*)l + 4 + 24000) = 0;
-        azr(l);
+        ResetRssiScanDataEntries(l);
     }
 
     /// <summary>
-    /// Marks every one of the 1000 RssiScanData entries at +4 absent through azq, the same walk
-    /// that aqi makes with aqj when the array is built. The count is already zero, so the walk
-    /// covers the whole capacity, not the count.
+    /// Marks every one of the 1000 RssiScanData entries at +4 absent through ResetRssiScanData, the
+    /// same walk that ConstructRssiScanDataArray makes with InitRssiScanData when the array is
+    /// built. The count is already zero, so the walk covers the whole capacity, not the count.
     /// </summary>
-    internal static unsafe void azr(norrira.lte.decoder.RssiScan* l) {
+    internal static unsafe void ResetRssiScanDataEntries(norrira.lte.decoder.RssiScan* l) {
         byte* entry = (byte*)l + 4;
 
         for (int i = 0; i < 1000; i++) {
-            azq((norrira.lte.decoder.RssiScanData*)entry);
+            ResetRssiScanData((norrira.lte.decoder.RssiScanData*)entry);
             entry += 24;
         }
     }
 
-    internal static unsafe void azu(norrira.lte.decoder.RssiScan* l) {
-        acm((NORRIRA.Empsl.Runtime.ak*)l);
-        acm((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 2));
-        azy((NORRIRA.Empsl.Runtime.eh*)((byte*)l + 4));
+    internal static unsafe void ClearRssiScanChanges(norrira.lte.decoder.RssiScan* l) {
+        Commit((NORRIRA.Empsl.Runtime.ak*)l);
+        Commit((NORRIRA.Empsl.Runtime.ak*)((byte*)l + 2));
+        Commit((NORRIRA.Empsl.Runtime.eh*)((byte*)l + 4));
     }
 
     /// <summary>
@@ -558,7 +562,7 @@ internal partial class Module1 {
     /// checks. 23976 is 999 * 24, so the fallback is the last of the 1000 slots that fit below the
     /// count field at 24000. Callers get a pointer either way, never null.
     /// </summary>
-    internal static unsafe norrira.lte.decoder.RssiScanData* azw(NORRIRA.Empsl.Runtime.eh* l, uint index) {
+    internal static unsafe norrira.lte.decoder.RssiScanData* GetForUpdate(NORRIRA.Empsl.Runtime.eh* l, uint index) {
 
         // The index is used only when it is below the count at 24000 and bit 4 of the flag byte at
         // 24004 is clear. Marking the access sets bit 2 and clears bit 4, giving (b & ~6) | 2.
@@ -577,7 +581,7 @@ internal partial class Module1 {
     /// Returns the end pointer l + count * 24 (count 3 gives l + 72). When bit 4 of the flag is
     /// set, it returns l itself, so the range is empty whatever the count holds.
     /// </summary>
-    internal static unsafe norrira.lte.decoder.RssiScanData* azx(NORRIRA.Empsl.Runtime.eh* l) {
+    internal static unsafe norrira.lte.decoder.RssiScanData* GetRssiScanDataEnd(NORRIRA.Empsl.Runtime.eh* l) {
         norrira.lte.decoder.RssiScanData* result;
         byte b = *(byte*)((nint)l + 24004);
 
@@ -590,7 +594,7 @@ internal partial class Module1 {
         return result;
     }
 
-    internal static unsafe void azy(NORRIRA.Empsl.Runtime.eh* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.eh* l) {
         byte b = *(byte*)((nint)l + 24004);
         
         if ((b & 8) != 0) {
@@ -609,7 +613,7 @@ internal partial class Module1 {
     /// <summary>
     /// Copies the two 32-bit words of the pair; _Dummy is not read.
     /// </summary>
-    internal static unsafe std.gx* bac(std.gx* l, std.gx* _Right, void** _Dummy) {
+    internal static unsafe std.gx* CopyPair(std.gx* l, std.gx* _Right, void** _Dummy) {
         *(int*)l = *(int*)_Right;
         *(int*)((nint)l + 4) = *(int*)((nint)_Right + 4);
         return l;
@@ -617,11 +621,12 @@ internal partial class Module1 {
 
     /// <summary>
     /// Chooses the pivot in place by reordering elements; nothing is returned. The span measured is
-    /// _First to _Last in 2-byte elements. Above 40 it runs bam on three triples: one at the start,
-    /// one around _Mid and one at the end. A last bam then works on the three middle positions. At
-    /// 40 or fewer, bam runs once on _First, _Mid and _Last.
+    /// _First to _Last in 2-byte elements. Above 40 it runs Median3ChannelRssi on three triples:
+    /// one at the start, one around _Mid and one at the end. A last Median3ChannelRssi then works
+    /// on the three middle positions. At 40 or fewer, Median3ChannelRssi runs once on _First, _Mid
+    /// and _Last.
     /// </summary>
-    internal static unsafe void bag(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
+    internal static unsafe void MedianChannelRssi(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
         int num = (int)((nint)_Last - (nint)_First >> 1);
 
         if (40 < num) {
@@ -630,35 +635,35 @@ internal partial class Module1 {
             uint num2 = (uint)((num + 1) / 8);
             ushort* ptr = (ushort*)((nint)_First + (int)(num2 * 2u));
 
-            bam(_First, ptr, (ushort*)((int)(num2 * 4u) + (nint)_First), _Pred);
-            bam((ushort*)((nint)_Mid - (int)(num2 * 2u)), _Mid, (ushort*)((int)(num2 * 2u) + (nint)_Mid), _Pred);
+            Median3ChannelRssi(_First, ptr, (ushort*)((int)(num2 * 4u) + (nint)_First), _Pred);
+            Median3ChannelRssi((ushort*)((nint)_Mid - (int)(num2 * 2u)), _Mid, (ushort*)((int)(num2 * 2u) + (nint)_Mid), _Pred);
             ushort* ptr2 = (ushort*)((nint)_Last - (int)(num2 * 2u));
 
-            bam((ushort*)((nint)_Last - (int)(num2 * 4u)), ptr2, _Last, _Pred);
-            bam(ptr, _Mid, ptr2, _Pred);
+            Median3ChannelRssi((ushort*)((nint)_Last - (int)(num2 * 4u)), ptr2, _Last, _Pred);
+            Median3ChannelRssi(ptr, _Mid, ptr2, _Pred);
         }
         else {
-            bam(_First, _Mid, _Last, _Pred);
+            Median3ChannelRssi(_First, _Mid, _Last, _Pred);
         }
     }
 
     /// <summary>
     /// Sorts the three positions so the median of the three entries ends at _Mid: _First and _Mid
     /// swap when _Mid orders first, then _Mid and _Last when _Last orders first, and after that
-    /// _First and _Mid once more. Entries are swapped with ban; the predicate is
+    /// _First and _Mid once more. Entries are swapped with SwapUInt16; the predicate is
     /// OrderChannelsByRssi.
     /// </summary>
-    internal static unsafe void bam(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
+    internal static unsafe void Median3ChannelRssi(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
 
         if (OrderChannelsByRssi(&_Pred, *_Mid, *_First)) {
-            ban(_Mid, _First);
+            SwapUInt16(_Mid, _First);
         }
 
         if (OrderChannelsByRssi(&_Pred, *_Last, *_Mid)) {
-            ban(_Last, _Mid);
+            SwapUInt16(_Last, _Mid);
 
             if (OrderChannelsByRssi(&_Pred, *_Mid, *_First)) {
-                ban(_Mid, _First);
+                SwapUInt16(_Mid, _First);
             }
         }
     }
@@ -667,8 +672,9 @@ internal partial class Module1 {
     /// Ordering predicate over two 2-byte indexes into the 1000-entry RssiScanData list whose
     /// address the functor holds in its 4 bytes (count at 24000, flag at 24004). An index that is
     /// out of range, or any index while bit 4 of the list flag is set, reads the slot at 23976, the
-    /// last of 1000, as azw does. The RSSIs (the float at 4, flag byte at 8) are ordered by avl:
-    /// the stronger first, an absent one after every present one.
+    /// last of 1000, as GetForUpdate(eh*) does. The RSSIs (the float at 4, flag byte at 8) are
+    /// ordered by CompareStatusArrayValues: the stronger first, an absent one after every present
+    /// one.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderChannelsByRssi(norrira.lte.decoder.CompareChannelRssi* l, ushort index1, ushort index2) {
@@ -676,24 +682,24 @@ internal partial class Module1 {
         bool inRange = (*(byte*)((nint)list + 24004) & 4) == 0;
         byte* ptr = index1 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index1 * 24 : (byte*)list + 23976;
         byte* ptr2 = index2 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index2 * 24 : (byte*)list + 23976;
-        return avl(null, (NORRIRA.Empsl.Runtime.al*)(ptr + 4), (NORRIRA.Empsl.Runtime.al*)(ptr2 + 4));
+        return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)(ptr + 4), (NORRIRA.Empsl.Runtime.al*)(ptr2 + 4));
     }
 
     /// <summary>
     /// Packs two pointer values into an 8-byte pair by keeping only their low 32 bits. This is
     /// correct only in a 32-bit process.
     /// </summary>
-    internal static unsafe std.gx* bah(std.gx* l, ushort** _Val1, ushort** _Val2, void** _Dummy) {
+    internal static unsafe std.gx* MakePair(std.gx* l, ushort** _Val1, ushort** _Val2, void** _Dummy) {
         *(int*)l = *(int*)_Val1;
         *(int*)((nint)l + 4) = *(int*)_Val2;
         return l;
     }
 
     /// <summary>
-    /// Same pivot choice as bag, but over 24-byte RssiScanData entries. All offsets must stay
-    /// multiples of 24.
+    /// Same pivot choice as MedianChannelRssi, but over 24-byte RssiScanData entries. All offsets
+    /// must stay multiples of 24.
     /// </summary>
-    internal static unsafe void baj(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
+    internal static unsafe void MedianRssiScanData(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
         int num = (int)(((nint)_Last - (nint)_First) / 24);
 
         if (40 < num) {
@@ -704,23 +710,23 @@ internal partial class Module1 {
             int num4 = (int)num2 * 24;
             norrira.lte.decoder.RssiScanData* ptr = (norrira.lte.decoder.RssiScanData*)(num4 + (nint)_First);
 
-            baq(_First, ptr, (norrira.lte.decoder.RssiScanData*)((int)num3 + (nint)_First), _Pred);
-            baq((norrira.lte.decoder.RssiScanData*)((nint)_Mid - num4), _Mid, (norrira.lte.decoder.RssiScanData*)((int)(num2 * 24u) + (nint)_Mid), _Pred);
+            Median3RssiScanData(_First, ptr, (norrira.lte.decoder.RssiScanData*)((int)num3 + (nint)_First), _Pred);
+            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Mid - num4), _Mid, (norrira.lte.decoder.RssiScanData*)((int)(num2 * 24u) + (nint)_Mid), _Pred);
             norrira.lte.decoder.RssiScanData* ptr2 = (norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)(num2 * 24u));
 
-            baq((norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)num3), ptr2, _Last, _Pred);
-            baq(ptr, _Mid, ptr2, _Pred);
+            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)num3), ptr2, _Last, _Pred);
+            Median3RssiScanData(ptr, _Mid, ptr2, _Pred);
         }
         else {
-            baq(_First, _Mid, _Last, _Pred);
+            Median3RssiScanData(_First, _Mid, _Last, _Pred);
         }
     }
 
     /// <summary>
-    /// Same median-of-three as bam, over 24-byte RssiScanData entries that are swapped whole. The
-    /// predicate is OrderRssiScanData.
+    /// Same median-of-three as Median3ChannelRssi, over 24-byte RssiScanData entries that are
+    /// swapped whole. The predicate is OrderRssiScanData.
     /// </summary>
-    internal static unsafe void baq(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
+    internal static unsafe void Median3RssiScanData(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
 
         if (OrderRssiScanData(&_Pred, _Mid, _First)) {
             SwapBytes((byte*)_Mid, (byte*)_First, 24);
@@ -741,10 +747,10 @@ internal partial class Module1 {
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderRssiScanData(norrira.lte.decoder.CompareRssiScanData* l, norrira.lte.decoder.RssiScanData* left, norrira.lte.decoder.RssiScanData* right) {
-        return avl(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + 4), (NORRIRA.Empsl.Runtime.al*)((byte*)right + 4));
+        return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)((byte*)left + 4), (NORRIRA.Empsl.Runtime.al*)((byte*)right + 4));
     }
 
-    internal static unsafe void ban(ushort* _Left, ushort* _Right) {
+    internal static unsafe void SwapUInt16(ushort* _Left, ushort* _Right) {
         ushort num = *_Left;
         *_Left = *_Right;
         *_Right = num;
@@ -752,9 +758,10 @@ internal partial class Module1 {
 
     /// <summary>
     /// Empties two containers. The first has its count at 6004 and flag at 6008. The second starts
-    /// at 6012, with its count at +12004 and flag at +12008, the same offsets bax and bay use.
+    /// at 6012, with its count at +12004 and flag at +12008, the same offsets Commit(ek*) and
+    /// Commit(el*) use.
     /// </summary>
-    internal static unsafe void bav(norrira.lte.decoder.SpectrumScan* l) {
+    internal static unsafe void ResetSpectrumScan(norrira.lte.decoder.SpectrumScan* l) {
         byte b = *(byte*)((nint)l + 6008);
 
         if ((b & 4) == 0) {
@@ -769,12 +776,12 @@ internal partial class Module1 {
         *(int*)((nint)l + 6012 + 12004) = 0;
     }
 
-    internal static unsafe void baw(norrira.lte.decoder.SpectrumScan* l) {
-        bax((NORRIRA.Empsl.Runtime.ek*)l);
-        bay((NORRIRA.Empsl.Runtime.el*)((nint)l + 6012));
+    internal static unsafe void ClearSpectrumScanChanges(norrira.lte.decoder.SpectrumScan* l) {
+        Commit((NORRIRA.Empsl.Runtime.ek*)l);
+        Commit((NORRIRA.Empsl.Runtime.el*)((nint)l + 6012));
     }
 
-    internal static unsafe void bax(NORRIRA.Empsl.Runtime.ek* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.ek* l) {
         byte b = *(byte*)((nint)l + 6008);
 
         if ((b & 8) != 0) {
@@ -790,7 +797,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void bay(NORRIRA.Empsl.Runtime.el* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.el* l) {
         byte b = *(byte*)((nint)l + 12008);
 
         if ((b & 8) != 0) {
@@ -808,11 +815,11 @@ internal partial class Module1 {
 
     /// <summary>
     /// The power entries start at 16, after two 8-byte fields, with the count at +5120 and the flag
-    /// at +5124, matching bbb.
+    /// at +5124, matching Commit(em*).
     /// </summary>
-    internal static unsafe void baz(norrira.lte.decoder.EnhancedPowerScan* l) {
-        acq((NORRIRA.Empsl.Runtime.al*)l);
-        acq((NORRIRA.Empsl.Runtime.al*)((byte*)l + 8));
+    internal static unsafe void ResetEnhancedPowerScan(norrira.lte.decoder.EnhancedPowerScan* l) {
+        Invalidate((NORRIRA.Empsl.Runtime.al*)l);
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((byte*)l + 8));
         byte b = *((byte*)l + 16 + 5124);
 
         if ((b & 4) == 0) {
@@ -821,13 +828,13 @@ internal partial class Module1 {
         *(int*)((byte*)l + 16 + 5120) = 0;
     }
 
-    internal static unsafe void bba(norrira.lte.decoder.EnhancedPowerScan* l) {
-        acp((NORRIRA.Empsl.Runtime.al*)l);
-        acp((NORRIRA.Empsl.Runtime.al*)((byte*)l + 8));
-        bbb((NORRIRA.Empsl.Runtime.em*)((byte*)l + 16));
+    internal static unsafe void ClearEnhancedPowerScanChanges(norrira.lte.decoder.EnhancedPowerScan* l) {
+        Commit((NORRIRA.Empsl.Runtime.al*)l);
+        Commit((NORRIRA.Empsl.Runtime.al*)((byte*)l + 8));
+        Commit((NORRIRA.Empsl.Runtime.em*)((byte*)l + 16));
     }
 
-    internal static unsafe void bbb(NORRIRA.Empsl.Runtime.em* l) {
+    internal static unsafe void Commit(NORRIRA.Empsl.Runtime.em* l) {
         byte b = *(byte*)((nint)l + 5124);
 
         if ((b & 8) != 0) {
@@ -851,7 +858,7 @@ internal partial class Module1 {
     /// pointers are 4 bytes.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bbd(norrira.lte.decoder.CompareScanCi* l, byte index1, byte index2) {
+    internal static unsafe bool OrderSignalDataByCi(norrira.lte.decoder.CompareScanCi* l, byte index1, byte index2) {
         norrira.lte.decoder.SignalData* ptr;
         NORRIRA.Empsl.Runtime.ei* ptr2 = (NORRIRA.Empsl.Runtime.ei*)(nint)(*(int*)l);
 
@@ -891,11 +898,11 @@ internal partial class Module1 {
     /// Empties the SignalData container at 20, with its count at 20 + 1408 and flag at 20 + 1412,
     /// before rebuilding the index table.
     /// </summary>
-    internal static unsafe void bbf(norrira.lte.decoder.ChannelData* l) {
-        ack((NORRIRA.Empsl.Runtime.aw*)l);
-        ack((NORRIRA.Empsl.Runtime.aw*)((nint)l + 4));
-        acq((NORRIRA.Empsl.Runtime.al*)((nint)l + 8));
-        acn((NORRIRA.Empsl.Runtime.ak*)((nint)l + 16));
+    internal static unsafe void ResetChannelData(norrira.lte.decoder.ChannelData* l) {
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)l);
+        Invalidate((NORRIRA.Empsl.Runtime.aw*)((nint)l + 4));
+        Invalidate((NORRIRA.Empsl.Runtime.al*)((nint)l + 8));
+        Invalidate((NORRIRA.Empsl.Runtime.ak*)((nint)l + 16));
         byte b = *(byte*)((nint)l + 20 + 1412);
 
         if ((b & 4) == 0) {
@@ -903,7 +910,7 @@ internal partial class Module1 {
         }
         *(int*)((nint)l + 20 + 1408) = 0;
         // Fills the 16 bytes at 1436 with 0..15, one index for each SignalData slot. The loop
-        // stops at 16, so every value fits the byte indexes bbd takes.
+        // stops at 16, so every value fits the byte indexes OrderSignalDataByCi takes.
         byte b2 = 0;
 
         do {
@@ -913,24 +920,24 @@ internal partial class Module1 {
         while (b2 < 16u);
     }
 
-    internal static unsafe void bbg(norrira.lte.decoder.ChannelData* l) {
-        acj((NORRIRA.Empsl.Runtime.aw*)l);
-        acj((NORRIRA.Empsl.Runtime.aw*)((nint)l + 4));
-        acp((NORRIRA.Empsl.Runtime.al*)((nint)l + 8));
-        acm((NORRIRA.Empsl.Runtime.ak*)((nint)l + 16));
+    internal static unsafe void ClearChannelDataChanges(norrira.lte.decoder.ChannelData* l) {
+        Commit((NORRIRA.Empsl.Runtime.aw*)l);
+        Commit((NORRIRA.Empsl.Runtime.aw*)((nint)l + 4));
+        Commit((NORRIRA.Empsl.Runtime.al*)((nint)l + 8));
+        Commit((NORRIRA.Empsl.Runtime.ak*)((nint)l + 16));
         ResetSignalDataArray((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20));
     }
 
-    internal static unsafe void bbh(norrira.lte.decoder.ChannelData* l, norrira.lte.decoder.SignalData* data) {
-        bbv((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20), data, -1);
+    internal static unsafe void AddSignalData(norrira.lte.decoder.ChannelData* l, norrira.lte.decoder.SignalData* data) {
+        InsertSignalData((NORRIRA.Empsl.Runtime.ei*)((nint)l + 20), data, -1);
     }
 
     /// <summary>
     /// Appends a copy of the 88-byte SignalData to the list of sixteen slots, with the count at
-    /// 1408 and the flag at 1412, by the rules of InsertRecord. Its one caller, bbh, passes index
-    /// -1 (append), and an append to a full list is dropped.
+    /// 1408 and the flag at 1412, by the rules of InsertRecord. Its one caller, AddSignalData,
+    /// passes index -1 (append), and an append to a full list is dropped.
     /// </summary>
-    internal static unsafe void bbv(NORRIRA.Empsl.Runtime.ei* l, norrira.lte.decoder.SignalData* data, int index) {
+    internal static unsafe void InsertSignalData(NORRIRA.Empsl.Runtime.ei* l, norrira.lte.decoder.SignalData* data, int index) {
         InsertRecord((byte*)l, (byte*)data, 88, 16u, 1408, 1412);
     }
 }

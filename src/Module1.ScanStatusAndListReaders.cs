@@ -365,7 +365,7 @@ internal partial class Module1
 	/// Slots are 8 bytes each, thirty-two of them. The first 4 bytes of a slot are returned as an
 	/// int, and +248 is the last slot.
 	/// </summary>
-	internal unsafe static az* amw(MainStatus* status, az* result, uint index)
+	internal unsafe static az* GetGeranArfcn(MainStatus* status, az* result, uint index)
 	{
 		*(int*)result = 0;
 		*(sbyte*)((IntPtr)result + 4) = 4;
@@ -388,7 +388,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ak* amx(MainStatus* status, ak* result)
+	internal unsafe static ak* GetGeranArfcnCount(MainStatus* status, ak* result)
 	{
 		*(sbyte*)result = 0;
 		*(sbyte*)((IntPtr)result + 1) = 4;
@@ -445,22 +445,22 @@ internal partial class Module1
 	/// A ticket is four ints: the sort order first, then three arguments. 65535 marks an argument
 	/// as unused.
 	/// </summary>
-	internal unsafe static ScanTicket.SortOrder anq(ScanTicket* ticket)
+	internal unsafe static ScanTicket.SortOrder GetScanTicketSortOrder(ScanTicket* ticket)
 	{
 		return (ScanTicket.SortOrder)(*(int*)ticket);
 	}
 
-	internal unsafe static uint anr(ScanTicket* ticket)
+	internal unsafe static uint GetScanTicketFirstArgument(ScanTicket* ticket)
 	{
 		return (uint)((int*)ticket)[1];
 	}
 
-	internal unsafe static uint ans(ScanTicket* ticket)
+	internal unsafe static uint GetScanTicketSecondArgument(ScanTicket* ticket)
 	{
 		return (uint)((int*)ticket)[2];
 	}
 
-	internal unsafe static uint ant(ScanTicket* ticket)
+	internal unsafe static uint GetScanTicketThirdArgument(ScanTicket* ticket)
 	{
 		return (uint)((int*)ticket)[3];
 	}
@@ -469,7 +469,7 @@ internal partial class Module1
 	/// frequencyIx is 1-based and is stored 0-based, while argumentIx is stored unchanged. In an
 	/// unchecked context, a frequencyIx of 0 is stored as -1.
 	/// </summary>
-	internal unsafe static ScanTicket* anu(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
+	internal unsafe static ScanTicket* InitScanTicketOrder1(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
 	{
 		*(int*)ticket = 1;
 		((int*)ticket)[1] = (int)argumentIx;
@@ -478,7 +478,7 @@ internal partial class Module1
 		return ticket;
 	}
 
-	internal unsafe static ScanTicket* anv(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
+	internal unsafe static ScanTicket* InitScanTicketOrder2(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
 	{
 		*(int*)ticket = 2;
 		((int*)ticket)[1] = (int)argumentIx;
@@ -487,7 +487,7 @@ internal partial class Module1
 		return ticket;
 	}
 
-	internal unsafe static ScanTicket* anw(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
+	internal unsafe static ScanTicket* InitScanTicketOrder3(ScanTicket* ticket, uint frequencyIx, uint argumentIx)
 	{
 		*(int*)ticket = 3;
 		((int*)ticket)[1] = (int)argumentIx;
@@ -500,7 +500,7 @@ internal partial class Module1
 	/// Unlike the three builders above, this one stores frequencyIx as given, without subtracting
 	/// one.
 	/// </summary>
-	internal unsafe static ScanTicket* anx(ScanTicket* ticket, uint frequencyIx)
+	internal unsafe static ScanTicket* InitScanTicketByFrequency(ScanTicket* ticket, uint frequencyIx)
 	{
 		*(int*)ticket = 5;
 		((int*)ticket)[1] = (int)frequencyIx;
@@ -509,7 +509,7 @@ internal partial class Module1
 		return ticket;
 	}
 
-	internal unsafe static ScanTicket* any(ScanTicket* ticket, uint channelNo)
+	internal unsafe static ScanTicket* InitScanTicketByChannel(ScanTicket* ticket, uint channelNo)
 	{
 		*(int*)ticket = 7;
 		((int*)ticket)[1] = (int)channelNo;
@@ -523,31 +523,31 @@ internal partial class Module1
 	/// must match those read by the getters: RSSI count at 24004, spectrum count at 57720, power
 	/// count at 69732 and enhanced count at 74876.
 	/// </summary>
-	internal unsafe static ScanStatus* aoa(ScanStatus* status)
+	internal unsafe static ScanStatus* ConstructScanStatus(ScanStatus* status)
 	{
 		*(sbyte*)status = 0;
 		*(sbyte*)((IntPtr)status + 1) = 4;
 		*(sbyte*)((IntPtr)status + 2) = 0;
 		*(sbyte*)((IntPtr)status + 2 + 1) = 4;
-		aqi((eh*)((IntPtr)status + 4));
-		bbl((PilotScan*)((IntPtr)status + 24044));
+		ConstructRssiScanDataArray((eh*)((IntPtr)status + 4));
+		ConstructPilotScan((PilotScan*)((IntPtr)status + 24044));
 		*(int*)((IntPtr)status + 57720) = 0;
 		*(sbyte*)((IntPtr)status + 57724) = 4;
 		*(int*)((IntPtr)status + 69732) = 0;
 		*(sbyte*)((IntPtr)status + 69736) = 4;
-		aob((EnhancedPowerScan*)((IntPtr)status + 69740));
+		ConstructEnhancedPowerScan((EnhancedPowerScan*)((IntPtr)status + 69740));
 		*(sbyte*)((IntPtr)status + 74884) = 0;
 		*(sbyte*)((IntPtr)status + 74885) = 0;
 		return status;
 	}
 
 	/// <summary>
-	/// Builds the parts that ClearPilotScan and ResetPilotScan walk: 12 channels of 1452 bytes, then
-	/// from 17424 four extended blocks of 2504 bytes (16 entries of 156 bytes, the count at 2496 and
-	/// the flag at 2500), the byte value at 27632 and the flagged list at 27636. Each value starts
-	/// at 0 with flag 4 and each count at 0 with flag 4.
+	/// Builds the parts that ClearPilotScan and ResetPilotScan walk: 12 channels of 1452 bytes,
+	/// then from 17424 four extended blocks of 2504 bytes (16 entries of 156 bytes, the count at
+	/// 2496 and the flag at 2500), the byte value at 27632 and the flagged list at 27636. Each
+	/// value starts at 0 with flag 4 and each count at 0 with flag 4.
 	/// </summary>
-	internal unsafe static void bbl(PilotScan* scan)
+	internal unsafe static void ConstructPilotScan(PilotScan* scan)
 	{
 		byte* channel = (byte*)scan;
 		for (int i = 0; i < 12; i++)
@@ -574,10 +574,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// aqd combines the start at +0 and the step at +8. The count at +5136 is the field that aqb
-	/// and aqc read at status+74876.
+	/// GetEnhancedPowerFrequency combines the start at +0 and the step at +8. The count at +5136 is
+	/// the field that GetEnhancedPowerValue and GetEnhancedPowerCount read at status+74876.
 	/// </summary>
-	internal unsafe static EnhancedPowerScan* aob(EnhancedPowerScan* scan)
+	internal unsafe static EnhancedPowerScan* ConstructEnhancedPowerScan(EnhancedPowerScan* scan)
 	{
 		*(float*)scan = 0f;
 		*(sbyte*)((IntPtr)scan + 4) = 4;
@@ -590,31 +590,31 @@ internal partial class Module1
 
 	/// <summary>
 	/// This applies one routine to each scan part in the order RSSI, spectrum, enhanced power,
-	/// pilot. The part offsets must match those reset in aoa.
+	/// pilot. The part offsets must match those reset in ConstructScanStatus.
 	/// </summary>
-	internal unsafe static void aoc(ScanStatus* status)
+	internal unsafe static void ResetScanStatus(ScanStatus* status)
 	{
-		azt((RssiScan*)status);
-		bav((SpectrumScan*)((IntPtr)status + 51716));
-		baz((EnhancedPowerScan*)((IntPtr)status + 69740));
+		ResetRssiScan((RssiScan*)status);
+		ResetSpectrumScan((SpectrumScan*)((IntPtr)status + 51716));
+		ResetEnhancedPowerScan((EnhancedPowerScan*)((IntPtr)status + 69740));
 		ClearPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
-	internal unsafe static void aod(ScanStatus* status)
+	internal unsafe static void CommitScanStatus(ScanStatus* status)
 	{
-		azu((RssiScan*)status);
-		baw((SpectrumScan*)((IntPtr)status + 51716));
-		bba((EnhancedPowerScan*)((IntPtr)status + 69740));
+		ClearRssiScanChanges((RssiScan*)status);
+		ClearSpectrumScanChanges((SpectrumScan*)((IntPtr)status + 51716));
+		ClearEnhancedPowerScanChanges((EnhancedPowerScan*)((IntPtr)status + 69740));
 		ResetPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
-	internal unsafe static al* aof(ScanStatus* status, al* result, ScanTicket ticket)
+	internal unsafe static al* GetRssiScanValue(ScanStatus* status, al* result, ScanTicket ticket)
 	{
 		*(float*)result = 0f;
 		*(sbyte*)((IntPtr)result + 4) = 4;
 		// A return of 65535 from the lookup means no entry matches the ticket, and the default is
 		// returned.
-		uint index = azv((RssiScan*)status, ticket);
+		uint index = FindRssiScanIndex((RssiScan*)status, ticket);
 		if (index != 65535u && (uint)*(int*)((IntPtr)status + 24004) > index)
 		{
 			byte* data = (byte*)((IntPtr)status + 4);
@@ -663,11 +663,11 @@ internal partial class Module1
 	/// <summary>
 	/// Finds the RSSI entry a ticket names and returns its index, or 65535 when none matches. A
 	/// channel ticket (7) matches the first entry whose channel, the ushort at 0 with its flag byte
-	/// at 2, is present and equal to channelNo. A frequency ticket (5) holds the 1-based position in
-	/// the list, like the 1-based ieArgument of the other scan getters. Other tickets name pilot
+	/// at 2, is present and equal to channelNo. A frequency ticket (5) holds the 1-based position
+	/// in the list, like the 1-based ieArgument of the other scan getters. Other tickets name pilot
 	/// scan cells, not RSSI entries, and match nothing here.
 	/// </summary>
-	internal unsafe static uint azv(RssiScan* status, ScanTicket ticket)
+	internal unsafe static uint FindRssiScanIndex(RssiScan* status, ScanTicket ticket)
 	{
 		byte* data = (byte*)((IntPtr)status + 4);
 		uint count = (uint)*(int*)(data + 24000);
@@ -697,7 +697,7 @@ internal partial class Module1
 		return 65535u;
 	}
 
-	internal unsafe static aw* aoj(ScanStatus* status, aw* result)
+	internal unsafe static aw* GetRssiScanCount(ScanStatus* status, aw* result)
 	{
 		*(short*)result = 0;
 		*(sbyte*)((IntPtr)result + 2) = 4;
@@ -710,7 +710,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static aw* aou(ScanStatus* status, aw* result)
+	internal unsafe static aw* GetPilotScanCellCount(ScanStatus* status, aw* result)
 	{
 		*(short*)result = 0;
 		*(sbyte*)((IntPtr)result + 2) = 4;
@@ -745,7 +745,7 @@ internal partial class Module1
 	/// ieArgument is 1-based. Values are stored in hundredths, so 1234 returns 12.34. The flag at
 	/// 57724 is copied as stored, whatever its bits.
 	/// </summary>
-	internal unsafe static al* apy(ScanStatus* status, al* result, uint ieArgument)
+	internal unsafe static al* GetSpectrumLevel(ScanStatus* status, al* result, uint ieArgument)
 	{
 		*(float*)result = 0f;
 		*(sbyte*)((IntPtr)result + 4) = 4;
@@ -768,7 +768,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static aw* apz(ScanStatus* status, aw* result)
+	internal unsafe static aw* GetSpectrumLevelCount(ScanStatus* status, aw* result)
 	{
 		*(short*)result = 0;
 		*(sbyte*)((IntPtr)result + 2) = 4;
@@ -785,7 +785,7 @@ internal partial class Module1
 	/// Values are stored as unsigned tenths, so 1234 returns 123.4. ieArgument is 1-based and must
 	/// not exceed the count at 69732.
 	/// </summary>
-	internal unsafe static at* aqa(ScanStatus* status, at* result, uint ieArgument)
+	internal unsafe static at* GetSpectrumFrequency(ScanStatus* status, at* result, uint ieArgument)
 	{
 		*(double*)result = 0.0;
 		*(sbyte*)((IntPtr)result + 8) = 4;
@@ -813,7 +813,7 @@ internal partial class Module1
 	/// Enhanced power values are in hundredths, so -8050 returns -80.5. The slot at +5118 is the
 	/// last of 2560 two-byte slots.
 	/// </summary>
-	internal unsafe static al* aqb(ScanStatus* status, al* result, uint ieArgument)
+	internal unsafe static al* GetEnhancedPowerValue(ScanStatus* status, al* result, uint ieArgument)
 	{
 		*(float*)result = 0f;
 		*(sbyte*)((IntPtr)result + 4) = 4;
@@ -837,7 +837,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static aw* aqc(ScanStatus* status, aw* result)
+	internal unsafe static aw* GetEnhancedPowerCount(ScanStatus* status, aw* result)
 	{
 		*(short*)result = 0;
 		*(sbyte*)((IntPtr)result + 2) = 4;
@@ -850,7 +850,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static al* aqd(ScanStatus* status, al* result, uint ieArgument)
+	internal unsafe static al* GetEnhancedPowerFrequency(ScanStatus* status, al* result, uint ieArgument)
 	{
 		*(float*)result = 0f;
 		*(sbyte*)((IntPtr)result + 4) = 4;
@@ -874,12 +874,12 @@ internal partial class Module1
 	/// This resets all 1000 entries of 24 bytes, then sets the count to 0 with flag 4. The loop
 	/// counter only counts iterations, while entry walks forward.
 	/// </summary>
-	internal unsafe static eh* aqi(eh* items)
+	internal unsafe static eh* ConstructRssiScanDataArray(eh* items)
 	{
 		byte* entry = (byte*)items;
 		for (int i = 999; i >= 0; i--)
 		{
-			aqj((RssiScanData*)entry);
+			InitRssiScanData((RssiScanData*)entry);
 			entry += 24;
 		}
 		*(int*)((IntPtr)items + 24000) = 0;
@@ -889,10 +889,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// Sets each field of one entry to 0 with flag 4: the ushort channel at 0 (flag at 2), the
-	/// floats at 4 and 12 (flags at 8 and 16) and the byte at 20 (flag at 21), the fields that azq
-	/// clears.
+	/// floats at 4 and 12 (flags at 8 and 16) and the byte at 20 (flag at 21), the fields that
+	/// ResetRssiScanData clears.
 	/// </summary>
-	internal unsafe static RssiScanData* aqj(RssiScanData* entry)
+	internal unsafe static RssiScanData* InitRssiScanData(RssiScanData* entry)
 	{
 		*(short*)entry = 0;
 		*(sbyte*)((IntPtr)entry + 2) = 4;

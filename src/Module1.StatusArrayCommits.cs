@@ -10,7 +10,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64FilteredCellsByServingCell(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
+     GetCellData32Bit(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
      return result;
    }
 
@@ -20,7 +20,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64FilteredCellsByServingCellAlternate(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
+     GetCellData32Bit(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 388), (gt*) ((byte*) cellStatus + 8684));
      return result;
    }
 
@@ -29,7 +29,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe StatusData32Bit* FlipTop64RequestedCellsByServingCell(CellStatus* cellStatus, StatusData32Bit* result, CellTicket* ticket)
    {
-     axz(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 28), (gt*) ((byte*) cellStatus + 884));
+     GetCellData32Bit(cellStatus, (az*) result, ticket, (gp*) ((byte*) cellStatus + 28), (gt*) ((byte*) cellStatus + 884));
      return result;
    }
 
@@ -102,9 +102,9 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// Without bit 8 this only clears the changed bit (2). With bit 8 the array gets bits 4 and 2
-   /// unless 4 was already set, the count drops to 0 and bit 8 is cleared, so bit 2 stays set after
-   /// the commit.
+   /// Without bit 8 this only clears the changed FillByteList16 (2). With bit 8 the array gets bits
+   /// 4 and 2 unless 4 was already set, the count drops to 0 and bit 8 is cleared, so bit 2 stays
+   /// set after the commit.
    /// </summary>
    internal static unsafe void Commit(StatusArray16Bit2* array)
    {
@@ -224,12 +224,12 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The 32-bit value has its flag at +4, so this is the commit of adl: bit 8 invalidates the
-   /// value and is dropped, and bit 2 is cleared.
+   /// The 32-bit value has its flag at +4, so this is the commit of Commit(am*): bit 8 invalidates
+   /// the value and is dropped, and bit 2 is cleared.
    /// </summary>
    internal static unsafe void Commit(StatusData32Bit* data)
    {
-     adl((am*) data);
+     Commit((am*) data);
    }
 
    internal static unsafe void Commit(DenseArray6Bit4* array)
@@ -310,11 +310,11 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The 16-bit value has its flag at +2: the commit of acj.
+   /// The 16-bit value has its flag at +2: the commit of Commit(aw*).
    /// </summary>
    internal static unsafe void Commit(StatusData16Bit* data)
    {
-     acj((aw*) data);
+     Commit((aw*) data);
    }
 
    /// <summary>
@@ -502,11 +502,11 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The float has its flag at +4: the commit of acp.
+   /// The float has its flag at +4: the commit of Commit(al*).
    /// </summary>
    internal static unsafe void Commit(StatusDataFloat* data)
    {
-     acp((al*) data);
+     Commit((al*) data);
    }
 
    /// <summary>
@@ -605,7 +605,7 @@ internal partial class Module1
    {
      *(short*) result = (short) 0;
      *((byte*) result + 2) = (byte) 4;
-     byte validity = avj((byte) ((*(ushort*) dense >> 14) & 3));
+     byte validity = ConvertDense14BitFlags((byte) ((*(ushort*) dense >> 14) & 3));
      *(short*) result = (short) (*(ushort*) dense & 16383);
      *((byte*) result + 2) = validity;
      return result;
@@ -619,7 +619,7 @@ internal partial class Module1
    {
      *(sbyte*) result = (sbyte) 0;
      *((byte*) result + 1) = (byte) 4;
-     byte validity = avh((byte) (*(byte*) dense >> 6));
+     byte validity = ConvertDense6BitFlags((byte) (*(byte*) dense >> 6));
      *(sbyte*) result = (sbyte) (*(byte*) dense & 63);
      *((byte*) result + 1) = validity;
      return result;
@@ -660,23 +660,23 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// Orders three index bytes so that the one whose value orders first (by avl over the
-   /// 8-byte value/flag slots of the 64-slot array that compare points to, count at +512, flags at
-   /// +516) ends up in first and the middle one in mid. An index past the count, or any index while
-   /// the flags have bit 4, reads the last slot, +504, as bbd does. The bytes are swapped, never
-   /// the values they index.
+   /// Orders three index bytes so that the one whose value orders first (by
+   /// CompareStatusArrayValues over the 8-byte value/flag slots of the 64-slot array that compare
+   /// points to, count at +512, flags at +516) ends up in first and the middle one in mid. An index
+   /// past the count, or any index while the flags have bit 4, reads the last slot, +504, as
+   /// OrderSignalDataByCi does. The bytes are swapped, never the values they index.
    /// </summary>
    internal static unsafe void Median3(byte* first, byte* mid, byte* last, CompareByValuesFromStatusArray compare)
    {
      byte* array = (byte*) *(int*) &compare;
      al* Slot(byte* index) => (al*) (*index < *(uint*) (array + 512) && (array[516] & 4) == 0 ? array + *index * 8 : array + 504);
-     if (avl(&compare, Slot(mid), Slot(first)))
-       agr(mid, first);
-     if (avl(&compare, Slot(last), Slot(mid)))
+     if (CompareStatusArrayValues(&compare, Slot(mid), Slot(first)))
+       SwapByte(mid, first);
+     if (CompareStatusArrayValues(&compare, Slot(last), Slot(mid)))
      {
-       agr(last, mid);
-       if (avl(&compare, Slot(mid), Slot(first)))
-         agr(mid, first);
+       SwapByte(last, mid);
+       if (CompareStatusArrayValues(&compare, Slot(mid), Slot(first)))
+         SwapByte(mid, first);
      }
    }
 
@@ -704,27 +704,28 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The 8-bit value has its flag at +1: bits 4 and 2 are set unless bit 4 already is (acn).
+   /// The 8-bit value has its flag at +1: bits 4 and 2 are set unless bit 4 already is
+   /// (Invalidate(ak*)).
    /// </summary>
    internal static unsafe void Invalidate(StatusData8Bit* data)
    {
-     acn((ak*) data);
+     Invalidate((ak*) data);
    }
 
    /// <summary>
-   /// Same rule for the flag at +2 (ack).
+   /// Same rule for the flag at +2 (Invalidate(aw*)).
    /// </summary>
    internal static unsafe void Invalidate(StatusData16Bit* data)
    {
-     ack((aw*) data);
+     Invalidate((aw*) data);
    }
 
    /// <summary>
-   /// Same rule for the flag at +4 (acq).
+   /// Same rule for the flag at +4 (Invalidate(al*)).
    /// </summary>
    internal static unsafe void Invalidate(StatusDataFloat* data)
    {
-     acq((al*) data);
+     Invalidate((al*) data);
    }
 
    internal static unsafe void Commit(MacStatus* lhsMacStatus)
@@ -740,11 +741,11 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// The 8-bit value has its flag at +1: the commit of acm.
+   /// The 8-bit value has its flag at +1: the commit of Commit(ak*).
    /// </summary>
    internal static unsafe void Commit(StatusData8Bit* data)
    {
-     acm((ak*) data);
+     Commit((ak*) data);
    }
 
    /// <summary>
@@ -878,12 +879,12 @@ internal partial class Module1
 
    /// <summary>
    /// The list commits below use the routines of Module1.ScanAndNetworkParameterResets.cs (for
-   /// StatusList80, ado and adp of Module1.ValueSlotsAndListReaders.cs) for the same layouts. Here
-   /// the count is at +48 and the flags at +52.
+   /// StatusList80, Commit(bo*) and CommitElements(bo*) of Module1.ValueSlotsAndListReaders.cs) for
+   /// the same layouts. Here the count is at +48 and the flags at +52.
    /// </summary>
    internal static unsafe void Commit(StatusList56* list)
    {
-     ayu((bm*) list);
+     Commit((bm*) list);
    }
 
    /// <summary>
@@ -891,7 +892,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void Commit(StatusList980* list)
    {
-     ayw((bn*) list);
+     Commit((bn*) list);
    }
 
    /// <summary>
@@ -899,7 +900,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void Commit(StatusList80* list)
    {
-     ado((bo*) list);
+     Commit((bo*) list);
    }
 
    /// <summary>
@@ -907,7 +908,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void Commit(StatusList28* list)
    {
-     ayx((bp*) list);
+     Commit((bp*) list);
    }
 
    /// <summary>
@@ -915,7 +916,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void CommitElements(StatusList152* list)
    {
-     ayt((bl*) list);
+     CommitElements((bl*) list);
    }
 
    /// <summary>
@@ -923,7 +924,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void CommitElements(StatusList56* list)
    {
-     ayv((bm*) list);
+     CommitElements((bm*) list);
    }
 
    /// <summary>
@@ -931,7 +932,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void CommitElements(StatusList80* list)
    {
-     adp((bo*) list);
+     CommitElements((bo*) list);
    }
 
    /// <summary>
@@ -939,7 +940,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void CommitElements(StatusList28* list)
    {
-     ayy((bp*) list);
+     CommitElements((bp*) list);
    }
 
    /// <summary>

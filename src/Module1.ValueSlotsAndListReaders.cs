@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
         /// Copies one two-byte entry from an indexed 32-entry array in l into o and returns o. o is
         /// first set to value 0 with flag 4, and that is what the caller gets if nothing is read.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* abg(
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* GetPdschModulationCodingSchemeDistribution(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.aw* o,
             byte streamIndex,
@@ -70,10 +70,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Single-array form of abg for the array at 17700, with its count at 17764 and its flag at
-        /// 17768.
+        /// Single-array form of GetPdschModulationCodingSchemeDistribution for the array at 17700,
+        /// with its count at 17764 and its flag at 17768.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* abh(
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* GetPuschModulationCodingSchemeDistribution(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.aw* o,
             uint mcsIndex)
@@ -101,11 +101,11 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same lookup as abg over shorter arrays: the count is at +8, the flag at +12 and the
-        /// fallback entry at offset 4, which is entry 2. Stream 0 is based at 17772 and stream 1 at
-        /// 17788.
+        /// Same lookup as GetPdschModulationCodingSchemeDistribution over shorter arrays: the count
+        /// is at +8, the flag at +12 and the fallback entry at offset 4, which is entry 2. Stream 0
+        /// is based at 17772 and stream 1 at 17788.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* abi(
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* GetPdschModulationDistribution(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.aw* o,
             byte streamIndex,
@@ -153,10 +153,10 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Reads from the 16-entry array at 17804, with its count at 17836 and its flag at 17840.
-        /// Offset 30 is entry 15, the last slot, used as the fallback. abk does the same for the
-        /// array at 17844.
+        /// Offset 30 is entry 15, the last slot, used as the fallback. GetSssDetectedCellIdentity
+        /// does the same for the array at 17844.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* abj(
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* GetSssDetectedCellEarfcn(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.aw* o,
             uint detectedCellIndex)
@@ -183,7 +183,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* abk(
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* GetSssDetectedCellIdentity(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.aw* o,
             uint detectedCellIndex)
@@ -214,7 +214,7 @@ using System.Runtime.InteropServices;
         /// Float form of the same lookup. Entries are four bytes, so detectedCellIndex 3 reads
         /// offset 12, and offset 60 is entry 15, the fallback.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.al* abl(
+        internal static unsafe NORRIRA.Empsl.Runtime.al* GetSssDetectedCellPower(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.al* o,
             uint detectedCellIndex)
@@ -242,11 +242,11 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Returns the count of the array that abj reads, not one of its entries. The count is
-        /// narrowed to sbyte, so a count of 200 would come out as -56. When the array flag has bit
-        /// 4 set, the result stays at value 0 with flag 4.
+        /// Returns the count of the array that GetSssDetectedCellEarfcn reads, not one of its
+        /// entries. The count is narrowed to sbyte, so a count of 200 would come out as -56. When
+        /// the array flag has bit 4 set, the result stays at value 0 with flag 4.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.ak* abm(
+        internal static unsafe NORRIRA.Empsl.Runtime.ak* GetSssDetectedCellCount(
             norrira.lte.decoder.MainStatus* l,
             NORRIRA.Empsl.Runtime.ak* o)
         {
@@ -262,22 +262,22 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// The fields at 16 and 20 are zeroed before ahz runs. ahu is then called with _Right, 0
-        /// and uint.MaxValue, and l is returned so calls can chain.
+        /// The fields at 16 and 20 are zeroed before TidyString runs. AssignChars is then called
+        /// with _Right, 0 and uint.MaxValue, and l is returned so calls can chain.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.ap* abv(
+        internal static unsafe std.ap* ConstructString(
             std.ap* l,
             std.ap* _Right)
         {
             *(int*)((nint)l + 16) = 0;
             *(int*)((nint)l + 20) = 0;
-            ahz(l, false, 0u);
-            ahu(l, _Right, 0u, uint.MaxValue);
+            TidyString(l, false, 0u);
+            AssignChars(l, _Right, 0u, uint.MaxValue);
             return l;
         }
 
-        internal static unsafe void ace(
+        internal static unsafe void FreeStringBufferStorage(
             std.bc* l)
         {
             // Bit 0 of the word at 60 gates the teardown, and the pointer returned by
@@ -315,7 +315,7 @@ using System.Runtime.InteropServices;
         /// adds 8 and bit 4 adds 16. For example, _Mode 0 gives 6, _Mode 1 gives 2, and _Mode 11
         /// gives 8.
         /// </summary>
-        internal static unsafe int acg(
+        internal static unsafe int MapStringBufferMode(
             std.bc* l,
             int _Mode)
         {
@@ -346,14 +346,14 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same flag handling as acj, for the flag byte at offset 1, with afi called when bit 8 is
-        /// set.
+        /// Same flag handling as Commit(aw*), for the flag byte at offset 1, with Invalidate(ax*)
+        /// called when bit 8 is set.
         /// </summary>
-        internal static unsafe void ach(NORRIRA.Empsl.Runtime.ax* l)
+        internal static unsafe void Commit(NORRIRA.Empsl.Runtime.ax* l)
         {
             if ((byte)(*(byte*)((nint)l + 1) & 8) != 0)
             {
-                afi(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 1) = (sbyte)(*(byte*)((nint)l + 1) & 247);
             }
             *(sbyte*)((nint)l + 1) = (sbyte)(*(byte*)((nint)l + 1) & 253);
@@ -363,7 +363,7 @@ using System.Runtime.InteropServices;
         /// Every value/flag pair in this file starts at value 0 with flag 4. Bit 4 is the bit the
         /// readers test before they use stored data.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.aw* aci(NORRIRA.Empsl.Runtime.aw* l)
+        internal static unsafe NORRIRA.Empsl.Runtime.aw* Initialize(NORRIRA.Empsl.Runtime.aw* l)
         {
             *(short*)l = 0;
             *(sbyte*)((nint)l + 2) = 4;
@@ -371,15 +371,15 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Only a field with bit 8 set goes through ack; bit 8 is dropped afterwards and bit 2 is
-        /// cleared on every call. For example, flag 0x0A becomes 0x0E, then 0x06, then 0x04. With
-        /// bit 8 clear, only bit 2 is cleared and the value is kept.
+        /// Only a field with bit 8 set goes through Invalidate(aw*); bit 8 is dropped afterwards
+        /// and bit 2 is cleared on every call. For example, flag 0x0A becomes 0x0E, then 0x06, then
+        /// 0x04. With bit 8 clear, only bit 2 is cleared and the value is kept.
         /// </summary>
-        internal static unsafe void acj(NORRIRA.Empsl.Runtime.aw* l)
+        internal static unsafe void Commit(NORRIRA.Empsl.Runtime.aw* l)
         {
             if ((byte)(*(byte*)((nint)l + 2) & 8) != 0)
             {
-                ack(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 2) = (sbyte)(*(byte*)((nint)l + 2) & 247);
             }
             *(sbyte*)((nint)l + 2) = (sbyte)(*(byte*)((nint)l + 2) & 253);
@@ -390,7 +390,7 @@ using System.Runtime.InteropServices;
         /// already set, nothing changes and it returns false.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool ack(NORRIRA.Empsl.Runtime.aw* l)
+        internal static unsafe bool Invalidate(NORRIRA.Empsl.Runtime.aw* l)
         {
             bool o;
             byte r = *(byte*)((nint)l + 2);
@@ -406,7 +406,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.ak* acl(
+        internal static unsafe NORRIRA.Empsl.Runtime.ak* Initialize(
             NORRIRA.Empsl.Runtime.ak* l)
         {
             *(sbyte*)l = 0;
@@ -415,21 +415,21 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same flag handling as acj, for the flag byte at offset 1.
+        /// Same flag handling as Commit(aw*), for the flag byte at offset 1.
         /// </summary>
-        internal static unsafe void acm(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.ak* l)
         {
             if ((byte)(*(byte*)((nint)l + 1) & 8) != 0)
             {
-                acn(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 1) = (sbyte)(*(byte*)((nint)l + 1) & 247);
             }
             *(sbyte*)((nint)l + 1) = (sbyte)(*(byte*)((nint)l + 1) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool acn(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.ak* l)
         {
             bool o;
@@ -446,7 +446,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.al* aco(
+        internal static unsafe NORRIRA.Empsl.Runtime.al* Initialize(
             NORRIRA.Empsl.Runtime.al* l)
         {
             *(float*)l = 0.0f;
@@ -455,21 +455,21 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same flag handling as acj, for the flag byte at offset 4.
+        /// Same flag handling as Commit(aw*), for the flag byte at offset 4.
         /// </summary>
-        internal static unsafe void acp(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.al* l)
         {
             if ((byte)(*(byte*)((nint)l + 4) & 8) != 0)
             {
-                acq(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 247);
             }
             *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool acq(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.al* l)
         {
             bool o;
@@ -486,7 +486,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.bg* acr(
+        internal static unsafe NORRIRA.Empsl.Runtime.bg* InitRadioBearerList(
             NORRIRA.Empsl.Runtime.bg* l)
         {
             int o;
@@ -496,7 +496,7 @@ using System.Runtime.InteropServices;
             o = 14;
             do
             {
-                afh(
+                ConstructRadioBearer(
                     (norrira.lte.decoder.RadioBearer*)
                     r);
                 r = (void*)((nint)r + 24);
@@ -509,21 +509,21 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same flag handling as acj, for the flag byte at offset 8.
+        /// Same flag handling as Commit(aw*), for the flag byte at offset 8.
         /// </summary>
-        internal static unsafe void acs(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.at* l)
         {
             if ((byte)(*(byte*)((nint)l + 8) & 8) != 0)
             {
-                act(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 8) = (sbyte)(*(byte*)((nint)l + 8) & 247);
             }
             *(sbyte*)((nint)l + 8) = (sbyte)(*(byte*)((nint)l + 8) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool act(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.at* l)
         {
             bool o;
@@ -540,7 +540,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.au* acu(
+        internal static unsafe NORRIRA.Empsl.Runtime.au* Initialize(
             NORRIRA.Empsl.Runtime.au* l)
         {
             *(short*)l = 0;
@@ -548,19 +548,19 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe void acv(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.au* l)
         {
             if ((byte)(*(byte*)((nint)l + 2) & 8) != 0)
             {
-                acw(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 2) = (sbyte)(*(byte*)((nint)l + 2) & 247);
             }
             *(sbyte*)((nint)l + 2) = (sbyte)(*(byte*)((nint)l + 2) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool acw(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.au* l)
         {
             bool o;
@@ -577,7 +577,7 @@ using System.Runtime.InteropServices;
             return o;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.az* acx(
+        internal static unsafe NORRIRA.Empsl.Runtime.az* Initialize(
             NORRIRA.Empsl.Runtime.az* l)
         {
             *(int*)l = 0;
@@ -585,19 +585,19 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe void acy(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.az* l)
         {
             if ((byte)(*(byte*)((nint)l + 4) & 8) != 0)
             {
-                acz(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 247);
             }
             *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool acz(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.az* l)
         {
             bool o;
@@ -617,7 +617,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Two float/flag pairs at offsets 0 and 8, then the count at 16 with its flag at 20.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.bh* adc(
+        internal static unsafe NORRIRA.Empsl.Runtime.bh* Initialize(
             NORRIRA.Empsl.Runtime.bh* l)
         {
             *(float*)l = 0.0f;
@@ -635,7 +635,7 @@ using System.Runtime.InteropServices;
         /// is cleared. For example, flag 0x08 becomes 0x0E, then 0x06, with count 0. With bit 8
         /// clear, only bit 2 is cleared and the count is kept.
         /// </summary>
-        internal static unsafe void ade(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bh* l)
         {
             byte o = *(byte*)((nint)l + 20);
@@ -655,11 +655,11 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Runs acp on each of the first count entries at a stride of 8; a count of zero touches
-        /// nothing. The count is expected not to exceed the two entries that adc sets up before
-        /// offset 16.
+        /// Runs Commit(al*) on each of the first count entries at a stride of 8; a count of zero
+        /// touches nothing. The count is expected not to exceed the two entries that
+        /// Initialize(bh*) sets up before offset 16.
         /// </summary>
-        internal static unsafe void adf(
+        internal static unsafe void CommitElements(
             NORRIRA.Empsl.Runtime.bh* l)
         {
             NORRIRA.Empsl.Runtime.bh* o;
@@ -669,7 +669,7 @@ using System.Runtime.InteropServices;
                 o = l;
                 do
                 {
-                    acp(
+                    Commit(
                         (NORRIRA.Empsl.Runtime.al*)
                         o);
                     r++;
@@ -683,7 +683,7 @@ using System.Runtime.InteropServices;
         /// Returns entry index when it is below the count at offset 4 and flag bit 4 is clear.
         /// Otherwise it returns the entry at offset 2, which is entry 1. Index 0 returns l itself.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.ak* adg(
+        internal static unsafe NORRIRA.Empsl.Runtime.ak* ReadElementAt(
             NORRIRA.Empsl.Runtime.bi* l,
             uint index)
         {
@@ -695,9 +695,9 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same reset as ade, for the count at 4 and the flag at 8.
+        /// Same reset as Commit(bh*), for the count at 4 and the flag at 8.
         /// </summary>
-        internal static unsafe void adh(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bi* l)
         {
             byte o = *(byte*)((nint)l + 8);
@@ -717,9 +717,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Runs acm on each of the first count two-byte entries; a count of zero touches nothing.
+        /// Runs Commit(ak*) on each of the first count two-byte entries; a count of zero touches
+        /// nothing.
         /// </summary>
-        internal static unsafe void adi(
+        internal static unsafe void CommitElements(
             NORRIRA.Empsl.Runtime.bi* l)
         {
             NORRIRA.Empsl.Runtime.bi* o;
@@ -729,7 +730,7 @@ using System.Runtime.InteropServices;
                 o = l;
                 do
                 {
-                    acm(
+                    Commit(
                         (NORRIRA.Empsl.Runtime.ak*)
                         o);
                     r++;
@@ -739,7 +740,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.am* adk(
+        internal static unsafe NORRIRA.Empsl.Runtime.am* Initialize(
             NORRIRA.Empsl.Runtime.am* l)
         {
             *(int*)l = 0;
@@ -747,19 +748,19 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe void adl(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.am* l)
         {
             if ((byte)(*(byte*)((nint)l + 4) & 8) != 0)
             {
-                adm(l);
+                Invalidate(l);
                 *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 247);
             }
             *(sbyte*)((nint)l + 4) = (sbyte)(*(byte*)((nint)l + 4) & 253);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool adm(
+        internal static unsafe bool Invalidate(
             NORRIRA.Empsl.Runtime.am* l)
         {
             bool o;
@@ -780,7 +781,7 @@ using System.Runtime.InteropServices;
         /// Nine float/flag pairs at a stride of 8 end at offset 64, then the count at 72 with its
         /// flag at 76.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.bo* adn(
+        internal static unsafe NORRIRA.Empsl.Runtime.bo* Initialize(
             NORRIRA.Empsl.Runtime.bo* l)
         {
             *(float*)l = 0.0f;
@@ -807,9 +808,9 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same reset as ade, for the count at 72 and the flag at 76.
+        /// Same reset as Commit(bh*), for the count at 72 and the flag at 76.
         /// </summary>
-        internal static unsafe void ado(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bo* l)
         {
             byte o = *(byte*)((nint)l + 76);
@@ -829,9 +830,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Runs acp on each of the first count eight-byte entries; a count of zero touches nothing.
+        /// Runs Commit(al*) on each of the first count eight-byte entries; a count of zero touches
+        /// nothing.
         /// </summary>
-        internal static unsafe void adp(
+        internal static unsafe void CommitElements(
             NORRIRA.Empsl.Runtime.bo* l)
         {
             NORRIRA.Empsl.Runtime.bo* o;
@@ -841,7 +843,7 @@ using System.Runtime.InteropServices;
                 o = l;
                 do
                 {
-                    acp(
+                    Commit(
                         (NORRIRA.Empsl.Runtime.al*)
                         o);
                     r++;
@@ -855,7 +857,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Nine byte/flag pairs fill offsets 0 to 17, then the count at 20 with its flag at 24.
         /// </summary>
-        internal static unsafe NORRIRA.Empsl.Runtime.bp* adq(
+        internal static unsafe NORRIRA.Empsl.Runtime.bp* Initialize(
             NORRIRA.Empsl.Runtime.bp* l)
         {
             *(sbyte*)l = 0;
@@ -881,7 +883,7 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.bq* adr(
+        internal static unsafe NORRIRA.Empsl.Runtime.bq* InitPdcpRadioBearerList(
             NORRIRA.Empsl.Runtime.bq* l)
         {
             NORRIRA.Empsl.Runtime.bq* o;
@@ -905,7 +907,7 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.br* ads(
+        internal static unsafe NORRIRA.Empsl.Runtime.br* Initialize(
             NORRIRA.Empsl.Runtime.br* l)
         {
             void* o = (void*)l;
@@ -925,9 +927,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same reset as ade, for the count at 64 and the flag at 68. adu is identical for a bs.
+        /// Same reset as Commit(bh*), for the count at 64 and the flag at 68. Commit(bs*) is
+        /// identical for a bs.
         /// </summary>
-        internal static unsafe void adt(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.br* l)
         {
             byte o = *(byte*)((nint)l + 68);
@@ -946,7 +949,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void adu(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bs* l)
         {
             byte o = *(byte*)((nint)l + 68);
@@ -966,9 +969,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Same reset as ade, for the count at 32 and the flag at 36. adw and aeb are identical.
+        /// Same reset as Commit(bh*), for the count at 32 and the flag at 36. Commit(bt*) and
+        /// Commit(bw*) are identical.
         /// </summary>
-        internal static unsafe void adv(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.av* l)
         {
             byte o = *(byte*)((nint)l + 36);
@@ -987,7 +991,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void adw(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bt* l)
         {
             byte o = *(byte*)((nint)l + 36);
@@ -1006,7 +1010,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe NORRIRA.Empsl.Runtime.ay* adx(
+        internal static unsafe NORRIRA.Empsl.Runtime.ay* Initialize(
             NORRIRA.Empsl.Runtime.ay* l)
         {
             void* o = (void*)l;
@@ -1025,7 +1029,7 @@ using System.Runtime.InteropServices;
             return l;
         }
 
-        internal static unsafe void ady(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.ay* l)
         {
             byte o = *(byte*)((nint)l + 132);
@@ -1044,7 +1048,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void adz(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bu* l)
         {
             byte o = *(byte*)((nint)l + 20);
@@ -1063,7 +1067,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void aea(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bv* l)
         {
             byte o = *(byte*)((nint)l + 56);
@@ -1082,7 +1086,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void aeb(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bw* l)
         {
             byte o = *(byte*)((nint)l + 36);
@@ -1101,7 +1105,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void aec(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bx* l)
         {
             byte o = *(byte*)((nint)l + 24);
@@ -1120,7 +1124,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void aed(
+        internal static unsafe void Commit(
             NORRIRA.Empsl.Runtime.bz* l)
         {
             byte o = *(byte*)((nint)l + 76);
@@ -1140,9 +1144,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Runs acy on each of the first count eight-byte entries; a count of zero touches nothing.
+        /// Runs Commit(az*) on each of the first count eight-byte entries; a count of zero touches
+        /// nothing.
         /// </summary>
-        internal static unsafe void aee(
+        internal static unsafe void CommitElements(
             NORRIRA.Empsl.Runtime.bz* l)
         {
             NORRIRA.Empsl.Runtime.bz* o;
@@ -1152,7 +1157,7 @@ using System.Runtime.InteropServices;
                 o = l;
                 do
                 {
-                    acy(
+                    Commit(
                         (NORRIRA.Empsl.Runtime.az*)o);
                     r++;
                     o = (NORRIRA.Empsl.Runtime.bz*)((nint)o + 8);

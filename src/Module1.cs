@@ -360,9 +360,9 @@ internal partial class Module1
         // The stream base sits 104 bytes (0x68) into the object. Both calls below work on that
         // sub-object, not on l itself.
         std.aq* o = (std.aq*)((int)l + 104/*0x68*/);
-        // abx runs while the base is still intact. DestroyStreamBase comes last, so swapping the
-        // two would hand abx an already destroyed base.
-        abx(o);
+        // DestroyStreamBuffer runs while the base is still intact. DestroyStreamBase comes last, so
+        // swapping the two would hand DestroyStreamBuffer an already destroyed base.
+        DestroyStreamBuffer(o);
         DestroyStreamBase((std.be*)o);
         return;
     }
@@ -370,14 +370,14 @@ internal partial class Module1
     /// <summary>
     /// The stream's own teardown, run on its base sub-object l. The string stream keeps its
     /// 68-byte string buffer 24 bytes into the object, after its two stream parts, so the buffer
-    /// starts 80 bytes before l (104 - 24). ace frees the buffer's storage and ReleaseString
-    /// ends the buffer's base part.
+    /// starts 80 bytes before l (104 - 24). FreeStringBufferStorage frees the buffer's storage and
+    /// ReleaseString ends the buffer's base part.
     /// </summary>
     internal unsafe static void
-    abx(std.aq* l)
+    DestroyStreamBuffer(std.aq* l)
     {
         std.bc* buffer = (std.bc*)((int)l - 80/*0x50*/);
-        ace(buffer);
+        FreeStringBufferStorage(buffer);
         ReleaseString((std.bd*)buffer);
         return;
     }
@@ -385,21 +385,21 @@ internal partial class Module1
     internal unsafe static void
     ReleaseContainer(NORRIRA.Empsl.Runtime.ar* l)
     {
-        // l is handed to ahz as a std.ap with arguments true and 0, so l must begin with that
-        // layout.
-        ahz((std.ap*)l, true, 0u);
+        // l is handed to TidyString as a std.ap with arguments true and 0, so l must begin with
+        // that layout.
+        TidyString((std.ap*)l, true, 0u);
         return;
     }
 
     /// <summary>
     /// The 28-byte string keeps a 4-byte word in front of the std.ap layout (text or pointer at
-    /// 0, length at 16, capacity at 20), so ahz ends the string 4 bytes in, as it does for
+    /// 0, length at 16, capacity at 20), so TidyString ends the string 4 bytes in, as it does for
     /// ReleaseContainer.
     /// </summary>
     internal unsafe static void
     ReleaseString(StandardLib.StdString* l)
     {
-        ahz((std.ap*)((int)l + 4), true, 0u);
+        TidyString((std.ap*)((int)l + 4), true, 0u);
         return;
     }
 
@@ -452,13 +452,13 @@ internal partial class Module1
     {
         *(uint*)((int)l + 64/*0x40*/) = 0u;
         *(byte*)((int)l + 68/*0x44*/) = 4;
-        // The counter and flag of the nested block are not written here and are left to ads. The
-        // reset below reads that flag, so this call has to come before it.
-        ads((NORRIRA.Empsl.Runtime.br*)((int)l + 72/*0x48*/));
+        // The counter and flag of the nested block are not written here and are left to
+        // Initialize(br*). The reset below reads that flag, so this call has to come before it.
+        Initialize((NORRIRA.Empsl.Runtime.br*)((int)l + 72/*0x48*/));
         *(uint*)((int)l + 144/*0x90*/ + 32/*0x20*/) = 0u;
         *(byte*)((int)l + 144/*0x90*/ + 36/*0x24*/) = 4;
         // Both flags written above already hold the value-4 bit, so this reset leaves them at 4.
-        // It only zeroes the counters and runs wb.
+        // It only zeroes the counters and runs SortInterSystemGsmNeighborsByRssi.
         ResetGsmNeighborStatus(l);
         return l;
     }
@@ -493,8 +493,9 @@ internal partial class Module1
             *(byte*)((int)l + 144/*0x90*/ + 36/*0x24*/) = (byte)(o | 6);
         }
         *(uint*)((int)l + 144/*0x90*/ + 32/*0x20*/) = 0u;
-        // wb runs only after all three counters are zero, so it sees a fully reset status.
-        wb(l);
+        // SortInterSystemGsmNeighborsByRssi runs only after all three counters are zero, so it sees
+        // a fully reset status.
+        SortInterSystemGsmNeighborsByRssi(l);
         return;
     }
 }

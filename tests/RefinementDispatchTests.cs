@@ -72,7 +72,8 @@ namespace LteDecoder.Tests
 				Assert.Equal(1, *field);
 				Assert.Equal(2, *(field + 1));
 				Assert.Equal(new byte[] { 9, 2 }, new[] { status[5376 + 16100], status[5376 + 16101] });
-				// The handler sets only the second byte; the first stays as bfa started it.
+				// The handler sets only the second byte; the first stays as DispatchRefinedElements
+				// started it.
 				Assert.Equal(new byte[] { 0, 1 }, result);
 			}
 			finally { Marshal.FreeHGlobal((IntPtr)status); }
@@ -84,10 +85,12 @@ namespace LteDecoder.Tests
 			byte* status = NewStatus();
 			try
 			{
-				// Spectrum scan frequencies: ScanStatus at 24512, list at 57728 (count +12004, flag +12008).
+				// Spectrum scan frequencies: ScanStatus at 24512, list at 57728 (count +12004, flag
+				// +12008).
 				byte* frequencies = status + 24512 + 57728;
 				*(int*)(frequencies + 12004) = 5;
-				// GSM neighbour ARFCNs: MainStatus at 5376, GSM record at 17988 (count +64, flag +68).
+				// GSM neighbour ARFCNs: MainStatus at 5376, GSM record at 17988 (count +64, flag
+				// +68).
 				byte* arfcns = status + 5376 + 17988;
 				*(int*)(arfcns + 64) = 3;
 				arfcns[68] = 2;

@@ -66,12 +66,12 @@ namespace LteDecoder.Tests
 			Module1.updateEpsPdschModulationCodingSchemeDistribution(result, InformationElement.Create("EpsPdschModulationCodingSchemeDistribution", mcs), Main);
 
 			var value = stackalloc byte[4];
-			Module1.abg(Main, (NORRIRA.Empsl.Runtime.aw*)value, 0, 5);
+			Module1.GetPdschModulationCodingSchemeDistribution(Main, (NORRIRA.Empsl.Runtime.aw*)value, 0, 5);
 			Assert.Equal(105, *(ushort*)value);
-			Module1.abg(Main, (NORRIRA.Empsl.Runtime.aw*)value, 1, 31);
+			Module1.GetPdschModulationCodingSchemeDistribution(Main, (NORRIRA.Empsl.Runtime.aw*)value, 1, 31);
 			Assert.Equal(163, *(ushort*)value);
 			Assert.Equal(2, value[2]);
-			Module1.abi(Main, (NORRIRA.Empsl.Runtime.aw*)value, 1, 2);
+			Module1.GetPdschModulationDistribution(Main, (NORRIRA.Empsl.Runtime.aw*)value, 1, 2);
 			Assert.Equal(19, *(ushort*)value);
 		}
 
@@ -87,7 +87,8 @@ namespace LteDecoder.Tests
 			Assert.Equal(2, *(int*)(status + 18204 + 64 + 128));
 
 			Module1.updateIntersystemTdscdmaNeighborCellParameterId(result, InformationElement.Create("IntersystemTdscdmaNeighborCellParameterId", "0,12,x"), record);
-			// The count runs to the last key with a value; the trailing key without one is left out.
+			// The count runs to the last key with a value; the trailing key without one is left
+			// out.
 			Assert.Equal(12, record->cellParameterId);
 			Assert.Equal(0, status[18204 + 41]);
 			Assert.Equal(1, *(int*)(status + 18204 + 40 + 16));

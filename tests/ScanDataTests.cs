@@ -48,7 +48,7 @@ namespace LteDecoder.Tests
 			return channel;
 		}
 
-		// Appends a cell through bbh; the lookups find it by its id (offset 4).
+		// Appends a cell through AddSignalData; the lookups find it by its id (offset 4).
 		void AddCell(byte* channel, ushort ci, ushort id)
 		{
 			byte* cell = Alloc(88);
@@ -57,7 +57,7 @@ namespace LteDecoder.Tests
 			cell[2] = 2;
 			*(ushort*)(cell + 4) = id;
 			cell[6] = 2;
-			Module1.bbh((ChannelData*)channel, (SignalData*)cell);
+			Module1.AddSignalData((ChannelData*)channel, (SignalData*)cell);
 		}
 
 		static int Key(int earfcn, int id) => ((earfcn + 1) << 16) | (id + 1);

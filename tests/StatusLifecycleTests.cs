@@ -12,9 +12,10 @@ public unsafe class StatusLifecycleTests
 
     private static int Size => Scan + sizeof(ScanStatus);
 
-    // A zeroed record after one reset and one commit: the value slots that wr resets are absent
-    // (flag 4); the blocks it does not reset (the PSS/SSS lists, MCS distributions and neighbour
-    // records among them) keep value 0 with flag 0; the scan slots stay 6 because scanner mode is off.
+    // A zeroed record after one reset and one commit: the value slots that ResetMainStatus resets
+    // are absent (flag 4); the blocks it does not reset (the PSS/SSS lists, MCS distributions and
+    // neighbour records among them) keep value 0 with flag 0; the scan slots stay 6 because scanner
+    // mode is off.
     private static LteEmpslStatus* NewStatus()
     {
         byte* s = (byte*)Marshal.AllocHGlobal(Size);
@@ -41,7 +42,7 @@ public unsafe class StatusLifecycleTests
         // The pilot scan's flagged list (ScanStatus+51680, count +24, flag +28) holds data too.
         *(int*)(s + Scan + 51680 + 24) = 1;
         s[Scan + 51680 + 28] = 2;
-        // The PDSCH MCS of codeword 1 (MainStatus+134, flag +135), which ws commits.
+        // The PDSCH MCS of codeword 1 (MainStatus+134, flag +135), which CommitMainStatus commits.
         s[Main + 135] = 0;
 
         Module1.ResetLteEmpslStatus(st);

@@ -37,7 +37,8 @@ namespace LteDecoder.Tests
             finally { Marshal.FreeHGlobal((System.IntPtr)s); }
         }
 
-        // Job 5: scan values are read by ticket; an unknown ticket or an absent value reads as absent.
+        // Job 5: scan values are read by ticket; an unknown ticket or an absent value reads as
+        // absent.
         [Fact]
         public void ScanValueIsReadByTicket()
         {
@@ -50,14 +51,14 @@ namespace LteDecoder.Tests
                 *(int*)(items + 24000) = 2;        // two RSSI entries, list flags 0
                 *(ushort*)items = 1850; *(float*)(items + 4) = -75.5f; items[8] = 2;
                 *(ushort*)(items + 24) = 300; *(float*)(items + 28) = -90f; items[32] = 4;
-                Module1.any(&t, 1850);
-                Module1.aof((ScanStatus*)scan, (al*)r, t);
+                Module1.InitScanTicketByChannel(&t, 1850);
+                Module1.GetRssiScanValue((ScanStatus*)scan, (al*)r, t);
                 Assert.Equal(-75.5f, *(float*)r); Assert.Equal(2, r[4]);
-                Module1.any(&t, 300);
-                Module1.aof((ScanStatus*)scan, (al*)r, t);
+                Module1.InitScanTicketByChannel(&t, 300);
+                Module1.GetRssiScanValue((ScanStatus*)scan, (al*)r, t);
                 Assert.Equal(0f, *(float*)r); Assert.Equal(4, r[4]);
-                Module1.any(&t, 999);
-                Module1.aof((ScanStatus*)scan, (al*)r, t);
+                Module1.InitScanTicketByChannel(&t, 999);
+                Module1.GetRssiScanValue((ScanStatus*)scan, (al*)r, t);
                 Assert.Equal(0f, *(float*)r); Assert.Equal(4, r[4]);
             }
             finally { Marshal.FreeHGlobal((System.IntPtr)scan); }
@@ -73,7 +74,7 @@ namespace LteDecoder.Tests
             CellTicket t;
             try
             {
-                Module1.avo((CellStatus*)c);
+                Module1.ConstructCellStatus((CellStatus*)c);
                 *(int*)(c + 440) = 1; c[444] = 0;  // one serving cell
                 *(int*)(c + 9788) = 2; c[9792] = 0; // two best cells
                 c[9878] = 1; c[9879] = 0;          // best order: slot 1, then slot 0
@@ -96,10 +97,11 @@ namespace LteDecoder.Tests
             finally { Marshal.FreeHGlobal((System.IntPtr)c); }
         }
 
-        // The neighbour sorts are stable and order strongest first: GSM by RSSI through the in-place
-        // (rotating) merges with a 1-byte buffer and through the buffered merges; WCDMA by RSCP with
-        // absent ones last. With the small buffer, 73 indexes once led the rotating merge into a run
-        // of 2 against an empty one, which swapped a byte outside its range (order[73] among them).
+        // The neighbour sorts are stable and order strongest first: GSM by RSSI through the
+        // in-place (rotating) merges with a 1-byte buffer and through the buffered merges; WCDMA by
+        // RSCP with absent ones last. With the small buffer, 73 indexes once led the rotating merge
+        // into a run of 2 against an empty one, which swapped a byte outside its range (order[73]
+        // among them).
         [Fact]
         public void NeighbourSortsOrderByRssiAndRscp()
         {
@@ -120,7 +122,7 @@ namespace LteDecoder.Tests
                     for (int k = 0; k < 73; k++) order[k] = input[k];
                     order[73] = 0;                 // just past the range, and the strongest index
                     temp[0] = (int)buffer; temp[1] = capacity;
-                    Module1.afm(order, order + 73, 73, (cv*)temp, pred);
+                    Module1.StableSortGsmNeighborsByRssi(order, order + 73, 73, (cv*)temp, pred);
                     Assert.Equal(expected, Enumerable.Range(0, 73).Select(k => order[k]).ToArray());
                     Assert.Equal(0, order[73]);
                 }
@@ -133,7 +135,7 @@ namespace LteDecoder.Tests
                 var rscp = default(CompareInterSystemWcdmaNeighborByRscp);
                 *(int*)&rscp = (int)wcdma;
                 order[0] = 0; order[1] = 1; order[2] = 2;
-                Module1.afn(order, order + 3, 3, (cv*)temp, rscp);
+                Module1.StableSortWcdmaNeighborsByRscp(order, order + 3, 3, (cv*)temp, rscp);
                 Assert.Equal(new byte[] { 2, 0, 1 }, new[] { order[0], order[1], order[2] });
                 Marshal.FreeHGlobal((System.IntPtr)wcdma);
             }

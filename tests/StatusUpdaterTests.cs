@@ -5,8 +5,8 @@ using empslutil;
 using norrira.lte.decoder;
 using Xunit;
 
-// Jobs 1 and 2: the status updater as the host drives it (construct, identity, atz per message,
-// clean-up, destroy), and the live-reporting window each update passes through.
+// Jobs 1 and 2: the status updater as the host drives it (construct, identity, UpdateLteEmpslStatus
+// per message, clean-up, destroy), and the live-reporting window each update passes through.
 public unsafe class StatusUpdaterTests
 {
     private static LteEmpslStatus* NewStatus()
@@ -24,7 +24,7 @@ public unsafe class StatusUpdaterTests
     private static bool Update(LteStatusUpdater* updater, LteEmpslStatus* status, uint timeOfDayMs)
     {
         Log* log = HostLog.Create(timeOfDayMs, null);
-        bool report = Module1.atz(updater, status, log, null);
+        bool report = Module1.UpdateLteEmpslStatus(updater, status, log, null);
         HostLog.Free(log);
         return report;
     }
@@ -51,7 +51,8 @@ public unsafe class StatusUpdaterTests
         Set(&Module1.SetSecondaryName, &updater, "Probe 2");
 
         Assert.True(Update(&updater, status, 1000));
-        // Hardware: 33 chars at 0 (cut to 33), name: 255 at 72, secondary: 19 at 44; all changed (flag 2).
+        // Hardware: 33 chars at 0 (cut to 33), name: 255 at 72, secondary: 19 at 44; all changed
+        // (flag 2).
         Assert.Equal("Handset-0123456789-0123456789-012", Chars(status, 0, 36));
         Assert.Equal(2, *((byte*)status + 40));
         Assert.Equal("Drive test phone", Chars(status, 72, 256));

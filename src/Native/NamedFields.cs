@@ -2,9 +2,14 @@ using System.Runtime.InteropServices;
 
 // Named views of native records that Module1.ModulationAndThroughputUpdaters.cs and
 // Module1.NeighborAndCellConfigUpdaters.cs reach by field name. Each offset agrees with the raw
-// offsets that the resets (wr/ws, aze/azf, azm/azn, wi/wj, wd/we, ResetUmtsSharedStatus), the
-// readers (abg, abh, abi) and the other handlers use for the same slot. A value slot is the value
-// followed by its flag byte (State): 4 = absent, 2 = changed.
+// offsets that the resets (ResetMainStatus/CommitMainStatus,
+// ResetNetworkParameters/ClearNetworkParametersChanges, ResetRandomAccess/ClearRandomAccessChanges,
+// ConstructInterSystemTdscdmaNeighborStatus/ResetInterSystemTdscdmaNeighborStatus,
+// ConstructInterSystemWcdmaNeighborStatus/ResetInterSystemWcdmaNeighborStatus,
+// ResetUmtsSharedStatus), the readers (GetPdschModulationCodingSchemeDistribution,
+// GetPuschModulationCodingSchemeDistribution, GetPdschModulationDistribution) and the other
+// handlers use for the same slot. A value slot is the value followed by its flag byte (State): 4 =
+// absent, 2 = changed.
 namespace norrira.lte.decoder
 {
 	internal unsafe partial struct MainStatus
@@ -104,7 +109,8 @@ namespace norrira.lte.decoder
 			public void Uninitialize() { if ((State & 4) == 0) State = (byte)(State | 6); }
 		}
 		/// <summary>
-		/// An MCS distribution: 32 two-byte entries, the count at 64 and the flag at 68 (abg).
+		/// An MCS distribution: 32 two-byte entries, the count at 64 and the flag at 68
+		/// (GetPdschModulationCodingSchemeDistribution).
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 72)]
 		internal struct Distribution32
@@ -128,7 +134,7 @@ namespace norrira.lte.decoder
 		}
 		/// <summary>
 		/// A modulation distribution: three two-byte entries (QPSK, 16QAM, 64QAM), the count at 8
-		/// and the flag at 12 (abi).
+		/// and the flag at 12 (GetPdschModulationDistribution).
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 16)]
 		internal struct Distribution3
@@ -164,7 +170,7 @@ namespace norrira.lte.decoder
 		}
 		/// <summary>
 		/// NetworkParameters 860 to 891: seven byte slots, three ushort slots, a byte slot and a
-		/// ushort slot, as aze resets them.
+		/// ushort slot, as ResetNetworkParameters resets them.
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 32)]
 		internal struct broadcast_bch_note_status_t
@@ -208,8 +214,8 @@ namespace norrira.lte.decoder
 			[FieldOffset(36)] public sbyte eNodeB_Antennas;
 		}
 		/// <summary>
-		/// The ea list of NetworkParameters at 552 (amw reads it at 14600): 32 int slots, count at
-		/// +256, flag at +260.
+		/// The ea list of NetworkParameters at 552 (GetGeranArfcn reads it at 14600): 32 int slots,
+		/// count at +256, flag at +260.
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 264)]
 		internal struct neighbor_earfcn_list_status_t
@@ -221,7 +227,8 @@ namespace norrira.lte.decoder
 			}
 		}
 		/// <summary>
-		/// RandomAccess at 14984 (azl, azm): float slot at 0, byte slot at 16.
+		/// RandomAccess at 14984 (ConstructRandomAccess, ResetRandomAccess): float slot at 0, byte
+		/// slot at 16.
 		/// </summary>
 		[StructLayout(LayoutKind.Explicit, Size = 48)]
 		internal struct random_access_config_status_t
@@ -233,8 +240,8 @@ namespace norrira.lte.decoder
 
 	internal partial struct RadioBearer
 	{
-		// The Id slot at 0 (aur): value, then its flag byte; a bearer whose Id is absent (4) is
-		// skipped.
+		// The Id slot at 0 (Commit(RadioBearer*)): value, then its flag byte; a bearer whose Id is
+		// absent (4) is skipped.
 		[FieldOffset(1)] public byte EntryFlags;
 		[FieldOffset(0)] public byte Id;
 	}
@@ -253,8 +260,8 @@ namespace norrira.decoder
 			[FieldOffset(0)] public byte Value;
 			[FieldOffset(1)] public byte State;
 			/// <summary>
-			/// Writes only when the value differs or the slot is absent; the flag becomes 2. Returns
-			/// true only when it wrote.
+			/// Writes only when the value differs or the slot is absent; the flag becomes 2.
+			/// Returns true only when it wrote.
 			/// </summary>
 			public bool Put(int value)
 			{
@@ -271,9 +278,11 @@ namespace norrira.decoder
 	}
 }
 
-// Neighbour lists as wi/wj and wd/we lay them out: a ushort list (count +32, flag +36) at 0, a
-// byte list (count +16, flag +20) or a second ushort list at 40, then float lists (16 slots of 8
-// bytes, count +128, flag +132).
+// Neighbour lists as
+// ConstructInterSystemTdscdmaNeighborStatus/ResetInterSystemTdscdmaNeighborStatus and
+// ConstructInterSystemWcdmaNeighborStatus/ResetInterSystemWcdmaNeighborStatus lay them out: a
+// ushort list (count +32, flag +36) at 0, a byte list (count +16, flag +20) or a second ushort list
+// at 40, then float lists (16 slots of 8 bytes, count +128, flag +132).
 internal partial struct InterSystemTdscdmaNeighborStatus
 {
 	[FieldOffset(40)] public byte cellParameterId;
@@ -292,8 +301,8 @@ internal partial struct InterSystemWcdmaNeighborStatus
 
 namespace NORRIRA.Empsl.Runtime
 {
-	// The bearer list bg (acr): 15 bearers of 24 bytes; the last (336) is the fallback slot, then
-	// the count at 360 and the flag at 364.
+	// The bearer list bg (InitRadioBearerList): 15 bearers of 24 bytes; the last (336) is the
+	// fallback slot, then the count at 360 and the flag at 364.
 	[StructLayout(LayoutKind.Explicit, Size = 368)]
 	internal struct RadioBearerArray
 	{

@@ -40,9 +40,10 @@ namespace norrira.lte.decoder
 	{
 	}
 	/// <summary>
-	/// The order of the neighbour stable sorts of Module1 (afm, afn, afo): whether the neighbour at
-	/// byte index index1 orders before the one at index2. The comparators below hold the address
-	/// of their neighbour status and answer through their Compare* predicate of Module1.
+	/// The order of the neighbour stable sorts of Module1 (StableSortGsmNeighborsByRssi,
+	/// StableSortWcdmaNeighborsByRscp, StableSortTdscdmaNeighborsByRscp): whether the neighbour at
+	/// byte index index1 orders before the one at index2. The comparators below hold the address of
+	/// their neighbour status and answer through their Compare* predicate of Module1.
 	/// </summary>
 	internal interface INeighborOrder
 	{
