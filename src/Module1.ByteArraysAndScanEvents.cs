@@ -100,7 +100,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe int FindDiversityIndex(norrira.lte.decoder.ChannelData* channelData, int key, NORRIRA.InformationElement.EpsScannedRsrpDiversityDescriptor descriptor)
+	internal static unsafe int FindDiversitySignalIndex(norrira.lte.decoder.ChannelData* channelData, int key, NORRIRA.InformationElement.EpsScannedRsrpDiversityDescriptor descriptor)
 	{
 		// Key component 1 is one-based. The zero-based value is what each signal is compared
 		// against, and the position of the signal that carries it is returned. -1 means no signal
@@ -119,7 +119,7 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal static unsafe int FindDiversityIndex(norrira.lte.decoder.ChannelData* channelData, int key, NORRIRA.InformationElement.EpsScannedRsrqDiversityDescriptor descriptor)
+	internal static unsafe int FindDiversitySignalIndex(norrira.lte.decoder.ChannelData* channelData, int key, NORRIRA.InformationElement.EpsScannedRsrqDiversityDescriptor descriptor)
 	{
 		int diversityIndex = descriptor.CalculateKeyComponentFromMultidimensionalKey(key, 1) - 1;
 		uint signalCount = (uint)(*(int*)((nint)channelData + 1428));

@@ -38,15 +38,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// A null Impl pointer is skipped. Otherwise DestroyLteStatusUpdaterImplMembers runs on it
-    /// first and delete second, so DestroyLteStatusUpdaterImplMembers still sees live memory.
+    /// A null Impl pointer is skipped. Otherwise DestroyLteStatusUpdaterImpl runs on it
+    /// first and delete second, so DestroyLteStatusUpdaterImpl still sees live memory.
     /// </summary>
     unsafe internal static void DeleteLteStatusUpdaterImpl(std.ge* self)
     {
         norrira.lte.decoder.LteStatusUpdater.Impl* impl = *(norrira.lte.decoder.LteStatusUpdater.Impl**)self;
         if (impl != null)
         {
-            Module1.DestroyLteStatusUpdaterImplMembers(impl);
+            Module1.DestroyLteStatusUpdaterImpl(impl);
             Module1.delete(impl);
         }
     }
@@ -57,7 +57,7 @@ internal unsafe partial class Module1
     /// at 8 and the data-refinement updater at 4 are destroyed. The block itself is freed by the
     /// caller.
     /// </summary>
-    unsafe internal static void DestroyLteStatusUpdaterImplMembers(norrira.lte.decoder.LteStatusUpdater.Impl* self)
+    unsafe internal static void DestroyLteStatusUpdaterImpl(norrira.lte.decoder.LteStatusUpdater.Impl* self)
     {
         std.gf* map = (std.gf*)((byte*)self + 12 + 8);
         Module1.ClearLiveReportingCheckerMap(map);
@@ -424,9 +424,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     unsafe internal static bool CompareStatusArrayValues(norrira.lte.decoder.CompareByValuesFromStatusArray* self, NORRIRA.Empsl.Runtime.al* value1, NORRIRA.Empsl.Runtime.al* value2)
     {
-        byte isLocalVariable_value1 = (byte)(*((byte*)value1 + 4) & 4);
-        byte isLocalVariable_value2 = (byte)(*((byte*)value2 + 4) & 4);
-        if (isLocalVariable_value1 == 0 && isLocalVariable_value2 == 0)
+        byte value1Absent = (byte)(*((byte*)value1 + 4) & 4);
+        byte value2Absent = (byte)(*((byte*)value2 + 4) & 4);
+        if (value1Absent == 0 && value2Absent == 0)
         {
             float value = (*(float*)value1);
             float value3 = (*(float*)value2);
@@ -434,7 +434,7 @@ internal unsafe partial class Module1
         }
         // One or both have bit 4 set here, so the result is true only when value1 is the one
         // without it.
-        return isLocalVariable_value1 == 0;
+        return value1Absent == 0;
     }
 
     unsafe internal static void ConstructCellStatus(norrira.lte.decoder.CellStatus* self)

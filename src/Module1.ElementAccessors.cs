@@ -94,7 +94,7 @@ internal partial class Module1
 	/// set unless bit 4 already was. Without bit 8, only bit 2 is cleared and the count and
 	/// elements are left as they are.
 	/// </summary>
-	internal static unsafe void Clear(global::NORRIRA.Empsl.Runtime.cu* l)
+	internal static unsafe void Commit(global::NORRIRA.Empsl.Runtime.cu* l)
 	{
 		byte flags = *((byte*)l + 104);
 		if ((flags & 8) != 0)
@@ -510,7 +510,7 @@ internal partial class Module1
 		if ((uint)channelIndex <= 11u)
 		{
 			ChannelData* channel = (ChannelData*)((byte*)pilotScanStatus + channelIndex * 1452);
-			int signalIndex = FindDiversityIndex(channel, key, descriptor);
+			int signalIndex = FindDiversitySignalIndex(channel, key, descriptor);
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 1428))
 			{
 				return GetSignalDataAt((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
@@ -546,7 +546,7 @@ internal partial class Module1
 		if ((uint)channelIndex <= 11u)
 		{
 			ChannelData* channel = (ChannelData*)((byte*)pilotScanStatus + channelIndex * 1452);
-			int signalIndex = FindDiversityIndex(channel, key, descriptor);
+			int signalIndex = FindDiversitySignalIndex(channel, key, descriptor);
 			if (signalIndex >= 0 && signalIndex < *(int*)((byte*)channel + 1428))
 			{
 				return GetSignalDataAt((global::NORRIRA.Empsl.Runtime.ei*)((byte*)channel + 20), (uint)signalIndex);
@@ -588,15 +588,15 @@ internal partial class Module1
 		{
 			byte* signals = (byte*)channelData + 20;
 			// Signal records are 88 bytes. The spare slot at 1320 (15 * 88) comes before the
-			// capacity at 1408 and the flags at 1412.
-			uint capacity = (uint)(*(int*)(signals + 1408));
+			// count at 1408 and the flags at 1412.
+			uint count = (uint)(*(int*)(signals + 1408));
 			ushort position = 0;
 			do
 			{
 				SignalData* signal;
-				// Positions at or past the capacity, or lists flagged with bit 4, read the spare
+				// Positions at or past the count, or lists flagged with bit 4, read the spare
 				// slot instead of running past the array.
-				if (position < capacity && (*(signals + 1412) & 4) == 0)
+				if (position < count && (*(signals + 1412) & 4) == 0)
 				{
 					signal = (SignalData*)(signals + position * 88);
 				}

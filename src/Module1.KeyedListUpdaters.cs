@@ -595,7 +595,7 @@ internal partial class Module1
 	/// Maps a paired band to the decoder's Band by comparing descriptor identities one by one. Any
 	/// identity not listed here returns Band.Invalid. The first match wins.
 	/// </summary>
-	internal static Band updateFrequencyBand(NORRIRA.Business.PairedBand band)
+	internal static Band MapFrequencyBand(NORRIRA.Business.PairedBand band)
 	{
 		Band band2 = Band.Invalid;
 		if (((NORRIRA.Business.UniqueDescriptor) ((NORRIRA.Business.Band) band).Descriptor).Identity == NORRIRA.Business.Lte.IdentityBand1)
@@ -732,7 +732,7 @@ internal partial class Module1
 		InformationElement.FrequencyBand frequencyBand = (InformationElement.FrequencyBand) _ie;
 		if (((NORRIRA.Domain.Refinement.InformationElement) frequencyBand).IsValid())
 		{
-			Band band = updateFrequencyBand(frequencyBand.Value);
+			Band band = MapFrequencyBand(frequencyBand.Value);
 			// A band that is valid but has no mapping writes nothing and does not call Invalidate.
 			// The field at 10440 keeps its earlier contents.
 			if (band != Band.Invalid)

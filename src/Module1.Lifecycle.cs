@@ -1060,9 +1060,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Tears down the members in place without freeing the block.
+	/// Cleans the members up in place, without freeing the block.
 	/// </summary>
-	internal static unsafe void DestroyLteStatusUpdaterImpl(LteStatusUpdater.Impl* l)
+	internal static unsafe void CleanUpLteStatusUpdaterImpl(LteStatusUpdater.Impl* l)
 	{
 		FinalizeDataRefinementUpdater((DataRefinementUpdater*)((IntPtr)l + 4));
 		PrepareMobileIdStatusUpdater((MobileIdStatusUpdater*)((IntPtr)l + 8));
@@ -1077,7 +1077,7 @@ internal partial class Module1
 	/// <summary>
 	/// Empties the map: every node below the head is freed (EraseGiTree) and the head's root,
 	/// leftmost and rightmost links point back at the head, with the size at 4 set to 0. The head
-	/// node itself stays until DestroyLteStatusUpdaterImplMembers frees it.
+	/// node itself stays until DestroyLteStatusUpdaterImpl frees it.
 	/// </summary>
 	internal static unsafe void ClearLiveReportingCheckerMap(gf* l)
 	{
@@ -1154,7 +1154,7 @@ internal partial class Module1
 
 	internal static unsafe void CleanUpLteStatusUpdater(LteStatusUpdater* l)
 	{
-		DestroyLteStatusUpdaterImpl((LteStatusUpdater.Impl*)(*(int*)l));
+		CleanUpLteStatusUpdaterImpl((LteStatusUpdater.Impl*)(*(int*)l));
 	}
 
 	/// <summary>

@@ -4,7 +4,7 @@ using norrira.lte.decoder;
 internal partial class Module1
 {
     /// <summary>
-    /// Resets a GSM neighbour status in place. The header goes through Commit(bs*), then each
+    /// Commits a GSM neighbour status in place. The header goes through Commit(bs*), then each
     /// listed entry through Commit(ak*), then the list through Commit(br*), then the block at byte
     /// 144. Entries start at byte 72 with a two-byte stride. Their count is the int at list byte
     /// 64, which is byte 136 of the status.
@@ -55,7 +55,7 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Clears the WCDMA status for reuse. A flag byte without bit 4 gets bits 2 and 4 added (6 = 2
+    /// Resets the WCDMA status for reuse. A flag byte without bit 4 gets bits 2 and 4 added (6 = 2
     /// | 4), and its other bits are kept. A byte that already has bit 4 is left untouched. The int
     /// just before each flag byte is zeroed either way. In the lists that int is at +128 and the
     /// flag at +132, after the entry area.

@@ -2,9 +2,9 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static unsafe void ClearChannelDataExtended(norrira.lte.decoder.ChannelDataExtended* l)
+    internal static unsafe void ResetChannelDataExtended(norrira.lte.decoder.ChannelDataExtended* l)
     {
-        ClearContainer((byte*)l, 2496, 2500);
+        InvalidateContainer((byte*)l, 2496, 2500);
     }
 
     internal static unsafe void AddSignalDataExtended(norrira.lte.decoder.ChannelDataExtended* l, norrira.lte.decoder.SignalDataExtended* data)
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     /// Layout: 12 channels of 1452 bytes end at 17424, followed by 4 extended blocks of 2504 bytes,
     /// which end at 27440.
     /// </summary>
-    internal static unsafe void ClearPilotScan(norrira.lte.decoder.PilotScan* l)
+    internal static unsafe void ResetPilotScan(norrira.lte.decoder.PilotScan* l)
     {
         byte* scan = (byte*)l;
         Invalidate((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
@@ -56,13 +56,13 @@ internal unsafe partial class Module1
         }
         for (int i = 0; i < 4; i++)
         {
-            ClearChannelDataExtended((norrira.lte.decoder.ChannelDataExtended*)(scan + 17424 + i * 2504));
+            ResetChannelDataExtended((norrira.lte.decoder.ChannelDataExtended*)(scan + 17424 + i * 2504));
         }
-        // The flagged list at 27636, which ResetPilotScan commits, is emptied as well.
-        ClearContainer(scan + 27636, 24, 28);
+        // The flagged list at 27636, which CommitPilotScan commits, is emptied as well.
+        InvalidateContainer(scan + 27636, 24, 28);
     }
 
-    internal static unsafe void ResetPilotScan(norrira.lte.decoder.PilotScan* l)
+    internal static unsafe void CommitPilotScan(norrira.lte.decoder.PilotScan* l)
     {
         byte* scan = (byte*)l;
         Commit((NORRIRA.Empsl.Runtime.ak*)(scan + 27632));
@@ -75,23 +75,23 @@ internal unsafe partial class Module1
         byte* extended = scan + 17424;
         for (uint i = 0; i < 4u; i++)
         {
-            ResetSignalDataExtendedArray((NORRIRA.Empsl.Runtime.ha*)extended);
+            CommitSignalDataExtendedArray((NORRIRA.Empsl.Runtime.ha*)extended);
             extended += 2504;
         }
         byte* flagged = scan + 27636;
-        // The flagged items must be reset before ResetFlaggedByteArray, because that call can zero
+        // The flagged items must be committed before CommitFlaggedByteArray, because that call can zero
         // the count at +24 that bounds this loop.
         for (uint i = 0; i < *(uint*)(flagged + 24); i++)
         {
             Commit((NORRIRA.Empsl.Runtime.ak*)(flagged + i * 2));
         }
-        ResetFlaggedByteArray((NORRIRA.Empsl.Runtime.ej*)flagged);
+        CommitFlaggedByteArray((NORRIRA.Empsl.Runtime.ej*)flagged);
     }
 
     internal static unsafe uint FindSignalIndex(norrira.lte.decoder.PilotScan* l, uint ieSc, byte freqArgument)
     {
         // Channels are 1452 bytes apart. freqArgument is not range-checked and must be below the
-        // 12 channels that ClearPilotScan walks.
+        // 12 channels that ResetPilotScan walks.
         byte* channel = (byte*)l + freqArgument * 1452;
         uint count = *(uint*)(channel + 1428);
         byte* signals = channel + 20;
@@ -135,12 +135,12 @@ internal unsafe partial class Module1
 
     internal static unsafe void ResetSignalDataArray(NORRIRA.Empsl.Runtime.ei* l)
     {
-        ResetContainer((byte*)l, 1408, 1412);
+        CommitContainer((byte*)l, 1408, 1412);
     }
 
-    internal static unsafe void ResetSignalDataExtendedArray(NORRIRA.Empsl.Runtime.ha* l)
+    internal static unsafe void CommitSignalDataExtendedArray(NORRIRA.Empsl.Runtime.ha* l)
     {
-        ResetContainer((byte*)l, 2496, 2500);
+        CommitContainer((byte*)l, 2496, 2500);
     }
 
     /// <summary>
@@ -160,9 +160,9 @@ internal unsafe partial class Module1
         return l;
     }
 
-    internal static unsafe void ResetFlaggedByteArray(NORRIRA.Empsl.Runtime.ej* l)
+    internal static unsafe void CommitFlaggedByteArray(NORRIRA.Empsl.Runtime.ej* l)
     {
-        ResetContainer((byte*)l, 24, 28);
+        CommitContainer((byte*)l, 24, 28);
     }
 
     internal static unsafe norrira.lte.decoder.SignalData* InitSignalData(norrira.lte.decoder.SignalData* l)
@@ -785,7 +785,7 @@ internal unsafe partial class Module1
     /// Bits 2 and 4 are set only when bit 4 was clear, so a container that already has bit 4 keeps
     /// its other bits. The count is zeroed in both cases.
     /// </summary>
-    private static unsafe void ClearContainer(byte* container, int countOffset, int flagsOffset)
+    private static unsafe void InvalidateContainer(byte* container, int countOffset, int flagsOffset)
     {
         byte flags = container[flagsOffset];
         if ((flags & 4) == 0)
@@ -799,12 +799,12 @@ internal unsafe partial class Module1
     /// With bit 8 set, this clears fully and then drops bit 8. Otherwise it only drops bit 2 and
     /// leaves the count untouched.
     /// </summary>
-    private static unsafe void ResetContainer(byte* container, int countOffset, int flagsOffset)
+    private static unsafe void CommitContainer(byte* container, int countOffset, int flagsOffset)
     {
         byte flags = container[flagsOffset];
         if ((flags & 8) != 0)
         {
-            ClearContainer(container, countOffset, flagsOffset);
+            InvalidateContainer(container, countOffset, flagsOffset);
             container[flagsOffset] = (byte)(container[flagsOffset] & 247);
         }
         else

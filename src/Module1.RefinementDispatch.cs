@@ -445,11 +445,10 @@ internal partial class Module1{
 		DataRefinementUpdaterImpl* handle = (DataRefinementUpdaterImpl*)((long)impl + 4L);
 		SetHandleTarget((ht*)handle, new Dictionary<InformationElementIdentity, int>());
 		GetHandleTarget((ht*)handle).Add(InformationElementIdentity.EpsL1ProtocolRevision, 12);
-		// The value is the handler number that UpdateRefinedElement switches on. The one entry
-		// above is the only number the code gives; 12 is read as the protocol version handler, the
-		// one that stores the UE's protocol revision (at 16100 of MainStatus), which also registers
-		// under the element it casts to. The others are numbered in the order they stand in the
-		// updater files, each under the element it reads.
+		// The value is the handler number that UpdateRefinedElement switches on. 12 is the protocol
+		// version handler, which stores the UE's protocol revision (at 16100 of MainStatus) and is
+		// also registered under the element it casts to. The others are numbered in the order the
+		// handlers stand in the updater files, each under the element it reads.
 		Dictionary<InformationElementIdentity, int> handlers = GetHandleTarget((ht*)handle);
 		handlers.Add(InformationElementIdentity.Mode, 0);
 		handlers.Add(InformationElementIdentity.EpsMtmsi, 1);

@@ -542,7 +542,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Builds the parts that ClearPilotScan and ResetPilotScan walk: 12 channels of 1452 bytes,
+	/// Builds the parts that ResetPilotScan and CommitPilotScan walk: 12 channels of 1452 bytes,
 	/// then from 17424 four extended blocks of 2504 bytes (16 entries of 156 bytes, the count at
 	/// 2496 and the flag at 2500), the byte value at 27632 and the flagged list at 27636. Each
 	/// value starts at 0 with flag 4 and each count at 0 with flag 4.
@@ -597,7 +597,7 @@ internal partial class Module1
 		ResetRssiScan((RssiScan*)status);
 		ResetSpectrumScan((SpectrumScan*)((IntPtr)status + 51716));
 		ResetEnhancedPowerScan((EnhancedPowerScan*)((IntPtr)status + 69740));
-		ClearPilotScan((PilotScan*)((IntPtr)status + 24044));
+		ResetPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
 	internal unsafe static void CommitScanStatus(ScanStatus* status)
@@ -605,7 +605,7 @@ internal partial class Module1
 		ClearRssiScanChanges((RssiScan*)status);
 		ClearSpectrumScanChanges((SpectrumScan*)((IntPtr)status + 51716));
 		ClearEnhancedPowerScanChanges((EnhancedPowerScan*)((IntPtr)status + 69740));
-		ResetPilotScan((PilotScan*)((IntPtr)status + 24044));
+		CommitPilotScan((PilotScan*)((IntPtr)status + 24044));
 	}
 
 	internal unsafe static al* GetRssiScanValue(ScanStatus* status, al* result, ScanTicket ticket)
