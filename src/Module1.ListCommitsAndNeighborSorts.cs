@@ -19,7 +19,7 @@ internal partial class Module1
         uint index = 0;
         // A count of zero skips the loop entirely. The count is read again after every entry, so
         // it must not change while Commit(al*) runs.
-        if (0u < (uint)*(int*)((nint)self + (nint)0x20))
+        if (0u < (uint)*(int*)((nint)self + 0x20))
         {
             item = self;
             do
@@ -27,7 +27,7 @@ internal partial class Module1
                 Commit((al*)item);
                 index = index + 1;
                 item = (ca*)((nint)item + 8);
-            } while (index < (uint)*(int*)((nint)self + (nint)0x20));
+            } while (index < (uint)*(int*)((nint)self + 0x20));
         }
     }
     /// <summary>
@@ -48,7 +48,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cb* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)24);
+        byte flags = *(byte*)((nint)self + 24);
         if ((flags & 8) != 0)
         {
             // Bits 4 and 2 are set together, and only when bit 4 is still clear.
@@ -69,7 +69,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cc* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)60);
+        byte flags = *(byte*)((nint)self + 60);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -89,7 +89,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] ce* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)60);
+        byte flags = *(byte*)((nint)self + 60);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -111,7 +111,7 @@ internal partial class Module1
     {
         ce* item;
         uint index = 0;
-        if (0u < (uint)*(int*)((nint)self + (nint)0x38))
+        if (0u < (uint)*(int*)((nint)self + 0x38))
         {
             item = self;
             do
@@ -119,7 +119,7 @@ internal partial class Module1
                 Commit((al*)item);
                 index = index + 1;
                 item = (ce*)((nint)item + 8);
-            } while (index < (uint)*(int*)((nint)self + (nint)0x38));
+            } while (index < (uint)*(int*)((nint)self + 0x38));
         }
     }
     /// <summary>
@@ -127,7 +127,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cf* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)60);
+        byte flags = *(byte*)((nint)self + 60);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -150,7 +150,7 @@ internal partial class Module1
     {
         cf* item;
         uint index = 0;
-        if (0u < (uint)*(int*)((nint)self + (nint)0x38))
+        if (0u < (uint)*(int*)((nint)self + 0x38))
         {
             item = self;
             do
@@ -158,7 +158,7 @@ internal partial class Module1
                 Commit((az*)item);
                 index = index + 1;
                 item = (cf*)((nint)item + 8);
-            } while (index < (uint)*(int*)((nint)self + (nint)0x38));
+            } while (index < (uint)*(int*)((nint)self + 0x38));
         }
     }
     /// <summary>
@@ -166,7 +166,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cg* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)16);
+        byte flags = *(byte*)((nint)self + 16);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -186,7 +186,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] ch* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)36);
+        byte flags = *(byte*)((nint)self + 36);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -208,7 +208,7 @@ internal partial class Module1
     {
         ch* item;
         uint index = 0;
-        if (0u < (uint)*(int*)((nint)self + (nint)0x20))
+        if (0u < (uint)*(int*)((nint)self + 0x20))
         {
             item = self;
             do
@@ -216,7 +216,7 @@ internal partial class Module1
                 Commit((az*)item);
                 index = index + 1;
                 item = (ch*)((nint)item + 8);
-            } while (index < (uint)*(int*)((nint)self + (nint)0x20));
+            } while (index < (uint)*(int*)((nint)self + 0x20));
         }
     }
     /// <summary>
@@ -224,7 +224,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] ci* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)36);
+        byte flags = *(byte*)((nint)self + 36);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -244,7 +244,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cj* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)116);
+        byte flags = *(byte*)((nint)self + 116);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -264,7 +264,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] ck* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)20);
+        byte flags = *(byte*)((nint)self + 20);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -284,7 +284,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cl* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)12);
+        byte flags = *(byte*)((nint)self + 12);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -304,7 +304,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cm* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)84);
+        byte flags = *(byte*)((nint)self + 84);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -324,7 +324,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cn* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)68);
+        byte flags = *(byte*)((nint)self + 68);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -344,7 +344,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] co* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)12);
+        byte flags = *(byte*)((nint)self + 12);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -364,7 +364,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Commit([In] [Out()] cp* self)
     {
-        byte flags = *(byte*)((nint)self + (nint)12);
+        byte flags = *(byte*)((nint)self + 12);
         if ((flags & 8) != 0)
         {
             if ((flags & 4) == 0)
@@ -401,7 +401,7 @@ internal partial class Module1
     {
         cq* item;
         uint index = 0;
-        if (0u < (uint)*(int*)((nint)self + (nint)0x20))
+        if (0u < (uint)*(int*)((nint)self + 0x20))
         {
             item = self;
             do
@@ -409,7 +409,7 @@ internal partial class Module1
                 Commit((at*)item);
                 index = index + 1;
                 item = (cq*)((nint)item + 16);
-            } while (index < (uint)*(int*)((nint)self + (nint)0x20));
+            } while (index < (uint)*(int*)((nint)self + 0x20));
         }
     }
     /// <summary>
@@ -420,8 +420,8 @@ internal partial class Module1
     {
         *(sbyte*)self = 0;
         *(sbyte*)((nint)self + 1) = 4;
-        *(sbyte*)((nint)self + (nint)2) = 0;
-        *(sbyte*)((nint)self + (nint)2 + 1) = 4;
+        *(sbyte*)((nint)self + 2) = 0;
+        *(sbyte*)((nint)self + 2 + 1) = 4;
         *(float*)((nint)self + 4) = 0;
         *(sbyte*)((nint)self + 4 + 4) = 4;
         *(sbyte*)((nint)self + 12) = 0;
@@ -463,9 +463,9 @@ internal partial class Module1
     {
         *(sbyte*)self = 0;
         *(sbyte*)((nint)self + 1) = 0;
-        *(sbyte*)((nint)self + (nint)2) = 0;
-        *(sbyte*)((nint)self + (nint)3) = 0;
-        *(sbyte*)((nint)self + (nint)4) = 4;
+        *(sbyte*)((nint)self + 2) = 0;
+        *(sbyte*)((nint)self + 3) = 0;
+        *(sbyte*)((nint)self + 4) = 4;
         return self;
     }
     /// <summary>
@@ -473,8 +473,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static cu* ConstructCu([Out] [In()] cu* self)
     {
-        *(int*)((nint)self + (nint)100) = 0;
-        *(sbyte*)((nint)self + (nint)104) = 4;
+        *(int*)((nint)self + 100) = 0;
+        *(sbyte*)((nint)self + 104) = 4;
         return self;
     }
     /// <summary>
@@ -1279,8 +1279,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ap* ConstructString([In] [Out()] ap* self)
     {
-        *(int*)((nint)self + (nint)16) = 0;
-        *(int*)((nint)self + (nint)20) = 0;
+        *(int*)((nint)self + 16) = 0;
+        *(int*)((nint)self + 20) = 0;
         TidyString(self, false, 0u);
         return self;
     }
@@ -1297,10 +1297,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)12252);
+        byte flag = *(byte*)((nint)self + 12252);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)12248));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 12248));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1312,10 +1312,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14008);
+        byte flag = *(byte*)((nint)self + 14008);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)14004));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 14004));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1327,10 +1327,10 @@ internal partial class Module1
     {
         *(int*)result = 0;
         *(sbyte*)((nint)result + 4) = 4;
-        byte flag = *(byte*)((nint)self + (nint)10436);
+        byte flag = *(byte*)((nint)self + 10436);
         if ((flag & 4) == 0)
         {
-            *(int*)result = *(int*)((nint)self + (nint)10432) & 255;
+            *(int*)result = *(int*)((nint)self + 10432) & 255;
             *(byte*)((nint)result + 4) = flag;
         }
         return result;
@@ -1342,10 +1342,10 @@ internal partial class Module1
     {
         *(int*)result = 0;
         *(sbyte*)((nint)result + 4) = 4;
-        byte flag = *(byte*)((nint)self + (nint)10436);
+        byte flag = *(byte*)((nint)self + 10436);
         if ((flag & 4) == 0)
         {
-            *(int*)result = *(int*)((nint)self + (nint)10432) >> 8;
+            *(int*)result = *(int*)((nint)self + 10432) >> 8;
             *(byte*)((nint)result + 4) = flag;
         }
         return result;
@@ -1360,8 +1360,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ak* GetRlcFirstBearerCount([In] MainStatus* self, ak* result)
     {
-        *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)10952));
-        *(byte*)((nint)result + 1) = *(byte*)((nint)self + (nint)10956);
+        *(sbyte*)result = (sbyte)(*(int*)((nint)self + 10952));
+        *(byte*)((nint)result + 1) = *(byte*)((nint)self + 10956);
         return result;
     }
     /// <summary>
@@ -1369,8 +1369,8 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ak* GetRlcSecondBearerCount([In] MainStatus* self, ak* result)
     {
-        *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)11320));
-        *(byte*)((nint)result + 1) = *(byte*)((nint)self + (nint)11324);
+        *(sbyte*)result = (sbyte)(*(int*)((nint)self + 11320));
+        *(byte*)((nint)result + 1) = *(byte*)((nint)self + 11324);
         return result;
     }
     /// <summary>
@@ -1381,24 +1381,24 @@ internal partial class Module1
     {
         *(short*)result = 0;
         *(sbyte*)((nint)result + 2) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14084);
+        byte flag = *(byte*)((nint)self + 14084);
         // The index must be below the count at 14080, and bit 4 of the list flag must be clear.
-        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + (nint)14080) > index)
+        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + 14080) > index)
         {
             byte flag2 = flag;
-            var array = (MainStatus*)((nint)self + (nint)14048);
+            var array = (MainStatus*)((nint)self + 14048);
             aw* element;
             // 14048 + 32 = 14080 and 14048 + 36 = 14084, so this test reads the same count and
             // flag as the outer one.
-            if (index < (uint)*(int*)((nint)array + (nint)32)
-                && (*(byte*)((nint)array + (nint)36) & 4) == 0)
+            if (index < (uint)*(int*)((nint)array + 32)
+                && (*(byte*)((nint)array + 36) & 4) == 0)
             {
                 element = (aw*)((nint)array + (int)(index * 4u));
             }
             else
             {
                 // The fallback slot at 28 sits directly before the count.
-                element = (aw*)((nint)array + (nint)28);
+                element = (aw*)((nint)array + 28);
             }
             *(ushort*)result = *(ushort*)element;
             *(byte*)((nint)result + 2) = flag2;
@@ -1412,10 +1412,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14084);
+        byte flag = *(byte*)((nint)self + 14084);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)14080));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 14080));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1428,20 +1428,20 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14108);
-        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + (nint)14104) > index)
+        byte flag = *(byte*)((nint)self + 14108);
+        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + 14104) > index)
         {
             byte flag2 = flag;
-            var array = (MainStatus*)((nint)self + (nint)14088);
+            var array = (MainStatus*)((nint)self + 14088);
             ak* element;
-            if (index < (uint)*(int*)((nint)array + (nint)16)
-                && (*(byte*)((nint)array + (nint)20) & 4) == 0)
+            if (index < (uint)*(int*)((nint)array + 16)
+                && (*(byte*)((nint)array + 20) & 4) == 0)
             {
                 element = (ak*)((nint)array + (int)(index * 2u));
             }
             else
             {
-                element = (ak*)((nint)array + (nint)14);
+                element = (ak*)((nint)array + 14);
             }
             *(byte*)result = *(byte*)element;
             *(byte*)((nint)result + 1) = flag2;
@@ -1455,10 +1455,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14108);
+        byte flag = *(byte*)((nint)self + 14108);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)14104));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 14104));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1470,20 +1470,20 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14132);
-        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + (nint)14128) > index)
+        byte flag = *(byte*)((nint)self + 14132);
+        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + 14128) > index)
         {
             byte flag2 = flag;
-            var array = (MainStatus*)((nint)self + (nint)14112);
+            var array = (MainStatus*)((nint)self + 14112);
             ak* element;
-            if (index < (uint)*(int*)((nint)array + (nint)16)
-                && (*(byte*)((nint)array + (nint)20) & 4) == 0)
+            if (index < (uint)*(int*)((nint)array + 16)
+                && (*(byte*)((nint)array + 20) & 4) == 0)
             {
                 element = (ak*)((nint)array + (int)(index * 2u));
             }
             else
             {
-                element = (ak*)((nint)array + (nint)14);
+                element = (ak*)((nint)array + 14);
             }
             *(byte*)result = *(byte*)element;
             *(byte*)((nint)result + 1) = flag2;
@@ -1497,10 +1497,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14132);
+        byte flag = *(byte*)((nint)self + 14132);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)14128));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 14128));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1513,20 +1513,20 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14180);
-        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + (nint)14176) > index)
+        byte flag = *(byte*)((nint)self + 14180);
+        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + 14176) > index)
         {
             byte flag2 = flag;
-            var array = (MainStatus*)((nint)self + (nint)14144);
+            var array = (MainStatus*)((nint)self + 14144);
             ak* element;
-            if (index < (uint)*(int*)((nint)array + (nint)32)
-                && (*(byte*)((nint)array + (nint)36) & 4) == 0)
+            if (index < (uint)*(int*)((nint)array + 32)
+                && (*(byte*)((nint)array + 36) & 4) == 0)
             {
                 element = (ak*)((nint)array + (int)(index * 2u));
             }
             else
             {
-                element = (ak*)((nint)array + (nint)30);
+                element = (ak*)((nint)array + 30);
             }
             *(byte*)result = *(byte*)element;
             *(byte*)((nint)result + 1) = flag2;
@@ -1540,10 +1540,10 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14180);
+        byte flag = *(byte*)((nint)self + 14180);
         if ((flag & 4) == 0)
         {
-            *(sbyte*)result = (sbyte)(*(int*)((nint)self + (nint)14176));
+            *(sbyte*)result = (sbyte)(*(int*)((nint)self + 14176));
             *(byte*)((nint)result + 1) = flag;
         }
         return result;
@@ -1556,20 +1556,20 @@ internal partial class Module1
     {
         *(sbyte*)result = 0;
         *(sbyte*)((nint)result + 1) = 4;
-        byte flag = *(byte*)((nint)self + (nint)14252);
-        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + (nint)14248) > index)
+        byte flag = *(byte*)((nint)self + 14252);
+        if ((flag & 4) == 0 && (uint)*(int*)((nint)self + 14248) > index)
         {
             byte flag2 = flag;
-            var array = (MainStatus*)((nint)self + (nint)14184);
+            var array = (MainStatus*)((nint)self + 14184);
             ak* element;
-            if (index < (uint)*(int*)((nint)array + (nint)64)
-                && (*(byte*)((nint)array + (nint)68) & 4) == 0)
+            if (index < (uint)*(int*)((nint)array + 64)
+                && (*(byte*)((nint)array + 68) & 4) == 0)
             {
                 element = (ak*)((nint)array + (int)(index * 2u));
             }
             else
             {
-                element = (ak*)((nint)array + (nint)62);
+                element = (ak*)((nint)array + 62);
             }
             *(byte*)result = *(byte*)element;
             *(byte*)((nint)result + 1) = flag2;
