@@ -874,13 +874,13 @@ internal partial class Module1
 				// DataPoints.
 				if (epsEnhancedPowerScan.Value.DataPoints[i].IsValid)
 				{
-					double? num = epsEnhancedPowerScan.Value.DataPoints[i].ToDouble(DataModel.Unit.DeciBelmW);
+					double? power = epsEnhancedPowerScan.Value.DataPoints[i].ToDouble(DataModel.Unit.DeciBelmW);
 					// Points are stored as hundredths of a dBm, rounded half away from zero, in a
 					// short. For example, -87.456 dBm gives -8745.6, then -8746.1, truncated to
 					// -8746. A value of 12.345 gives 1234.5, then 1235.0, stored as 1235. Results
 					// outside -32768..32767 are narrowed from int to short without a range check.
-					double num2 = num.Value * 100.0;
-					*GetElementAt((Runtime.em*) ((byte*) status + 69756), (uint) i) = (short) (int) ((num2 <= 0.0) ? (num2 - 0.5) : (num2 + 0.5));
+					double hundredths = power.Value * 100.0;
+					*GetElementAt((Runtime.em*) ((byte*) status + 69756), (uint) i) = (short) (int) ((hundredths <= 0.0) ? (hundredths - 0.5) : (hundredths + 0.5));
 				}
 				else
 				{

@@ -14,7 +14,7 @@ internal partial class Module1
         Commit((bs*)status);
         var neighbors = (InterSystemGsmNeighborStatus*)((byte*)status + 72);
         var entry = default(InterSystemGsmNeighborStatus*);
-        var index = uint.MinValue;
+        var index = 0u;
         // A do-while runs its body before testing, so this pre-check keeps an empty list (count 0)
         // from touching any entry. The count is read again on every pass.
         if (index < (uint)*(int*)((byte*)neighbors + 64))
@@ -108,7 +108,7 @@ internal partial class Module1
         var secondEntry = default(InterSystemWcdmaNeighborStatus*);
         var secondIndex = default(uint);
         var firstEntry = default(InterSystemWcdmaNeighborStatus*);
-        var firstIndex = uint.MinValue;
+        var firstIndex = 0u;
         if (firstIndex < (uint)*(int*)((byte*)firstList + 128))
         {
             firstEntry = firstList;
@@ -122,7 +122,7 @@ internal partial class Module1
         
         Commit((ay*)firstList);
         secondList = (InterSystemWcdmaNeighborStatus*)((byte*)status + 216);
-        secondIndex = uint.MinValue;
+        secondIndex = 0u;
         if (secondIndex < (uint)*(int*)((byte*)secondList + 128))
         {
             secondEntry = secondList;
@@ -214,7 +214,7 @@ internal partial class Module1
         var secondEntry = default(InterSystemTdscdmaNeighborStatus*);
         var secondIndex = default(uint);
         var firstEntry = default(InterSystemTdscdmaNeighborStatus*);
-        var firstIndex = uint.MinValue;
+        var firstIndex = 0u;
         if (firstIndex < (uint)*(int*)((byte*)firstList + 128))
         {
             firstEntry = firstList;
@@ -228,7 +228,7 @@ internal partial class Module1
         
         Commit((ay*)firstList);
         secondList = (InterSystemTdscdmaNeighborStatus*)((byte*)status + 200);
-        secondIndex = uint.MinValue;
+        secondIndex = 0u;
         if (secondIndex < (uint)*(int*)((byte*)secondList + 128))
         {
             secondEntry = secondList;
@@ -242,7 +242,7 @@ internal partial class Module1
         
         Commit((ay*)secondList);
         thirdList = (InterSystemTdscdmaNeighborStatus*)((byte*)status + 336);
-        thirdIndex = uint.MinValue;
+        thirdIndex = 0u;
         if (thirdIndex < (uint)*(int*)((byte*)thirdList + 128))
         {
             thirdEntry = thirdList;

@@ -627,20 +627,20 @@ internal partial class Module1 {
     /// and _Last.
     /// </summary>
     internal static unsafe void MedianChannelRssi(ushort* _First, ushort* _Mid, ushort* _Last, norrira.lte.decoder.CompareChannelRssi _Pred) {
-        int num = (int)((nint)_Last - (nint)_First >> 1);
+        int count = (int)((nint)_Last - (nint)_First >> 1);
 
-        if (40 < num) {
+        if (40 < count) {
             // Step between triple members. A span of 80 gives (80 + 1) / 8 = 10, so the triples
             // are First, +10, +20 and Mid-10, Mid, Mid+10 and Last-20, Last-10, Last.
-            uint num2 = (uint)((num + 1) / 8);
-            ushort* ptr = (ushort*)((nint)_First + (int)(num2 * 2u));
+            uint step = (uint)((count + 1) / 8);
+            ushort* firstMiddle = (ushort*)((nint)_First + (int)(step * 2u));
 
-            Median3ChannelRssi(_First, ptr, (ushort*)((int)(num2 * 4u) + (nint)_First), _Pred);
-            Median3ChannelRssi((ushort*)((nint)_Mid - (int)(num2 * 2u)), _Mid, (ushort*)((int)(num2 * 2u) + (nint)_Mid), _Pred);
-            ushort* ptr2 = (ushort*)((nint)_Last - (int)(num2 * 2u));
+            Median3ChannelRssi(_First, firstMiddle, (ushort*)((int)(step * 4u) + (nint)_First), _Pred);
+            Median3ChannelRssi((ushort*)((nint)_Mid - (int)(step * 2u)), _Mid, (ushort*)((int)(step * 2u) + (nint)_Mid), _Pred);
+            ushort* lastMiddle = (ushort*)((nint)_Last - (int)(step * 2u));
 
-            Median3ChannelRssi((ushort*)((nint)_Last - (int)(num2 * 4u)), ptr2, _Last, _Pred);
-            Median3ChannelRssi(ptr, _Mid, ptr2, _Pred);
+            Median3ChannelRssi((ushort*)((nint)_Last - (int)(step * 4u)), lastMiddle, _Last, _Pred);
+            Median3ChannelRssi(firstMiddle, _Mid, lastMiddle, _Pred);
         }
         else {
             Median3ChannelRssi(_First, _Mid, _Last, _Pred);
@@ -680,9 +680,9 @@ internal partial class Module1 {
     internal static unsafe bool OrderChannelsByRssi(norrira.lte.decoder.CompareChannelRssi* l, ushort index1, ushort index2) {
         NORRIRA.Empsl.Runtime.eh* list = (NORRIRA.Empsl.Runtime.eh*)(nint)(*(int*)l);
         bool inRange = (*(byte*)((nint)list + 24004) & 4) == 0;
-        byte* ptr = index1 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index1 * 24 : (byte*)list + 23976;
-        byte* ptr2 = index2 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index2 * 24 : (byte*)list + 23976;
-        return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)(ptr + 4), (NORRIRA.Empsl.Runtime.al*)(ptr2 + 4));
+        byte* first = index1 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index1 * 24 : (byte*)list + 23976;
+        byte* second = index2 < (uint)(*(int*)((nint)list + 24000)) && inRange ? (byte*)list + index2 * 24 : (byte*)list + 23976;
+        return CompareStatusArrayValues(null, (NORRIRA.Empsl.Runtime.al*)(first + 4), (NORRIRA.Empsl.Runtime.al*)(second + 4));
     }
 
     /// <summary>
@@ -700,22 +700,22 @@ internal partial class Module1 {
     /// must stay multiples of 24.
     /// </summary>
     internal static unsafe void MedianRssiScanData(norrira.lte.decoder.RssiScanData* _First, norrira.lte.decoder.RssiScanData* _Mid, norrira.lte.decoder.RssiScanData* _Last, norrira.lte.decoder.CompareRssiScanData _Pred) {
-        int num = (int)(((nint)_Last - (nint)_First) / 24);
+        int count = (int)(((nint)_Last - (nint)_First) / 24);
 
-        if (40 < num) {
-            uint num2 = (uint)((num + 1) / 8);
-            // num3 is two steps in bytes. A step of 10 gives 480, matching the +20-element outer
-            // member of each end triple.
-            uint num3 = num2 * 48;
-            int num4 = (int)num2 * 24;
-            norrira.lte.decoder.RssiScanData* ptr = (norrira.lte.decoder.RssiScanData*)(num4 + (nint)_First);
+        if (40 < count) {
+            uint step = (uint)((count + 1) / 8);
+            // Two steps in bytes: a step of 10 gives 480, matching the +20-element outer member of
+            // each end triple.
+            uint twoStepBytes = step * 48;
+            int stepBytes = (int)step * 24;
+            norrira.lte.decoder.RssiScanData* firstMiddle = (norrira.lte.decoder.RssiScanData*)(stepBytes + (nint)_First);
 
-            Median3RssiScanData(_First, ptr, (norrira.lte.decoder.RssiScanData*)((int)num3 + (nint)_First), _Pred);
-            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Mid - num4), _Mid, (norrira.lte.decoder.RssiScanData*)((int)(num2 * 24u) + (nint)_Mid), _Pred);
-            norrira.lte.decoder.RssiScanData* ptr2 = (norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)(num2 * 24u));
+            Median3RssiScanData(_First, firstMiddle, (norrira.lte.decoder.RssiScanData*)((int)twoStepBytes + (nint)_First), _Pred);
+            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Mid - stepBytes), _Mid, (norrira.lte.decoder.RssiScanData*)((int)(step * 24u) + (nint)_Mid), _Pred);
+            norrira.lte.decoder.RssiScanData* lastMiddle = (norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)(step * 24u));
 
-            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)num3), ptr2, _Last, _Pred);
-            Median3RssiScanData(ptr, _Mid, ptr2, _Pred);
+            Median3RssiScanData((norrira.lte.decoder.RssiScanData*)((nint)_Last - (int)twoStepBytes), lastMiddle, _Last, _Pred);
+            Median3RssiScanData(firstMiddle, _Mid, lastMiddle, _Pred);
         }
         else {
             Median3RssiScanData(_First, _Mid, _Last, _Pred);
@@ -859,39 +859,39 @@ internal partial class Module1 {
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool OrderSignalDataByCi(norrira.lte.decoder.CompareScanCi* l, byte index1, byte index2) {
-        norrira.lte.decoder.SignalData* ptr;
-        NORRIRA.Empsl.Runtime.ei* ptr2 = (NORRIRA.Empsl.Runtime.ei*)(nint)(*(int*)l);
+        norrira.lte.decoder.SignalData* signal1;
+        NORRIRA.Empsl.Runtime.ei* list1 = (NORRIRA.Empsl.Runtime.ei*)(nint)(*(int*)l);
 
-        if (index1 < (uint)(*(int*)((nint)ptr2 + 1408)) && (*(byte*)((nint)ptr2 + 1412) & 4) == 0) {
-            ptr = (norrira.lte.decoder.SignalData*)((int)(index1 * 88u) + (nint)ptr2);
+        if (index1 < (uint)(*(int*)((nint)list1 + 1408)) && (*(byte*)((nint)list1 + 1412) & 4) == 0) {
+            signal1 = (norrira.lte.decoder.SignalData*)((int)(index1 * 88u) + (nint)list1);
         }
         else {
-            ptr = (norrira.lte.decoder.SignalData*)((nint)ptr2 + 1320);
+            signal1 = (norrira.lte.decoder.SignalData*)((nint)list1 + 1320);
         }
 
-        norrira.lte.decoder.SignalData* ptr3;
-        NORRIRA.Empsl.Runtime.ei* ptr4 = (NORRIRA.Empsl.Runtime.ei*)(nint)(*(int*)l);
+        norrira.lte.decoder.SignalData* signal2;
+        NORRIRA.Empsl.Runtime.ei* list2 = (NORRIRA.Empsl.Runtime.ei*)(nint)(*(int*)l);
 
-        if (index2 < (uint)(*(int*)((nint)ptr4 + 1408)) && (*(byte*)((nint)ptr4 + 1412) & 4) == 0) {
-            ptr3 = (norrira.lte.decoder.SignalData*)((int)(index2 * 88u) + (nint)ptr4);
+        if (index2 < (uint)(*(int*)((nint)list2 + 1408)) && (*(byte*)((nint)list2 + 1412) & 4) == 0) {
+            signal2 = (norrira.lte.decoder.SignalData*)((int)(index2 * 88u) + (nint)list2);
         }
         else {
-            ptr3 = (norrira.lte.decoder.SignalData*)((nint)ptr4 + 1320);
+            signal2 = (norrira.lte.decoder.SignalData*)((nint)list2 + 1320);
         }
 
         // An entry whose byte at offset 2 has bit 4 set orders before one without it. Only when
         // both agree is the ushort at offset 0 compared. Equal entries return false, which keeps
         // the predicate a strict ordering.
-        byte b = (byte)(*(byte*)((nint)ptr + 2) & 4u);
+        byte absent1 = (byte)(*(byte*)((nint)signal1 + 2) & 4u);
 
-        if (b != 0 && (byte)(*(byte*)((nint)ptr3 + 2) & 4) == 0) {
+        if (absent1 != 0 && (byte)(*(byte*)((nint)signal2 + 2) & 4) == 0) {
             return true;
         }
 
-        if (b == 0 && (byte)(*(byte*)((nint)ptr3 + 2) & 4) != 0) {
+        if (absent1 == 0 && (byte)(*(byte*)((nint)signal2 + 2) & 4) != 0) {
             return false;
         }
-        return (byte)((uint)(*(ushort*)ptr) < (uint)(*(ushort*)ptr3) ? 1 : 0) != 0;
+        return (byte)((uint)(*(ushort*)signal1) < (uint)(*(ushort*)signal2) ? 1 : 0) != 0;
     }
 
     /// <summary>
