@@ -1,4 +1,4 @@
-// Job 6, event generation: through the generator's entry points as the host calls them.
+// Event generation, through the generator's entry points as the host calls them.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -10,7 +10,7 @@ using Element = NORRIRA.Domain.Refinement.InformationElement;
 namespace LteDecoder.Tests
 {
 	/// <summary>
-	/// Job 3: the refined elements of a message reach their handlers through the identity map of
+	/// The refined elements of a message reach their handlers through the identity map of
 	/// InitializeDataRefinementUpdaterImpl and UpdateDataRefinement.
 	/// </summary>
 	public unsafe class RefinementDispatchTests

@@ -7,8 +7,9 @@ using Xunit;
 namespace LteDecoder.Tests
 {
 	/// <summary>
-	/// Job 3 (refinement): the update handlers of Module1.11, 12 and 14 write refined elements into
-	/// a zeroed MainStatus-sized block.
+	/// The update handlers of Module1.ModulationAndThroughputUpdaters.cs,
+	/// Module1.BlerAndDistributionUpdaters.cs and Module1.NeighborAndCellConfigUpdaters.cs write
+	/// refined elements into a zeroed MainStatus-sized block.
 	/// </summary>
 	public unsafe class RefinementHandlerTests : IDisposable
 	{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LteDecoder.Tests
 {
-	// Job 7, scan data: pilot-scan slots found by an element's key (EARFCN << 16 | cell id, both
+	// Scan data: pilot-scan slots found by an element's key (EARFCN << 16 | cell id, both
 	// one-based; see stubs/Descriptors.cs), the cell append rule and the medians.
 	// (The RSSI lookup by ticket is StatusReadingTests.ScanValueIsReadByTicket.)
 	public unsafe class ScanDataTests : IDisposable

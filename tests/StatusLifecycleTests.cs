@@ -4,7 +4,7 @@ using NORRIRA.Empsl.Runtime;
 using norrira.lte.decoder;
 using Xunit;
 
-// Job 4: reset for a new log file, commit after a report, scanner mode.
+// Reset for a new log file, commit after a report, scanner mode.
 public unsafe class StatusLifecycleTests
 {
     // LteEmpslStatus: MainStatus at 5376, ScanStatus at 24512.

@@ -15,7 +15,7 @@ namespace LteDecoder.Tests
             return p;
         }
 
-        // Job 5: a MainStatus reader gives value + flag, and 0 with flag 4 out of range or absent.
+        // A MainStatus reader gives value + flag, and 0 with flag 4 out of range or absent.
         [Fact]
         public void MainStatusReaderReturnsValueAndFlagOrAbsent()
         {
@@ -37,8 +37,7 @@ namespace LteDecoder.Tests
             finally { Marshal.FreeHGlobal((System.IntPtr)s); }
         }
 
-        // Job 5: scan values are read by ticket; an unknown ticket or an absent value reads as
-        // absent.
+        // Scan values are read by ticket; an unknown ticket or an absent value reads as absent.
         [Fact]
         public void ScanValueIsReadByTicket()
         {
@@ -64,7 +63,7 @@ namespace LteDecoder.Tests
             finally { Marshal.FreeHGlobal((System.IntPtr)scan); }
         }
 
-        // Job 5: a cell is found by ticket in the serving list or, through the order bytes, in the
+        // A cell is found by ticket in the serving list or, through the order bytes, in the
         // best-cell table; an index past the counts reads as absent.
         [Fact]
         public void CellLookupByTicket()

@@ -5,8 +5,8 @@ using empslutil;
 using norrira.lte.decoder;
 using Xunit;
 
-// Jobs 1 and 2: the status updater as the host drives it (construct, identity, UpdateLteEmpslStatus
-// per message, clean-up, destroy), and the live-reporting window each update passes through.
+// The status updater as the host drives it (construct, identity, UpdateLteEmpslStatus per message,
+// clean-up, destroy), and the live-reporting window each update passes through.
 public unsafe class StatusUpdaterTests
 {
     private static LteEmpslStatus* NewStatus()
